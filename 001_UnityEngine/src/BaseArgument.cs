@@ -1,0 +1,6 @@
+/// <summary>
+/// Common base, so arguments of different kinds share one array.
+/// </summary>
+public abstract class BaseArgument
+{
+}

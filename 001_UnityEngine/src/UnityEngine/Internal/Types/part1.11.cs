@@ -1,0 +1,24 @@
+namespace UnityEngine.Internal.Types
+{
+	/// <summary>
+	/// This activator has no override, so base behaviour applies.
+	/// </summary>
+	public sealed class PlainActivator23:UnityEngine.Internal.TypeActivatorBase
+	{
+		public PlainActivator23()
+		{
+		}
+	}
+}
+namespace UnityEngine.Internal.Types
+{
+	/// <summary>
+	/// This activator has only an empty constructor.
+	/// </summary>
+	public sealed class PlainActivator24:UnityEngine.Internal.TypeActivatorBase
+	{
+		public PlainActivator24()
+		{
+		}
+	}
+}

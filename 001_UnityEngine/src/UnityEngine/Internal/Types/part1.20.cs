@@ -1,0 +1,24 @@
+namespace UnityEngine.Internal.Types
+{
+	/// <summary>
+	/// This activator has no override, so base behaviour applies.
+	/// </summary>
+	public sealed class PlainActivator34:UnityEngine.Internal.TypeActivatorBase
+	{
+		public PlainActivator34()
+		{
+		}
+	}
+}
+namespace UnityEngine.Internal.Types
+{
+	/// <summary>
+	/// This activator has only an empty constructor.
+	/// </summary>
+	public sealed class PlainActivator35:UnityEngine.Internal.TypeActivatorBase
+	{
+		public PlainActivator35()
+		{
+		}
+	}
+}

@@ -1,0 +1,24 @@
+namespace UnityEngine.Internal.Types
+{
+	/// <summary>
+	/// This activator has no override, so base behaviour applies.
+	/// </summary>
+	public sealed class PlainActivator36:UnityEngine.Internal.TypeActivatorBase
+	{
+		public PlainActivator36()
+		{
+		}
+	}
+}
+namespace UnityEngine.Internal.Types
+{
+	/// <summary>
+	/// This activator has only an empty constructor.
+	/// </summary>
+	public sealed class PlainActivator37:UnityEngine.Internal.TypeActivatorBase
+	{
+		public PlainActivator37()
+		{
+		}
+	}
+}

@@ -1,0 +1,24 @@
+namespace UnityEngine.Internal.Types
+{
+	/// <summary>
+	/// This activator has no override, so base behaviour applies.
+	/// </summary>
+	public sealed class PlainActivator41:UnityEngine.Internal.TypeActivatorBase
+	{
+		public PlainActivator41()
+		{
+		}
+	}
+}
+namespace UnityEngine.Internal.Types
+{
+	/// <summary>
+	/// This activator has only an empty constructor.
+	/// </summary>
+	public sealed class PlainActivator42:UnityEngine.Internal.TypeActivatorBase
+	{
+		public PlainActivator42()
+		{
+		}
+	}
+}

@@ -1,0 +1,25 @@
+namespace UnityEngine.Internal.Types
+{
+	/// <summary>
+	/// This activator has no override, so base behaviour applies.
+	/// </summary>
+	public sealed class PlainActivator43:UnityEngine.Internal.TypeActivatorBase
+	{
+		public PlainActivator43()
+		{
+		}
+	}
+}
+namespace UnityEngine.Internal.Types
+{
+	/// <summary>
+	/// Builds a WMG_Random_Graph with a zero nuint argument.
+	/// </summary>
+	public sealed class WmgRandomGraphActivator:UnityEngine.Internal.TypeActivatorBase
+	{
+		public override System.Object CreateInstance()
+		{
+			return (new global::WMG_Random_Graph((nuint)0U));
+		}
+	}
+}

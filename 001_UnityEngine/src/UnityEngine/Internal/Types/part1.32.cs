@@ -1,0 +1,25 @@
+namespace UnityEngine.Internal.Types
+{
+	/// <summary>
+	/// This activator has no override, so base behaviour applies.
+	/// </summary>
+	public sealed class PlainActivator45:UnityEngine.Internal.TypeActivatorBase
+	{
+		public PlainActivator45()
+		{
+		}
+	}
+}
+namespace UnityEngine.Internal.Types
+{
+	/// <summary>
+	/// Builds a WMG_Skill_Tree with a zero nuint argument.
+	/// </summary>
+	public sealed class WmgSkillTreeActivator:UnityEngine.Internal.TypeActivatorBase
+	{
+		public override System.Object CreateInstance()
+		{
+			return (new global::WMG_Skill_Tree((nuint)0U));
+		}
+	}
+}

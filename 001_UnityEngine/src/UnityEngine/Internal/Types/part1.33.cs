@@ -1,0 +1,26 @@
+namespace UnityEngine.Internal.Types
+{
+	/// <summary>
+	/// Builds a WMG_World_Map with a zero nuint argument.
+	/// </summary>
+	public sealed class WmgWorldMapActivator:UnityEngine.Internal.TypeActivatorBase
+	{
+		public override System.Object CreateInstance()
+		{
+			return (new global::WMG_World_Map((nuint)0U));
+		}
+	}
+}
+namespace UnityEngine.Internal.Types
+{
+	/// <summary>
+	/// Builds a WP8_Proxy with a zero nuint argument. A new object is returned on every call.
+	/// </summary>
+	public sealed class Wp8ProxyActivator:UnityEngine.Internal.TypeActivatorBase
+	{
+		public override System.Object CreateInstance()
+		{
+			return (new global::WP8_Proxy((nuint)0U));
+		}
+	}
+}

@@ -1,0 +1,25 @@
+namespace UnityEngine.Internal.Types
+{
+	/// <summary>
+	/// Builds an XAMLConnector with a zero nuint argument.
+	/// </summary>
+	public sealed class XamlConnectorActivator:UnityEngine.Internal.TypeActivatorBase
+	{
+		public override System.Object CreateInstance()
+		{
+			return (new global::XAMLConnector((nuint)0U));
+		}
+	}
+}
+namespace UnityEngine.Internal.Types
+{
+	/// <summary>
+	/// This activator has no override, so base behaviour applies.
+	/// </summary>
+	public sealed class PlainActivator47:UnityEngine.Internal.TypeActivatorBase
+	{
+		public PlainActivator47()
+		{
+		}
+	}
+}

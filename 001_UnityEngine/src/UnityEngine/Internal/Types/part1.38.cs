@@ -1,0 +1,24 @@
+namespace UnityEngine.Internal.Types
+{
+	/// <summary>
+	/// This activator has no override, so base behaviour applies.
+	/// </summary>
+	public sealed class PlainActivator50:UnityEngine.Internal.TypeActivatorBase
+	{
+		public PlainActivator50()
+		{
+		}
+	}
+}
+namespace UnityEngine.Internal.Types
+{
+	/// <summary>
+	/// This activator has only an empty constructor.
+	/// </summary>
+	public sealed class PlainActivator51:UnityEngine.Internal.TypeActivatorBase
+	{
+		public PlainActivator51()
+		{
+		}
+	}
+}

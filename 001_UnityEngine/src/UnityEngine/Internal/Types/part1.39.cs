@@ -1,0 +1,27 @@
+namespace UnityEngine.Internal.Types
+{
+	/// <summary>
+	/// Builds a MasterAudio AudioEvent, fully qualified so it cannot clash with another AudioEvent
+	/// type.
+	/// </summary>
+	public sealed class AudioEventActivator:UnityEngine.Internal.TypeActivatorBase
+	{
+		public override System.Object CreateInstance()
+		{
+			return (new global::DarkTonic.MasterAudio.AudioEvent((nuint)0U));
+		}
+	}
+}
+namespace UnityEngine.Internal.Types
+{
+	/// <summary>
+	/// Builds an AudioEventGroup with a zero nuint argument.
+	/// </summary>
+	public sealed class AudioEventGroupActivator:UnityEngine.Internal.TypeActivatorBase
+	{
+		public override System.Object CreateInstance()
+		{
+			return (new global::DarkTonic.MasterAudio.AudioEventGroup((nuint)0U));
+		}
+	}
+}

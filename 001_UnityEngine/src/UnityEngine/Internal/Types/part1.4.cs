@@ -1,0 +1,26 @@
+namespace UnityEngine.Internal.Types
+{
+	/// <summary>
+	/// Builds a UIToggledObjects with a zero nuint argument.
+	/// </summary>
+	public sealed class UIToggledObjectsActivator:UnityEngine.Internal.TypeActivatorBase
+	{
+		public override System.Object CreateInstance()
+		{
+			return (new global::UIToggledObjects((nuint)0U));
+		}
+	}
+}
+namespace UnityEngine.Internal.Types
+{
+	/// <summary>
+	/// Builds a UITooltip with a zero nuint argument.
+	/// </summary>
+	public sealed class UITooltipActivator:UnityEngine.Internal.TypeActivatorBase
+	{
+		public override System.Object CreateInstance()
+		{
+			return (new global::UITooltip((nuint)0U));
+		}
+	}
+}

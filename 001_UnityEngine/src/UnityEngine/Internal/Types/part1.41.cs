@@ -1,0 +1,26 @@
+namespace UnityEngine.Internal.Types
+{
+	/// <summary>
+	/// Builds the MasterAudio object itself with a zero nuint argument.
+	/// </summary>
+	public sealed class MasterAudioActivator:UnityEngine.Internal.TypeActivatorBase
+	{
+		public override System.Object CreateInstance()
+		{
+			return (new global::DarkTonic.MasterAudio.MasterAudio((nuint)0U));
+		}
+	}
+}
+namespace UnityEngine.Internal.Types
+{
+	/// <summary>
+	/// Builds a MasterAudioGroup with a zero nuint argument.
+	/// </summary>
+	public sealed class MasterAudioGroupActivator:UnityEngine.Internal.TypeActivatorBase
+	{
+		public override System.Object CreateInstance()
+		{
+			return (new global::DarkTonic.MasterAudio.MasterAudioGroup((nuint)0U));
+		}
+	}
+}

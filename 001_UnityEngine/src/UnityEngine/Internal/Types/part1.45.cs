@@ -1,0 +1,29 @@
+namespace UnityEngine.Internal.Types
+{
+	/// <summary>
+	/// Builds an SVGGroup with a zero nuint argument.
+	/// </summary>
+	public sealed class SvgReadingSvgGroupActivator:UnityEngine.Internal.TypeActivatorBase
+	{
+		public SvgReadingSvgGroupActivator()
+		{
+		}
+		public override System.Object CreateInstance()
+		{
+			return (new SVGReading.SVGGroup((nuint)0U));
+		}
+	}
+}
+namespace UnityEngine.Internal.Types
+{
+	/// <summary>
+	/// Builds an SVGObject. Unlike its neighbours, this class declares no explicit constructor.
+	/// </summary>
+	public sealed class SvgReadingSvgObjectActivator:UnityEngine.Internal.TypeActivatorBase
+	{
+		public override System.Object CreateInstance()
+		{
+			return (new SVGReading.SVGObject((nuint)0U));
+		}
+	}
+}

@@ -1,0 +1,26 @@
+namespace UnityEngine.Internal.Types
+{
+	/// <summary>
+	/// Builds a UIViewport with a zero nuint argument.
+	/// </summary>
+	public sealed class UIViewportActivator:UnityEngine.Internal.TypeActivatorBase
+	{
+		public override System.Object CreateInstance()
+		{
+			return (new global::UIViewport((nuint)0U));
+		}
+	}
+}
+namespace UnityEngine.Internal.Types
+{
+	/// <summary>
+	/// Builds a UIWidget. A new object is returned on every call.
+	/// </summary>
+	public sealed class UIWidgetActivator:UnityEngine.Internal.TypeActivatorBase
+	{
+		public override System.Object CreateInstance()
+		{
+			return (new global::UIWidget((nuint)0U));
+		}
+	}
+}

@@ -1,0 +1,15 @@
+namespace UnityEngine.Internal.Types
+{
+    /// <summary>
+    /// Has no entry points and no CreateInstance override of its own.
+    /// </summary>
+    public sealed class DefaultTypeBinding6 : InstanceFactory
+    {
+        /// <summary>
+        /// Registers nothing in the shared table.
+        /// </summary>
+        public DefaultTypeBinding6()
+        {
+        }
+    }
+}

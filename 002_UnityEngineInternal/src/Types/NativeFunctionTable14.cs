@@ -1,0 +1,24 @@
+namespace UnityEngine.Internal.Types;
+
+/// <summary>
+/// Fills ten entries from 401800 to 402052, keeping the 28-byte spacing.
+/// </summary>
+public sealed class NativeFunctionTable14 : InstanceFactory
+{
+	public unsafe NativeFunctionTable14()
+	{
+		// The first offset, 401800, is exactly 28 bytes past the last offset of
+		// NativeFunctionTable13. That keeps the range free of gaps.
+		nint data = UnityTypeRegistry.data;
+		*(nint*)(data + 401800L) = (nint)(delegate*<long, long*, long>)(&CollectionBridge.lzk);
+		*(nint*)(data + 401828L) = (nint)(delegate*<long, long*, long>)(&CollectionBridge.lzl);
+		*(nint*)(data + 401856L) = (nint)(delegate*<long, long*, long>)(&CollectionBridge.lzm);
+		*(nint*)(data + 401884L) = (nint)(delegate*<long, long*, long>)(&CollectionBridge.lzn);
+		*(nint*)(data + 401912L) = (nint)(delegate*<long, long*, long>)(&CollectionBridge.lzo);
+		*(nint*)(data + 401940L) = (nint)(delegate*<long, long*, long>)(&CollectionBridge.lzp);
+		*(nint*)(data + 401968L) = (nint)(delegate*<long, long*, long>)(&CollectionBridge.lzq);
+		*(nint*)(data + 401996L) = (nint)(delegate*<long, long*, long>)(&CollectionBridge.lzr);
+		*(nint*)(data + 402024L) = (nint)(delegate*<long, long*, long>)(&CollectionBridge.lzs);
+		*(nint*)(data + 402052L) = (nint)(delegate*<long, long*, long>)(&CollectionBridge.lzt);
+	}
+}

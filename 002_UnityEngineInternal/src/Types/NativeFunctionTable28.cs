@@ -1,0 +1,11 @@
+namespace UnityEngine.Internal.Types;
+
+/// <summary>
+/// Writes no table entries. Constructing it has no effect on the table.
+/// </summary>
+public sealed class NativeFunctionTable28 : InstanceFactory
+{
+	public NativeFunctionTable28()
+	{
+	}
+}

@@ -1,0 +1,33 @@
+namespace UnityEngine.Internal.Types;
+
+/// <summary>
+/// Fills eighteen entries from 404600 to 405076. This starts 28 past NativeFunctionTable31's last
+/// entry, since NativeFunctionTable32 writes nothing.
+/// </summary>
+public sealed class NativeFunctionTable33 : InstanceFactory
+{
+	public unsafe NativeFunctionTable33()
+	{
+		// Eighteen entries cover 17 strides, so 404600 + 17 × 28 = 405076. The table must extend
+		// past that slot for the final write to stay in bounds.
+		nint data = UnityTypeRegistry.data;
+		*(nint*)(data + 404600L) = (nint)(delegate*<long, long*, long>)(&CollectionBridge.mdj);
+		*(nint*)(data + 404628L) = (nint)(delegate*<long, long*, long>)(&CollectionBridge.mdk);
+		*(nint*)(data + 404656L) = (nint)(delegate*<long, long*, long>)(&CollectionBridge.mdl);
+		*(nint*)(data + 404684L) = (nint)(delegate*<long, long*, long>)(&CollectionBridge.mdm);
+		*(nint*)(data + 404712L) = (nint)(delegate*<long, long*, long>)(&CollectionBridge.mdn);
+		*(nint*)(data + 404740L) = (nint)(delegate*<long, long*, long>)(&CollectionBridge.mdo);
+		*(nint*)(data + 404768L) = (nint)(delegate*<long, long*, long>)(&CollectionBridge.mdp);
+		*(nint*)(data + 404796L) = (nint)(delegate*<long, long*, long>)(&CollectionBridge.mdq);
+		*(nint*)(data + 404824L) = (nint)(delegate*<long, long*, long>)(&CollectionBridge.mdr);
+		*(nint*)(data + 404852L) = (nint)(delegate*<long, long*, long>)(&CollectionBridge.mds);
+		*(nint*)(data + 404880L) = (nint)(delegate*<long, long*, long>)(&CollectionBridge.mdt);
+		*(nint*)(data + 404908L) = (nint)(delegate*<long, long*, long>)(&CollectionBridge.mdu);
+		*(nint*)(data + 404936L) = (nint)(delegate*<long, long*, long>)(&CollectionBridge.mdv);
+		*(nint*)(data + 404964L) = (nint)(delegate*<long, long*, long>)(&CollectionBridge.mdw);
+		*(nint*)(data + 404992L) = (nint)(delegate*<long, long*, long>)(&CollectionBridge.mdx);
+		*(nint*)(data + 405020L) = (nint)(delegate*<long, long*, long>)(&CollectionBridge.mdy);
+		*(nint*)(data + 405048L) = (nint)(delegate*<long, long*, long>)(&CollectionBridge.mdz);
+		*(nint*)(data + 405076L) = (nint)(delegate*<long, long*, long>)(&CollectionBridge.mea);
+	}
+}

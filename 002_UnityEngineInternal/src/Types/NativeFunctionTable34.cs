@@ -1,0 +1,15 @@
+namespace UnityEngine.Internal.Types;
+
+/// <summary>
+/// Fills the last three entries in this range, from 405104 to 405160.
+/// </summary>
+public sealed class NativeFunctionTable34 : InstanceFactory
+{
+	public unsafe NativeFunctionTable34()
+	{
+		nint data = UnityTypeRegistry.data;
+		*(nint*)(data + 405104L) = (nint)(delegate*<long, long*, long>)(&CollectionBridge.meb);
+		*(nint*)(data + 405132L) = (nint)(delegate*<long, long*, long>)(&CollectionBridge.mec);
+		*(nint*)(data + 405160L) = (nint)(delegate*<long, long*, long>)(&CollectionBridge.med);
+	}
+}
