@@ -1,3 +1,4 @@
+using System;
 using UnityEngine;
 using UnityEngine.Serialization;
 
@@ -145,7 +146,7 @@ public class SplineAnimator : MonoBehaviour, IUnitySerializable {
     {
         // Each argument takes its own 8-byte slot. The float result is boxed and returned as a
         // handle.
-        return global::WinRTBridge.GCHandledObjects.ObjectToGCHandle(((global::SplineAnimator)global::WinRTBridge.GCHandledObjects.GCHandleToObject(instance)).WrapValue((float)*(float*)args, (float)*(float*)(args + 1), (float)*(float*)(args + 2), (global::UnityEngine.WrapMode)*(int*)(args + 3)));
+        return global::WinRTBridge.GCHandledObjects.ObjectToGCHandle(((global::SplineAnimator)global::WinRTBridge.GCHandledObjects.GCHandleToObject(instance)).WrapValue((float)*(float*)args, (float)*(float*)(args + 1), (float)*(float*)(args + 2), (global::UnityEngine.WrapMode)(*(int*)(args + 3))));
     }
 
 }

@@ -442,39 +442,6 @@ namespace UnityEngine.Internal
             ((IList<Quaternion>)GCHandledObjects.GCHandleToObject(instance)).RemoveAt(*(Int32*)args);
             return -1L;
         }
-        public static unsafe Int64 RectTransformListRemoveAt(Int64 instance, Int64* args)
-        {
-            ((IList<RectTransform>)GCHandledObjects.GCHandleToObject(instance)).RemoveAt(*(Int32*)args);
-            return -1L;
-        }
-        public static unsafe Int64 ReflectionProbeBlendInfoListRemoveAt(Int64 instance, Int64* args)
-        {
-            ((IList<UnityEngine.Rendering.ReflectionProbeBlendInfo>)GCHandledObjects.GCHandleToObject(instance)).RemoveAt(*(Int32*)args);
-            return -1L;
-        }
-        /// <summary>
-        /// Removing a Transform entry does not reparent or destroy it.
-        /// </summary>
-        public static unsafe Int64 TransformListRemoveAt(Int64 instance, Int64* args)
-        {
-            ((IList<Transform>)GCHandledObjects.GCHandleToObject(instance)).RemoveAt(*(Int32*)args);
-            return -1L;
-        }
-        public static unsafe Int64 GraphicListRemoveAt(Int64 instance, Int64* args)
-        {
-            ((IList<UnityEngine.UI.Graphic>)GCHandledObjects.GCHandleToObject(instance)).RemoveAt(*(Int32*)args);
-            return -1L;
-        }
-        public static unsafe Int64 RectMask2DListRemoveAt(Int64 instance, Int64* args)
-        {
-            ((IList<UnityEngine.UI.RectMask2D>)GCHandledObjects.GCHandleToObject(instance)).RemoveAt(*(Int32*)args);
-            return -1L;
-        }
-        public static unsafe Int64 SelectableListRemoveAt(Int64 instance, Int64* args)
-        {
-            ((IList<UnityEngine.UI.Selectable>)GCHandledObjects.GCHandleToObject(instance)).RemoveAt(*(Int32*)args);
-            return -1L;
-        }
         public static unsafe Int64 CharInfoListRemoveAt(Int64 instance, Int64* args)
         {
             ((IList<UICharInfo>)GCHandledObjects.GCHandleToObject(instance)).RemoveAt(*(Int32*)args);
@@ -494,25 +461,10 @@ namespace UnityEngine.Internal
             ((IList<UIVertex>)GCHandledObjects.GCHandleToObject(instance)).RemoveAt(*(Int32*)args);
             return -1L;
         }
-        public static unsafe Int64 Vector2ListRemoveAt(Int64 instance, Int64* args)
-        {
-            ((IList<Vector2>)GCHandledObjects.GCHandleToObject(instance)).RemoveAt(*(Int32*)args);
-            return -1L;
-        }
         /// <summary>
         /// The same index rule applies. A valid index lies from 0 to Count minus 1, so a ten-item
         /// list accepts indexes 0 through 9.
         /// </summary>
-        public static unsafe Int64 Vector3ListRemoveAt(Int64 instance, Int64* args)
-        {
-            ((IList<Vector3>)GCHandledObjects.GCHandleToObject(instance)).RemoveAt(*(Int32*)args);
-            return -1L;
-        }
-        public static unsafe Int64 Vector4ListRemoveAt(Int64 instance, Int64* args)
-        {
-            ((IList<Vector4>)GCHandledObjects.GCHandleToObject(instance)).RemoveAt(*(Int32*)args);
-            return -1L;
-        }
         public static unsafe Int64 VehicleListRemoveAt(Int64 instance, Int64* args)
         {
             ((IList<Vehicle>)GCHandledObjects.GCHandleToObject(instance)).RemoveAt(*(Int32*)args);

@@ -64,7 +64,7 @@ namespace UnityEngine.Internal
         /// </summary>
         public static unsafe Int64 RaycastResultListRemoveAt2(Int64 instance, Int64 * args)
         {
-            ((List<EventSystems.RaycastResult>)WinRTBridge.GCHandledObjects.GCHandleToObject(instance)).RemoveAt((Int32) * args);
+            ((List<EventSystems.RaycastResult>)WinRTBridge.GCHandledObjects.GCHandleToObject(instance)).RemoveAt((Int32)(*args));
             return -1;
         }
 
@@ -76,7 +76,7 @@ namespace UnityEngine.Internal
         /// </summary>
         public static unsafe Int64 RaycastResultListRemoveRange(Int64 instance, Int64 * args)
         {
-            ((List<EventSystems.RaycastResult>)WinRTBridge.GCHandledObjects.GCHandleToObject(instance)).RemoveRange((Int32) * args, (Int32)*(args + 1));
+            ((List<EventSystems.RaycastResult>)WinRTBridge.GCHandledObjects.GCHandleToObject(instance)).RemoveRange((Int32)(*args), (Int32)(*(args + 1)));
             return -1;
         }
 
@@ -96,7 +96,7 @@ namespace UnityEngine.Internal
         /// </summary>
         public static unsafe Int64 RaycastResultListReverseRange(Int64 instance, Int64 * args)
         {
-            ((List<EventSystems.RaycastResult>)WinRTBridge.GCHandledObjects.GCHandleToObject(instance)).Reverse((Int32) * args, (Int32)*(args + 1));
+            ((List<EventSystems.RaycastResult>)WinRTBridge.GCHandledObjects.GCHandleToObject(instance)).Reverse((Int32)(*args), (Int32)(*(args + 1)));
             return -1;
         }
 
@@ -107,7 +107,7 @@ namespace UnityEngine.Internal
         /// </summary>
         public static unsafe Int64 RaycastResultListSetCapacity(Int64 instance, Int64 * args)
         {
-            ((List<EventSystems.RaycastResult>)WinRTBridge.GCHandledObjects.GCHandleToObject(instance)).Capacity = (Int32) * args;
+            ((List<EventSystems.RaycastResult>)WinRTBridge.GCHandledObjects.GCHandleToObject(instance)).Capacity = (Int32)(*args);
             return -1;
         }
 
@@ -152,7 +152,7 @@ namespace UnityEngine.Internal
 
         public static unsafe Int64 PlayableListRemoveAt2(Int64 instance, Int64 * args)
         {
-            ((List<Experimental.Director.Playable>)WinRTBridge.GCHandledObjects.GCHandleToObject(instance)).RemoveAt((Int32) * args);
+            ((List<Experimental.Director.Playable>)WinRTBridge.GCHandledObjects.GCHandleToObject(instance)).RemoveAt((Int32)(*args));
             return -1;
         }
 
@@ -162,7 +162,7 @@ namespace UnityEngine.Internal
         /// </summary>
         public static unsafe Int64 PlayableListRemoveRange(Int64 instance, Int64 * args)
         {
-            ((List<Experimental.Director.Playable>)WinRTBridge.GCHandledObjects.GCHandleToObject(instance)).RemoveRange((Int32) * args, (Int32)*(args + 1));
+            ((List<Experimental.Director.Playable>)WinRTBridge.GCHandledObjects.GCHandleToObject(instance)).RemoveRange((Int32)(*args), (Int32)(*(args + 1)));
             return -1;
         }
 
@@ -174,13 +174,13 @@ namespace UnityEngine.Internal
 
         public static unsafe Int64 PlayableListReverseRange(Int64 instance, Int64 * args)
         {
-            ((List<Experimental.Director.Playable>)WinRTBridge.GCHandledObjects.GCHandleToObject(instance)).Reverse((Int32) * args, (Int32)*(args + 1));
+            ((List<Experimental.Director.Playable>)WinRTBridge.GCHandledObjects.GCHandleToObject(instance)).Reverse((Int32)(*args), (Int32)(*(args + 1)));
             return -1;
         }
 
         public static unsafe Int64 PlayableListSetCapacity(Int64 instance, Int64 * args)
         {
-            ((List<Experimental.Director.Playable>)WinRTBridge.GCHandledObjects.GCHandleToObject(instance)).Capacity = (Int32) * args;
+            ((List<Experimental.Director.Playable>)WinRTBridge.GCHandledObjects.GCHandleToObject(instance)).Capacity = (Int32)(*args);
             return -1;
         }
 
@@ -222,7 +222,7 @@ namespace UnityEngine.Internal
 
         public static unsafe Int64 GameObjectListRemoveAt2(Int64 instance, Int64 * args)
         {
-            ((List<global::UnityEngine.GameObject>)WinRTBridge.GCHandledObjects.GCHandleToObject(instance)).RemoveAt((Int32) * args);
+            ((List<global::UnityEngine.GameObject>)WinRTBridge.GCHandledObjects.GCHandleToObject(instance)).RemoveAt((Int32)(*args));
             return -1;
         }
 
@@ -232,7 +232,7 @@ namespace UnityEngine.Internal
         /// </summary>
         public static unsafe Int64 GameObjectListRemoveRange(Int64 instance, Int64 * args)
         {
-            ((List<global::UnityEngine.GameObject>)WinRTBridge.GCHandledObjects.GCHandleToObject(instance)).RemoveRange((Int32) * args, (Int32)*(args + 1));
+            ((List<global::UnityEngine.GameObject>)WinRTBridge.GCHandledObjects.GCHandleToObject(instance)).RemoveRange((Int32)(*args), (Int32)(*(args + 1)));
             return -1;
         }
 
@@ -244,7 +244,7 @@ namespace UnityEngine.Internal
 
         public static unsafe Int64 GameObjectListReverseRange(Int64 instance, Int64 * args)
         {
-            ((List<global::UnityEngine.GameObject>)WinRTBridge.GCHandledObjects.GCHandleToObject(instance)).Reverse((Int32) * args, (Int32)*(args + 1));
+            ((List<global::UnityEngine.GameObject>)WinRTBridge.GCHandledObjects.GCHandleToObject(instance)).Reverse((Int32)(*args), (Int32)(*(args + 1)));
             return -1;
         }
 
@@ -254,7 +254,7 @@ namespace UnityEngine.Internal
         /// </summary>
         public static unsafe Int64 GameObjectListSetCapacity(Int64 instance, Int64 * args)
         {
-            ((List<global::UnityEngine.GameObject>)WinRTBridge.GCHandledObjects.GCHandleToObject(instance)).Capacity = (Int32) * args;
+            ((List<global::UnityEngine.GameObject>)WinRTBridge.GCHandledObjects.GCHandleToObject(instance)).Capacity = (Int32)(*args);
             return -1;
         }
 
@@ -292,13 +292,13 @@ namespace UnityEngine.Internal
 
         public static unsafe Int64 ChannelQosListRemoveAt2(Int64 instance, Int64 * args)
         {
-            ((List<Networking.ChannelQOS>)WinRTBridge.GCHandledObjects.GCHandleToObject(instance)).RemoveAt((Int32) * args);
+            ((List<Networking.ChannelQOS>)WinRTBridge.GCHandledObjects.GCHandleToObject(instance)).RemoveAt((Int32)(*args));
             return -1;
         }
 
         public static unsafe Int64 ChannelQosListRemoveRange(Int64 instance, Int64 * args)
         {
-            ((List<Networking.ChannelQOS>)WinRTBridge.GCHandledObjects.GCHandleToObject(instance)).RemoveRange((Int32) * args, (Int32)*(args + 1));
+            ((List<Networking.ChannelQOS>)WinRTBridge.GCHandledObjects.GCHandleToObject(instance)).RemoveRange((Int32)(*args), (Int32)(*(args + 1)));
             return -1;
         }
 
@@ -310,7 +310,7 @@ namespace UnityEngine.Internal
 
         public static unsafe Int64 ChannelQosListReverseRange(Int64 instance, Int64 * args)
         {
-            ((List<Networking.ChannelQOS>)WinRTBridge.GCHandledObjects.GCHandleToObject(instance)).Reverse((Int32) * args, (Int32)*(args + 1));
+            ((List<Networking.ChannelQOS>)WinRTBridge.GCHandledObjects.GCHandleToObject(instance)).Reverse((Int32)(*args), (Int32)(*(args + 1)));
             return -1;
         }
 
@@ -320,7 +320,7 @@ namespace UnityEngine.Internal
         /// </summary>
         public static unsafe Int64 ChannelQosListSetCapacity(Int64 instance, Int64 * args)
         {
-            ((List<Networking.ChannelQOS>)WinRTBridge.GCHandledObjects.GCHandleToObject(instance)).Capacity = (Int32) * args;
+            ((List<Networking.ChannelQOS>)WinRTBridge.GCHandledObjects.GCHandleToObject(instance)).Capacity = (Int32)(*args);
             return -1;
         }
 
@@ -358,13 +358,13 @@ namespace UnityEngine.Internal
 
         public static unsafe Int64 ConnectionConfigListRemoveAt2(Int64 instance, Int64 * args)
         {
-            ((List<Networking.ConnectionConfig>)WinRTBridge.GCHandledObjects.GCHandleToObject(instance)).RemoveAt((Int32) * args);
+            ((List<Networking.ConnectionConfig>)WinRTBridge.GCHandledObjects.GCHandleToObject(instance)).RemoveAt((Int32)(*args));
             return -1;
         }
 
         public static unsafe Int64 ConnectionConfigListRemoveRange(Int64 instance, Int64 * args)
         {
-            ((List<Networking.ConnectionConfig>)WinRTBridge.GCHandledObjects.GCHandleToObject(instance)).RemoveRange((Int32) * args, (Int32)*(args + 1));
+            ((List<Networking.ConnectionConfig>)WinRTBridge.GCHandledObjects.GCHandleToObject(instance)).RemoveRange((Int32)(*args), (Int32)(*(args + 1)));
             return -1;
         }
 
@@ -376,13 +376,13 @@ namespace UnityEngine.Internal
 
         public static unsafe Int64 ConnectionConfigListReverseRange(Int64 instance, Int64 * args)
         {
-            ((List<Networking.ConnectionConfig>)WinRTBridge.GCHandledObjects.GCHandleToObject(instance)).Reverse((Int32) * args, (Int32)*(args + 1));
+            ((List<Networking.ConnectionConfig>)WinRTBridge.GCHandledObjects.GCHandleToObject(instance)).Reverse((Int32)(*args), (Int32)(*(args + 1)));
             return -1;
         }
 
         public static unsafe Int64 ConnectionConfigListSetCapacity(Int64 instance, Int64 * args)
         {
-            ((List<Networking.ConnectionConfig>)WinRTBridge.GCHandledObjects.GCHandleToObject(instance)).Capacity = (Int32) * args;
+            ((List<Networking.ConnectionConfig>)WinRTBridge.GCHandledObjects.GCHandleToObject(instance)).Capacity = (Int32)(*args);
             return -1;
         }
 
@@ -420,13 +420,13 @@ namespace UnityEngine.Internal
 
         public static unsafe Int64 MatchDescListRemoveAt2(Int64 instance, Int64 * args)
         {
-            ((List<Networking.Match.MatchDesc>)WinRTBridge.GCHandledObjects.GCHandleToObject(instance)).RemoveAt((Int32) * args);
+            ((List<Networking.Match.MatchDesc>)WinRTBridge.GCHandledObjects.GCHandleToObject(instance)).RemoveAt((Int32)(*args));
             return -1;
         }
 
         public static unsafe Int64 MatchDescListRemoveRange(Int64 instance, Int64 * args)
         {
-            ((List<Networking.Match.MatchDesc>)WinRTBridge.GCHandledObjects.GCHandleToObject(instance)).RemoveRange((Int32) * args, (Int32)*(args + 1));
+            ((List<Networking.Match.MatchDesc>)WinRTBridge.GCHandledObjects.GCHandleToObject(instance)).RemoveRange((Int32)(*args), (Int32)(*(args + 1)));
             return -1;
         }
 
@@ -442,13 +442,13 @@ namespace UnityEngine.Internal
         /// </summary>
         public static unsafe Int64 MatchDescListReverseRange(Int64 instance, Int64 * args)
         {
-            ((List<Networking.Match.MatchDesc>)WinRTBridge.GCHandledObjects.GCHandleToObject(instance)).Reverse((Int32) * args, (Int32)*(args + 1));
+            ((List<Networking.Match.MatchDesc>)WinRTBridge.GCHandledObjects.GCHandleToObject(instance)).Reverse((Int32)(*args), (Int32)(*(args + 1)));
             return -1;
         }
 
         public static unsafe Int64 MatchDescListSetCapacity(Int64 instance, Int64 * args)
         {
-            ((List<Networking.Match.MatchDesc>)WinRTBridge.GCHandledObjects.GCHandleToObject(instance)).Capacity = (Int32) * args;
+            ((List<Networking.Match.MatchDesc>)WinRTBridge.GCHandledObjects.GCHandleToObject(instance)).Capacity = (Int32)(*args);
             return -1;
         }
 
@@ -486,13 +486,13 @@ namespace UnityEngine.Internal
 
         public static unsafe Int64 MatchDirectConnectInfoListRemoveAt2(Int64 instance, Int64 * args)
         {
-            ((List<Networking.Match.MatchDirectConnectInfo>)WinRTBridge.GCHandledObjects.GCHandleToObject(instance)).RemoveAt((Int32) * args);
+            ((List<Networking.Match.MatchDirectConnectInfo>)WinRTBridge.GCHandledObjects.GCHandleToObject(instance)).RemoveAt((Int32)(*args));
             return -1;
         }
 
         public static unsafe Int64 MatchDirectConnectInfoListRemoveRange(Int64 instance, Int64 * args)
         {
-            ((List<Networking.Match.MatchDirectConnectInfo>)WinRTBridge.GCHandledObjects.GCHandleToObject(instance)).RemoveRange((Int32) * args, (Int32)*(args + 1));
+            ((List<Networking.Match.MatchDirectConnectInfo>)WinRTBridge.GCHandledObjects.GCHandleToObject(instance)).RemoveRange((Int32)(*args), (Int32)(*(args + 1)));
             return -1;
         }
 
@@ -504,13 +504,13 @@ namespace UnityEngine.Internal
 
         public static unsafe Int64 MatchDirectConnectInfoListReverseRange(Int64 instance, Int64 * args)
         {
-            ((List<Networking.Match.MatchDirectConnectInfo>)WinRTBridge.GCHandledObjects.GCHandleToObject(instance)).Reverse((Int32) * args, (Int32)*(args + 1));
+            ((List<Networking.Match.MatchDirectConnectInfo>)WinRTBridge.GCHandledObjects.GCHandleToObject(instance)).Reverse((Int32)(*args), (Int32)(*(args + 1)));
             return -1;
         }
 
         public static unsafe Int64 MatchDirectConnectInfoListSetCapacity(Int64 instance, Int64 * args)
         {
-            ((List<Networking.Match.MatchDirectConnectInfo>)WinRTBridge.GCHandledObjects.GCHandleToObject(instance)).Capacity = (Int32) * args;
+            ((List<Networking.Match.MatchDirectConnectInfo>)WinRTBridge.GCHandledObjects.GCHandleToObject(instance)).Capacity = (Int32)(*args);
             return -1;
         }
 
@@ -552,13 +552,13 @@ namespace UnityEngine.Internal
         /// </summary>
         public static unsafe Int64 NetworkClientListRemoveAt2(Int64 instance, Int64 * args)
         {
-            ((List<Networking.NetworkClient>)WinRTBridge.GCHandledObjects.GCHandleToObject(instance)).RemoveAt((Int32) * args);
+            ((List<Networking.NetworkClient>)WinRTBridge.GCHandledObjects.GCHandleToObject(instance)).RemoveAt((Int32)(*args));
             return -1;
         }
 
         public static unsafe Int64 NetworkClientListRemoveRange(Int64 instance, Int64 * args)
         {
-            ((List<Networking.NetworkClient>)WinRTBridge.GCHandledObjects.GCHandleToObject(instance)).RemoveRange((Int32) * args, (Int32)*(args + 1));
+            ((List<Networking.NetworkClient>)WinRTBridge.GCHandledObjects.GCHandleToObject(instance)).RemoveRange((Int32)(*args), (Int32)(*(args + 1)));
             return -1;
         }
 
@@ -570,13 +570,13 @@ namespace UnityEngine.Internal
 
         public static unsafe Int64 NetworkClientListReverseRange(Int64 instance, Int64 * args)
         {
-            ((List<Networking.NetworkClient>)WinRTBridge.GCHandledObjects.GCHandleToObject(instance)).Reverse((Int32) * args, (Int32)*(args + 1));
+            ((List<Networking.NetworkClient>)WinRTBridge.GCHandledObjects.GCHandleToObject(instance)).Reverse((Int32)(*args), (Int32)(*(args + 1)));
             return -1;
         }
 
         public static unsafe Int64 NetworkClientListSetCapacity(Int64 instance, Int64 * args)
         {
-            ((List<Networking.NetworkClient>)WinRTBridge.GCHandledObjects.GCHandleToObject(instance)).Capacity = (Int32) * args;
+            ((List<Networking.NetworkClient>)WinRTBridge.GCHandledObjects.GCHandleToObject(instance)).Capacity = (Int32)(*args);
             return -1;
         }
 
@@ -614,7 +614,7 @@ namespace UnityEngine.Internal
 
         public static unsafe Int64 NetworkConnectionListRemoveAt2(Int64 instance, Int64 * args)
         {
-            ((List<Networking.NetworkConnection>)WinRTBridge.GCHandledObjects.GCHandleToObject(instance)).RemoveAt((Int32) * args);
+            ((List<Networking.NetworkConnection>)WinRTBridge.GCHandledObjects.GCHandleToObject(instance)).RemoveAt((Int32)(*args));
             return -1;
         }
 
@@ -624,7 +624,7 @@ namespace UnityEngine.Internal
         /// </summary>
         public static unsafe Int64 NetworkConnectionListRemoveRange(Int64 instance, Int64 * args)
         {
-            ((List<Networking.NetworkConnection>)WinRTBridge.GCHandledObjects.GCHandleToObject(instance)).RemoveRange((Int32) * args, (Int32)*(args + 1));
+            ((List<Networking.NetworkConnection>)WinRTBridge.GCHandledObjects.GCHandleToObject(instance)).RemoveRange((Int32)(*args), (Int32)(*(args + 1)));
             return -1;
         }
 
@@ -636,13 +636,13 @@ namespace UnityEngine.Internal
 
         public static unsafe Int64 NetworkConnectionListReverseRange(Int64 instance, Int64 * args)
         {
-            ((List<Networking.NetworkConnection>)WinRTBridge.GCHandledObjects.GCHandleToObject(instance)).Reverse((Int32) * args, (Int32)*(args + 1));
+            ((List<Networking.NetworkConnection>)WinRTBridge.GCHandledObjects.GCHandleToObject(instance)).Reverse((Int32)(*args), (Int32)(*(args + 1)));
             return -1;
         }
 
         public static unsafe Int64 NetworkConnectionListSetCapacity(Int64 instance, Int64 * args)
         {
-            ((List<Networking.NetworkConnection>)WinRTBridge.GCHandledObjects.GCHandleToObject(instance)).Capacity = (Int32) * args;
+            ((List<Networking.NetworkConnection>)WinRTBridge.GCHandledObjects.GCHandleToObject(instance)).Capacity = (Int32)(*args);
             return -1;
         }
 
@@ -680,13 +680,13 @@ namespace UnityEngine.Internal
 
         public static unsafe Int64 PlayerControllerListRemoveAt2(Int64 instance, Int64 * args)
         {
-            ((List<Networking.PlayerController>)WinRTBridge.GCHandledObjects.GCHandleToObject(instance)).RemoveAt((Int32) * args);
+            ((List<Networking.PlayerController>)WinRTBridge.GCHandledObjects.GCHandleToObject(instance)).RemoveAt((Int32)(*args));
             return -1;
         }
 
         public static unsafe Int64 PlayerControllerListRemoveRange(Int64 instance, Int64 * args)
         {
-            ((List<Networking.PlayerController>)WinRTBridge.GCHandledObjects.GCHandleToObject(instance)).RemoveRange((Int32) * args, (Int32)*(args + 1));
+            ((List<Networking.PlayerController>)WinRTBridge.GCHandledObjects.GCHandleToObject(instance)).RemoveRange((Int32)(*args), (Int32)(*(args + 1)));
             return -1;
         }
 
@@ -698,13 +698,13 @@ namespace UnityEngine.Internal
 
         public static unsafe Int64 PlayerControllerListReverseRange(Int64 instance, Int64 * args)
         {
-            ((List<Networking.PlayerController>)WinRTBridge.GCHandledObjects.GCHandleToObject(instance)).Reverse((Int32) * args, (Int32)*(args + 1));
+            ((List<Networking.PlayerController>)WinRTBridge.GCHandledObjects.GCHandleToObject(instance)).Reverse((Int32)(*args), (Int32)(*(args + 1)));
             return -1;
         }
 
         public static unsafe Int64 PlayerControllerListSetCapacity(Int64 instance, Int64 * args)
         {
-            ((List<Networking.PlayerController>)WinRTBridge.GCHandledObjects.GCHandleToObject(instance)).Capacity = (Int32) * args;
+            ((List<Networking.PlayerController>)WinRTBridge.GCHandledObjects.GCHandleToObject(instance)).Capacity = (Int32)(*args);
             return -1;
         }
 
@@ -745,13 +745,13 @@ namespace UnityEngine.Internal
 
         public static unsafe Int64 QosTypeListRemoveAt2(Int64 instance, Int64 * args)
         {
-            ((List<Networking.QosType>)WinRTBridge.GCHandledObjects.GCHandleToObject(instance)).RemoveAt((Int32) * args);
+            ((List<Networking.QosType>)WinRTBridge.GCHandledObjects.GCHandleToObject(instance)).RemoveAt((Int32)(*args));
             return -1;
         }
 
         public static unsafe Int64 QosTypeListRemoveRange(Int64 instance, Int64 * args)
         {
-            ((List<Networking.QosType>)WinRTBridge.GCHandledObjects.GCHandleToObject(instance)).RemoveRange((Int32) * args, (Int32)*(args + 1));
+            ((List<Networking.QosType>)WinRTBridge.GCHandledObjects.GCHandleToObject(instance)).RemoveRange((Int32)(*args), (Int32)(*(args + 1)));
             return -1;
         }
 
@@ -763,13 +763,13 @@ namespace UnityEngine.Internal
 
         public static unsafe Int64 QosTypeListReverseRange(Int64 instance, Int64 * args)
         {
-            ((List<Networking.QosType>)WinRTBridge.GCHandledObjects.GCHandleToObject(instance)).Reverse((Int32) * args, (Int32)*(args + 1));
+            ((List<Networking.QosType>)WinRTBridge.GCHandledObjects.GCHandleToObject(instance)).Reverse((Int32)(*args), (Int32)(*(args + 1)));
             return -1;
         }
 
         public static unsafe Int64 QosTypeListSetCapacity(Int64 instance, Int64 * args)
         {
-            ((List<Networking.QosType>)WinRTBridge.GCHandledObjects.GCHandleToObject(instance)).Capacity = (Int32) * args;
+            ((List<Networking.QosType>)WinRTBridge.GCHandledObjects.GCHandleToObject(instance)).Capacity = (Int32)(*args);
             return -1;
         }
 
@@ -815,7 +815,7 @@ namespace UnityEngine.Internal
         /// </summary>
         public static unsafe Int64 ParticleSystemListRemoveAt2(Int64 instance, Int64 * args)
         {
-            ((List<global::UnityEngine.ParticleSystem>)WinRTBridge.GCHandledObjects.GCHandleToObject(instance)).RemoveAt((Int32) * args);
+            ((List<global::UnityEngine.ParticleSystem>)WinRTBridge.GCHandledObjects.GCHandleToObject(instance)).RemoveAt((Int32)(*args));
             return -1;
         }
 

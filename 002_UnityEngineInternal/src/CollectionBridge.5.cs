@@ -4,12 +4,13 @@ using System.Runtime.InteropServices;
 using System.Runtime.InteropServices.WindowsRuntime;
 using WinRTBridge;
 namespace UnityEngine.Internal {
+    using Object = System.Object;
     /// <summary>
     /// Native-facing entry points. instance carries the handle of the receiver, and args points to
     /// eight-byte slots that hold either handles or raw integers. Every result goes back as a
     /// handle from ObjectToGCHandle.
     /// </summary>
-    public static class CollectionBridge {
+    public static partial class CollectionBridge {
         public static unsafe long FieldIsLiteral(long instance, long* args) {
             FieldInfo obj = (FieldInfo)GCHandledObjects.GCHandleToObject(instance);
             // Booleans, integers and enum values go through ObjectToGCHandle like any other

@@ -11,15 +11,15 @@ public sealed class NativeFunctionTable01 : InstanceFactory
 		// The table base must already be set before this runs, since every write is relative to
 		// it. The last entry here is at 398412, and the next group starts at 398440.
 		nint data = UnityTypeRegistry.data;
-		*(nint*)(data + 398160L) = (nint)(delegate*<long, long*, long>)(&CollectionBridge.luk);
-		*(nint*)(data + 398188L) = (nint)(delegate*<long, long*, long>)(&CollectionBridge.lul);
-		*(nint*)(data + 398216L) = (nint)(delegate*<long, long*, long>)(&CollectionBridge.lum);
-		*(nint*)(data + 398244L) = (nint)(delegate*<long, long*, long>)(&CollectionBridge.lun);
-		*(nint*)(data + 398272L) = (nint)(delegate*<long, long*, long>)(&CollectionBridge.luo);
-		*(nint*)(data + 398300L) = (nint)(delegate*<long, long*, long>)(&CollectionBridge.lup);
-		*(nint*)(data + 398328L) = (nint)(delegate*<long, long*, long>)(&CollectionBridge.luq);
-		*(nint*)(data + 398356L) = (nint)(delegate*<long, long*, long>)(&CollectionBridge.lur);
-		*(nint*)(data + 398384L) = (nint)(delegate*<long, long*, long>)(&CollectionBridge.lus);
-		*(nint*)(data + 398412L) = (nint)(delegate*<long, long*, long>)(&CollectionBridge.lut);
+		*(nint*)(data + 398160L) = (nint)(delegate*<long, long*, long>)(&CollectionBridge.RectTransformListClear);
+		*(nint*)(data + 398188L) = (nint)(delegate*<long, long*, long>)(&CollectionBridge.RectTransformListGetCapacity);
+		*(nint*)(data + 398216L) = (nint)(delegate*<long, long*, long>)(&CollectionBridge.RectTransformListGetCount);
+		*(nint*)(data + 398244L) = (nint)(delegate*<long, long*, long>)(&CollectionBridge.RectTransformListRemoveAt);
+		*(nint*)(data + 398272L) = (nint)(delegate*<long, long*, long>)(&CollectionBridge.RectTransformListRemoveRange);
+		*(nint*)(data + 398300L) = (nint)(delegate*<long, long*, long>)(&CollectionBridge.RectTransformListReverse);
+		*(nint*)(data + 398328L) = (nint)(delegate*<long, long*, long>)(&CollectionBridge.RectTransformListReverseRange);
+		*(nint*)(data + 398356L) = (nint)(delegate*<long, long*, long>)(&CollectionBridge.RectTransformListSetCapacity);
+		*(nint*)(data + 398384L) = (nint)(delegate*<long, long*, long>)(&CollectionBridge.RectTransformListSort);
+		*(nint*)(data + 398412L) = (nint)(delegate*<long, long*, long>)(&CollectionBridge.RectTransformListTrimExcess);
 	}
 }

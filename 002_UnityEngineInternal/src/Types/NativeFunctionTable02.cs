@@ -10,15 +10,15 @@ public sealed class NativeFunctionTable02 : InstanceFactory
 		// Offsets must stay exactly 28 apart. Shifting one would make the native side call the
 		// wrong routine, or land in the middle of a pointer.
 		nint data = UnityTypeRegistry.data;
-		*(nint*)(data + 398440L) = (nint)(delegate*<long, long*, long>)(&CollectionBridge.luu);
-		*(nint*)(data + 398468L) = (nint)(delegate*<long, long*, long>)(&CollectionBridge.luv);
-		*(nint*)(data + 398496L) = (nint)(delegate*<long, long*, long>)(&CollectionBridge.luw);
-		*(nint*)(data + 398524L) = (nint)(delegate*<long, long*, long>)(&CollectionBridge.lux);
-		*(nint*)(data + 398552L) = (nint)(delegate*<long, long*, long>)(&CollectionBridge.luy);
-		*(nint*)(data + 398580L) = (nint)(delegate*<long, long*, long>)(&CollectionBridge.luz);
-		*(nint*)(data + 398608L) = (nint)(delegate*<long, long*, long>)(&CollectionBridge.lva);
-		*(nint*)(data + 398636L) = (nint)(delegate*<long, long*, long>)(&CollectionBridge.lvb);
-		*(nint*)(data + 398664L) = (nint)(delegate*<long, long*, long>)(&CollectionBridge.lvc);
-		*(nint*)(data + 398692L) = (nint)(delegate*<long, long*, long>)(&CollectionBridge.lvd);
+		*(nint*)(data + 398440L) = (nint)(delegate*<long, long*, long>)(&CollectionBridge.ReflectionProbeBlendInfoListClear);
+		*(nint*)(data + 398468L) = (nint)(delegate*<long, long*, long>)(&CollectionBridge.ReflectionProbeBlendInfoListGetCapacity);
+		*(nint*)(data + 398496L) = (nint)(delegate*<long, long*, long>)(&CollectionBridge.ReflectionProbeBlendInfoListGetCount);
+		*(nint*)(data + 398524L) = (nint)(delegate*<long, long*, long>)(&CollectionBridge.ReflectionProbeBlendInfoListRemoveAt);
+		*(nint*)(data + 398552L) = (nint)(delegate*<long, long*, long>)(&CollectionBridge.ReflectionProbeBlendInfoListRemoveRange);
+		*(nint*)(data + 398580L) = (nint)(delegate*<long, long*, long>)(&CollectionBridge.ReflectionProbeBlendInfoListReverse);
+		*(nint*)(data + 398608L) = (nint)(delegate*<long, long*, long>)(&CollectionBridge.ReflectionProbeBlendInfoListReverseRange);
+		*(nint*)(data + 398636L) = (nint)(delegate*<long, long*, long>)(&CollectionBridge.ReflectionProbeBlendInfoListSetCapacity);
+		*(nint*)(data + 398664L) = (nint)(delegate*<long, long*, long>)(&CollectionBridge.ReflectionProbeBlendInfoListSort);
+		*(nint*)(data + 398692L) = (nint)(delegate*<long, long*, long>)(&CollectionBridge.ReflectionProbeBlendInfoListTrimExcess);
 	}
 }

@@ -10,15 +10,15 @@ public sealed class NativeFunctionTable07 : InstanceFactory
 		// Keep the routine names and offsets paired as shown. Swapping two lines swaps which
 		// callback the native side reaches at those positions.
 		nint data = UnityTypeRegistry.data;
-		*(nint*)(data + 399840L) = (nint)(delegate*<long, long*, long>)(&CollectionBridge.lws);
-		*(nint*)(data + 399868L) = (nint)(delegate*<long, long*, long>)(&CollectionBridge.lwt);
-		*(nint*)(data + 399896L) = (nint)(delegate*<long, long*, long>)(&CollectionBridge.lwu);
-		*(nint*)(data + 399924L) = (nint)(delegate*<long, long*, long>)(&CollectionBridge.lwv);
-		*(nint*)(data + 399952L) = (nint)(delegate*<long, long*, long>)(&CollectionBridge.lww);
-		*(nint*)(data + 399980L) = (nint)(delegate*<long, long*, long>)(&CollectionBridge.lwx);
-		*(nint*)(data + 400008L) = (nint)(delegate*<long, long*, long>)(&CollectionBridge.lwy);
-		*(nint*)(data + 400036L) = (nint)(delegate*<long, long*, long>)(&CollectionBridge.lwz);
-		*(nint*)(data + 400064L) = (nint)(delegate*<long, long*, long>)(&CollectionBridge.lxa);
-		*(nint*)(data + 400092L) = (nint)(delegate*<long, long*, long>)(&CollectionBridge.lxb);
+		*(nint*)(data + 399840L) = (nint)(delegate*<long, long*, long>)(&CollectionBridge.UICharInfoListClear);
+		*(nint*)(data + 399868L) = (nint)(delegate*<long, long*, long>)(&CollectionBridge.UICharInfoListGetCapacity);
+		*(nint*)(data + 399896L) = (nint)(delegate*<long, long*, long>)(&CollectionBridge.UICharInfoListGetCount);
+		*(nint*)(data + 399924L) = (nint)(delegate*<long, long*, long>)(&CollectionBridge.UICharInfoListRemoveAt);
+		*(nint*)(data + 399952L) = (nint)(delegate*<long, long*, long>)(&CollectionBridge.UICharInfoListRemoveRange);
+		*(nint*)(data + 399980L) = (nint)(delegate*<long, long*, long>)(&CollectionBridge.UICharInfoListReverse);
+		*(nint*)(data + 400008L) = (nint)(delegate*<long, long*, long>)(&CollectionBridge.UICharInfoListReverseRange);
+		*(nint*)(data + 400036L) = (nint)(delegate*<long, long*, long>)(&CollectionBridge.UICharInfoListSetCapacity);
+		*(nint*)(data + 400064L) = (nint)(delegate*<long, long*, long>)(&CollectionBridge.UICharInfoListSort);
+		*(nint*)(data + 400092L) = (nint)(delegate*<long, long*, long>)(&CollectionBridge.UICharInfoListTrimExcess);
 	}
 }

@@ -10,15 +10,15 @@ public sealed class NativeFunctionTable10 : InstanceFactory
 		// All ten targets belong to CollectionBridge and share one function-pointer signature. A
 		// routine with a different signature would not compile in this cast.
 		nint data = UnityTypeRegistry.data;
-		*(nint*)(data + 400680L) = (nint)(delegate*<long, long*, long>)(&CollectionBridge.lxw);
-		*(nint*)(data + 400708L) = (nint)(delegate*<long, long*, long>)(&CollectionBridge.lxx);
-		*(nint*)(data + 400736L) = (nint)(delegate*<long, long*, long>)(&CollectionBridge.lxy);
-		*(nint*)(data + 400764L) = (nint)(delegate*<long, long*, long>)(&CollectionBridge.lxz);
-		*(nint*)(data + 400792L) = (nint)(delegate*<long, long*, long>)(&CollectionBridge.lya);
-		*(nint*)(data + 400820L) = (nint)(delegate*<long, long*, long>)(&CollectionBridge.lyb);
-		*(nint*)(data + 400848L) = (nint)(delegate*<long, long*, long>)(&CollectionBridge.lyc);
-		*(nint*)(data + 400876L) = (nint)(delegate*<long, long*, long>)(&CollectionBridge.lyd);
-		*(nint*)(data + 400904L) = (nint)(delegate*<long, long*, long>)(&CollectionBridge.lye);
-		*(nint*)(data + 400932L) = (nint)(delegate*<long, long*, long>)(&CollectionBridge.lyf);
+		*(nint*)(data + 400680L) = (nint)(delegate*<long, long*, long>)(&CollectionBridge.Vector2ListClear);
+		*(nint*)(data + 400708L) = (nint)(delegate*<long, long*, long>)(&CollectionBridge.Vector2ListGetCapacity);
+		*(nint*)(data + 400736L) = (nint)(delegate*<long, long*, long>)(&CollectionBridge.Vector2ListGetCount);
+		*(nint*)(data + 400764L) = (nint)(delegate*<long, long*, long>)(&CollectionBridge.Vector2ListRemoveAt);
+		*(nint*)(data + 400792L) = (nint)(delegate*<long, long*, long>)(&CollectionBridge.Vector2ListRemoveRange);
+		*(nint*)(data + 400820L) = (nint)(delegate*<long, long*, long>)(&CollectionBridge.Vector2ListReverse);
+		*(nint*)(data + 400848L) = (nint)(delegate*<long, long*, long>)(&CollectionBridge.Vector2ListReverseRange);
+		*(nint*)(data + 400876L) = (nint)(delegate*<long, long*, long>)(&CollectionBridge.Vector2ListSetCapacity);
+		*(nint*)(data + 400904L) = (nint)(delegate*<long, long*, long>)(&CollectionBridge.Vector2ListSort);
+		*(nint*)(data + 400932L) = (nint)(delegate*<long, long*, long>)(&CollectionBridge.Vector2ListTrimExcess);
 	}
 }

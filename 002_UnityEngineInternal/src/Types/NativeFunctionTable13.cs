@@ -10,15 +10,15 @@ public sealed class NativeFunctionTable13 : InstanceFactory
 		// Consecutive routine names map to consecutive slots. lza is at 401520, and lzj is nine
 		// strides later at 401772.
 		nint data = UnityTypeRegistry.data;
-		*(nint*)(data + 401520L) = (nint)(delegate*<long, long*, long>)(&CollectionBridge.lza);
-		*(nint*)(data + 401548L) = (nint)(delegate*<long, long*, long>)(&CollectionBridge.lzb);
-		*(nint*)(data + 401576L) = (nint)(delegate*<long, long*, long>)(&CollectionBridge.lzc);
-		*(nint*)(data + 401604L) = (nint)(delegate*<long, long*, long>)(&CollectionBridge.lzd);
-		*(nint*)(data + 401632L) = (nint)(delegate*<long, long*, long>)(&CollectionBridge.lze);
-		*(nint*)(data + 401660L) = (nint)(delegate*<long, long*, long>)(&CollectionBridge.lzf);
-		*(nint*)(data + 401688L) = (nint)(delegate*<long, long*, long>)(&CollectionBridge.lzg);
-		*(nint*)(data + 401716L) = (nint)(delegate*<long, long*, long>)(&CollectionBridge.lzh);
-		*(nint*)(data + 401744L) = (nint)(delegate*<long, long*, long>)(&CollectionBridge.lzi);
-		*(nint*)(data + 401772L) = (nint)(delegate*<long, long*, long>)(&CollectionBridge.lzj);
+		*(nint*)(data + 401520L) = (nint)(delegate*<long, long*, long>)(&CollectionBridge.ClearVehicleList);
+		*(nint*)(data + 401548L) = (nint)(delegate*<long, long*, long>)(&CollectionBridge.GetVehicleListCapacity);
+		*(nint*)(data + 401576L) = (nint)(delegate*<long, long*, long>)(&CollectionBridge.GetVehicleListCount);
+		*(nint*)(data + 401604L) = (nint)(delegate*<long, long*, long>)(&CollectionBridge.RemoveVehicleAt);
+		*(nint*)(data + 401632L) = (nint)(delegate*<long, long*, long>)(&CollectionBridge.RemoveVehicleRange);
+		*(nint*)(data + 401660L) = (nint)(delegate*<long, long*, long>)(&CollectionBridge.ReverseVehicleList);
+		*(nint*)(data + 401688L) = (nint)(delegate*<long, long*, long>)(&CollectionBridge.ReverseVehicleRange);
+		*(nint*)(data + 401716L) = (nint)(delegate*<long, long*, long>)(&CollectionBridge.SetVehicleListCapacity);
+		*(nint*)(data + 401744L) = (nint)(delegate*<long, long*, long>)(&CollectionBridge.SortVehicleList);
+		*(nint*)(data + 401772L) = (nint)(delegate*<long, long*, long>)(&CollectionBridge.TrimVehicleList);
 	}
 }

@@ -10,15 +10,15 @@ public sealed class NativeFunctionTable14 : InstanceFactory
 		// The first offset, 401800, is exactly 28 bytes past the last offset of
 		// NativeFunctionTable13. That keeps the range free of gaps.
 		nint data = UnityTypeRegistry.data;
-		*(nint*)(data + 401800L) = (nint)(delegate*<long, long*, long>)(&CollectionBridge.lzk);
-		*(nint*)(data + 401828L) = (nint)(delegate*<long, long*, long>)(&CollectionBridge.lzl);
-		*(nint*)(data + 401856L) = (nint)(delegate*<long, long*, long>)(&CollectionBridge.lzm);
-		*(nint*)(data + 401884L) = (nint)(delegate*<long, long*, long>)(&CollectionBridge.lzn);
-		*(nint*)(data + 401912L) = (nint)(delegate*<long, long*, long>)(&CollectionBridge.lzo);
-		*(nint*)(data + 401940L) = (nint)(delegate*<long, long*, long>)(&CollectionBridge.lzp);
-		*(nint*)(data + 401968L) = (nint)(delegate*<long, long*, long>)(&CollectionBridge.lzq);
-		*(nint*)(data + 401996L) = (nint)(delegate*<long, long*, long>)(&CollectionBridge.lzr);
-		*(nint*)(data + 402024L) = (nint)(delegate*<long, long*, long>)(&CollectionBridge.lzs);
-		*(nint*)(data + 402052L) = (nint)(delegate*<long, long*, long>)(&CollectionBridge.lzt);
+		*(nint*)(data + 401800L) = (nint)(delegate*<long, long*, long>)(&CollectionBridge.ClearLinkList);
+		*(nint*)(data + 401828L) = (nint)(delegate*<long, long*, long>)(&CollectionBridge.GetLinkListCapacity);
+		*(nint*)(data + 401856L) = (nint)(delegate*<long, long*, long>)(&CollectionBridge.GetLinkListCount);
+		*(nint*)(data + 401884L) = (nint)(delegate*<long, long*, long>)(&CollectionBridge.RemoveLinkAt);
+		*(nint*)(data + 401912L) = (nint)(delegate*<long, long*, long>)(&CollectionBridge.RemoveLinkRange);
+		*(nint*)(data + 401940L) = (nint)(delegate*<long, long*, long>)(&CollectionBridge.ReverseLinkList);
+		*(nint*)(data + 401968L) = (nint)(delegate*<long, long*, long>)(&CollectionBridge.ReverseLinkRange);
+		*(nint*)(data + 401996L) = (nint)(delegate*<long, long*, long>)(&CollectionBridge.SetLinkListCapacity);
+		*(nint*)(data + 402024L) = (nint)(delegate*<long, long*, long>)(&CollectionBridge.SortLinkList);
+		*(nint*)(data + 402052L) = (nint)(delegate*<long, long*, long>)(&CollectionBridge.TrimLinkList);
 	}
 }

@@ -10,15 +10,15 @@ public sealed class NativeFunctionTable15 : InstanceFactory
 		// The names roll over from lzz to maa without affecting the offsets. The slot position
 		// alone decides which entry the native side uses.
 		nint data = UnityTypeRegistry.data;
-		*(nint*)(data + 402080L) = (nint)(delegate*<long, long*, long>)(&CollectionBridge.lzu);
-		*(nint*)(data + 402108L) = (nint)(delegate*<long, long*, long>)(&CollectionBridge.lzv);
-		*(nint*)(data + 402136L) = (nint)(delegate*<long, long*, long>)(&CollectionBridge.lzw);
-		*(nint*)(data + 402164L) = (nint)(delegate*<long, long*, long>)(&CollectionBridge.lzx);
-		*(nint*)(data + 402192L) = (nint)(delegate*<long, long*, long>)(&CollectionBridge.lzy);
-		*(nint*)(data + 402220L) = (nint)(delegate*<long, long*, long>)(&CollectionBridge.lzz);
-		*(nint*)(data + 402248L) = (nint)(delegate*<long, long*, long>)(&CollectionBridge.maa);
-		*(nint*)(data + 402276L) = (nint)(delegate*<long, long*, long>)(&CollectionBridge.mab);
-		*(nint*)(data + 402304L) = (nint)(delegate*<long, long*, long>)(&CollectionBridge.mac);
-		*(nint*)(data + 402332L) = (nint)(delegate*<long, long*, long>)(&CollectionBridge.mad);
+		*(nint*)(data + 402080L) = (nint)(delegate*<long, long*, long>)(&CollectionBridge.ClearNodeList);
+		*(nint*)(data + 402108L) = (nint)(delegate*<long, long*, long>)(&CollectionBridge.GetNodeListCapacity);
+		*(nint*)(data + 402136L) = (nint)(delegate*<long, long*, long>)(&CollectionBridge.GetNodeListCount);
+		*(nint*)(data + 402164L) = (nint)(delegate*<long, long*, long>)(&CollectionBridge.RemoveNodeAt);
+		*(nint*)(data + 402192L) = (nint)(delegate*<long, long*, long>)(&CollectionBridge.RemoveNodeRange);
+		*(nint*)(data + 402220L) = (nint)(delegate*<long, long*, long>)(&CollectionBridge.ReverseNodeList);
+		*(nint*)(data + 402248L) = (nint)(delegate*<long, long*, long>)(&CollectionBridge.ReverseNodeRange);
+		*(nint*)(data + 402276L) = (nint)(delegate*<long, long*, long>)(&CollectionBridge.SetNodeListCapacity);
+		*(nint*)(data + 402304L) = (nint)(delegate*<long, long*, long>)(&CollectionBridge.SortNodeList);
+		*(nint*)(data + 402332L) = (nint)(delegate*<long, long*, long>)(&CollectionBridge.TrimNodeList);
 	}
 }

@@ -10,16 +10,16 @@ public sealed class NativeFunctionTable18 : InstanceFactory
 		// The names skip mat and max, yet the slots stay contiguous. The eleventh entry, mbe,
 		// lands at 402724 + 10 × 28 = 403004.
 		nint data = UnityTypeRegistry.data;
-		*(nint*)(data + 402724L) = (nint)(delegate*<long, long*, long>)(&CollectionBridge.mas);
-		*(nint*)(data + 402752L) = (nint)(delegate*<long, long*, long>)(&CollectionBridge.mau);
-		*(nint*)(data + 402780L) = (nint)(delegate*<long, long*, long>)(&CollectionBridge.mav);
-		*(nint*)(data + 402808L) = (nint)(delegate*<long, long*, long>)(&CollectionBridge.maw);
-		*(nint*)(data + 402836L) = (nint)(delegate*<long, long*, long>)(&CollectionBridge.may);
-		*(nint*)(data + 402864L) = (nint)(delegate*<long, long*, long>)(&CollectionBridge.maz);
-		*(nint*)(data + 402892L) = (nint)(delegate*<long, long*, long>)(&CollectionBridge.mba);
-		*(nint*)(data + 402920L) = (nint)(delegate*<long, long*, long>)(&CollectionBridge.mbb);
-		*(nint*)(data + 402948L) = (nint)(delegate*<long, long*, long>)(&CollectionBridge.mbc);
-		*(nint*)(data + 402976L) = (nint)(delegate*<long, long*, long>)(&CollectionBridge.mbd);
-		*(nint*)(data + 403004L) = (nint)(delegate*<long, long*, long>)(&CollectionBridge.mbe);
+		*(nint*)(data + 402724L) = (nint)(delegate*<long, long*, long>)(&CollectionBridge.DisposeWriter);
+		*(nint*)(data + 402752L) = (nint)(delegate*<long, long*, long>)(&CollectionBridge.FlushWriter);
+		*(nint*)(data + 402780L) = (nint)(delegate*<long, long*, long>)(&CollectionBridge.GetWriterBaseStream);
+		*(nint*)(data + 402808L) = (nint)(delegate*<long, long*, long>)(&CollectionBridge.SeekWriter);
+		*(nint*)(data + 402836L) = (nint)(delegate*<long, long*, long>)(&CollectionBridge.WriteWriterBool);
+		*(nint*)(data + 402864L) = (nint)(delegate*<long, long*, long>)(&CollectionBridge.WriteWriterDecimal);
+		*(nint*)(data + 402892L) = (nint)(delegate*<long, long*, long>)(&CollectionBridge.WriteWriterDouble);
+		*(nint*)(data + 402920L) = (nint)(delegate*<long, long*, long>)(&CollectionBridge.WriteWriterInt);
+		*(nint*)(data + 402948L) = (nint)(delegate*<long, long*, long>)(&CollectionBridge.WriteWriterByte);
+		*(nint*)(data + 402976L) = (nint)(delegate*<long, long*, long>)(&CollectionBridge.WriteWriterFloat);
+		*(nint*)(data + 403004L) = (nint)(delegate*<long, long*, long>)(&CollectionBridge.WriteWriterString);
 	}
 }

@@ -11,21 +11,21 @@ public sealed class NativeFunctionTable27 : InstanceFactory
 		// Sixteen entries span 15 strides, so 403676 + 15 × 28 = 404096. The next writing group
 		// starts at 404124.
 		nint data = UnityTypeRegistry.data;
-		*(nint*)(data + 403676L) = (nint)(delegate*<long, long*, long>)(&CollectionBridge.mcc);
-		*(nint*)(data + 403704L) = (nint)(delegate*<long, long*, long>)(&CollectionBridge.mcd);
-		*(nint*)(data + 403732L) = (nint)(delegate*<long, long*, long>)(&CollectionBridge.mce);
-		*(nint*)(data + 403760L) = (nint)(delegate*<long, long*, long>)(&CollectionBridge.mcf);
-		*(nint*)(data + 403788L) = (nint)(delegate*<long, long*, long>)(&CollectionBridge.mcg);
-		*(nint*)(data + 403816L) = (nint)(delegate*<long, long*, long>)(&CollectionBridge.mch);
-		*(nint*)(data + 403844L) = (nint)(delegate*<long, long*, long>)(&CollectionBridge.mci);
-		*(nint*)(data + 403872L) = (nint)(delegate*<long, long*, long>)(&CollectionBridge.mcj);
-		*(nint*)(data + 403900L) = (nint)(delegate*<long, long*, long>)(&CollectionBridge.mck);
-		*(nint*)(data + 403928L) = (nint)(delegate*<long, long*, long>)(&CollectionBridge.mcl);
-		*(nint*)(data + 403956L) = (nint)(delegate*<long, long*, long>)(&CollectionBridge.mcm);
-		*(nint*)(data + 403984L) = (nint)(delegate*<long, long*, long>)(&CollectionBridge.mcn);
-		*(nint*)(data + 404012L) = (nint)(delegate*<long, long*, long>)(&CollectionBridge.mco);
-		*(nint*)(data + 404040L) = (nint)(delegate*<long, long*, long>)(&CollectionBridge.mcp);
-		*(nint*)(data + 404068L) = (nint)(delegate*<long, long*, long>)(&CollectionBridge.mcq);
-		*(nint*)(data + 404096L) = (nint)(delegate*<long, long*, long>)(&CollectionBridge.mcr);
+		*(nint*)(data + 403676L) = (nint)(delegate*<long, long*, long>)(&CollectionBridge.EqualsAssembly);
+		*(nint*)(data + 403704L) = (nint)(delegate*<long, long*, long>)(&CollectionBridge.GetAssemblyCustomAttributes);
+		*(nint*)(data + 403732L) = (nint)(delegate*<long, long*, long>)(&CollectionBridge.GetAssemblyDefinedTypes);
+		*(nint*)(data + 403760L) = (nint)(delegate*<long, long*, long>)(&CollectionBridge.GetAssemblyExportedTypes);
+		*(nint*)(data + 403788L) = (nint)(delegate*<long, long*, long>)(&CollectionBridge.GetAssemblyFullName);
+		*(nint*)(data + 403816L) = (nint)(delegate*<long, long*, long>)(&CollectionBridge.IsAssemblyDynamic);
+		*(nint*)(data + 403844L) = (nint)(delegate*<long, long*, long>)(&CollectionBridge.GetAssemblyManifestModule);
+		*(nint*)(data + 403872L) = (nint)(delegate*<long, long*, long>)(&CollectionBridge.GetAssemblyModules);
+		*(nint*)(data + 403900L) = (nint)(delegate*<long, long*, long>)(&CollectionBridge.GetAssemblyHashCode);
+		*(nint*)(data + 403928L) = (nint)(delegate*<long, long*, long>)(&CollectionBridge.GetAssemblyManifestResourceInfo);
+		*(nint*)(data + 403956L) = (nint)(delegate*<long, long*, long>)(&CollectionBridge.GetAssemblyManifestResourceNames);
+		*(nint*)(data + 403984L) = (nint)(delegate*<long, long*, long>)(&CollectionBridge.GetAssemblyManifestResourceStream);
+		*(nint*)(data + 404012L) = (nint)(delegate*<long, long*, long>)(&CollectionBridge.GetAssemblyName);
+		*(nint*)(data + 404040L) = (nint)(delegate*<long, long*, long>)(&CollectionBridge.GetAssemblyType);
+		*(nint*)(data + 404068L) = (nint)(delegate*<long, long*, long>)(&CollectionBridge.LoadAssembly);
+		*(nint*)(data + 404096L) = (nint)(delegate*<long, long*, long>)(&CollectionBridge.AssemblyToText);
 	}
 }

@@ -11,16 +11,16 @@ public sealed class NativeFunctionTable29 : InstanceFactory
 		// Eleven entries span ten strides, so 404124 + 280 = 404404. NativeFunctionTable30 picks
 		// up at 404432.
 		nint data = UnityTypeRegistry.data;
-		*(nint*)(data + 404124L) = (nint)(delegate*<long, long*, long>)(&CollectionBridge.mcs);
-		*(nint*)(data + 404152L) = (nint)(delegate*<long, long*, long>)(&CollectionBridge.mct);
-		*(nint*)(data + 404180L) = (nint)(delegate*<long, long*, long>)(&CollectionBridge.mcu);
-		*(nint*)(data + 404208L) = (nint)(delegate*<long, long*, long>)(&CollectionBridge.mcv);
-		*(nint*)(data + 404236L) = (nint)(delegate*<long, long*, long>)(&CollectionBridge.mcw);
-		*(nint*)(data + 404264L) = (nint)(delegate*<long, long*, long>)(&CollectionBridge.mcx);
-		*(nint*)(data + 404292L) = (nint)(delegate*<long, long*, long>)(&CollectionBridge.mcy);
-		*(nint*)(data + 404320L) = (nint)(delegate*<long, long*, long>)(&CollectionBridge.mcz);
-		*(nint*)(data + 404348L) = (nint)(delegate*<long, long*, long>)(&CollectionBridge.mda);
-		*(nint*)(data + 404376L) = (nint)(delegate*<long, long*, long>)(&CollectionBridge.mdb);
-		*(nint*)(data + 404404L) = (nint)(delegate*<long, long*, long>)(&CollectionBridge.mdc);
+		*(nint*)(data + 404124L) = (nint)(delegate*<long, long*, long>)(&CollectionBridge.GetAssemblyNameContentType);
+		*(nint*)(data + 404152L) = (nint)(delegate*<long, long*, long>)(&CollectionBridge.GetAssemblyNameCultureName);
+		*(nint*)(data + 404180L) = (nint)(delegate*<long, long*, long>)(&CollectionBridge.GetAssemblyNameFlags);
+		*(nint*)(data + 404208L) = (nint)(delegate*<long, long*, long>)(&CollectionBridge.GetAssemblyNameFullName);
+		*(nint*)(data + 404236L) = (nint)(delegate*<long, long*, long>)(&CollectionBridge.GetAssemblyNameName);
+		*(nint*)(data + 404264L) = (nint)(delegate*<long, long*, long>)(&CollectionBridge.GetAssemblyNameVersion);
+		*(nint*)(data + 404292L) = (nint)(delegate*<long, long*, long>)(&CollectionBridge.SetAssemblyNameContentType);
+		*(nint*)(data + 404320L) = (nint)(delegate*<long, long*, long>)(&CollectionBridge.SetAssemblyNameFlags);
+		*(nint*)(data + 404348L) = (nint)(delegate*<long, long*, long>)(&CollectionBridge.SetAssemblyNameName);
+		*(nint*)(data + 404376L) = (nint)(delegate*<long, long*, long>)(&CollectionBridge.SetAssemblyNameVersion);
+		*(nint*)(data + 404404L) = (nint)(delegate*<long, long*, long>)(&CollectionBridge.AssemblyNameToText);
 	}
 }

@@ -8,8 +8,8 @@ public sealed class NativeFunctionTable31 : InstanceFactory
 	public unsafe NativeFunctionTable31()
 	{
 		nint data = UnityTypeRegistry.data;
-		*(nint*)(data + 404516L) = (nint)(delegate*<long, long*, long>)(&CollectionBridge.mdg);
-		*(nint*)(data + 404544L) = (nint)(delegate*<long, long*, long>)(&CollectionBridge.mdh);
-		*(nint*)(data + 404572L) = (nint)(delegate*<long, long*, long>)(&CollectionBridge.mdi);
+		*(nint*)(data + 404516L) = (nint)(delegate*<long, long*, long>)(&CollectionBridge.GetAttributeType);
+		*(nint*)(data + 404544L) = (nint)(delegate*<long, long*, long>)(&CollectionBridge.GetAttributeConstructorArguments);
+		*(nint*)(data + 404572L) = (nint)(delegate*<long, long*, long>)(&CollectionBridge.GetAttributeNamedArguments);
 	}
 }

@@ -8,8 +8,8 @@ public sealed class NativeFunctionTable34 : InstanceFactory
 	public unsafe NativeFunctionTable34()
 	{
 		nint data = UnityTypeRegistry.data;
-		*(nint*)(data + 405104L) = (nint)(delegate*<long, long*, long>)(&CollectionBridge.meb);
-		*(nint*)(data + 405132L) = (nint)(delegate*<long, long*, long>)(&CollectionBridge.mec);
-		*(nint*)(data + 405160L) = (nint)(delegate*<long, long*, long>)(&CollectionBridge.med);
+		*(nint*)(data + 405104L) = (nint)(delegate*<long, long*, long>)(&CollectionBridge.ManifestResourceFileName);
+		*(nint*)(data + 405132L) = (nint)(delegate*<long, long*, long>)(&CollectionBridge.ManifestResourceReferencedAssembly);
+		*(nint*)(data + 405160L) = (nint)(delegate*<long, long*, long>)(&CollectionBridge.ManifestResourceLocation);
 	}
 }

@@ -20,12 +20,12 @@ public sealed class NativeBindingRegistrar001 : InstanceFactory
         // sizeof(nint) bytes, at most 8, which is less than the 28-byte stride, so neighbouring
         // entries never overlap.
         nint data = UnityTypeRegistry.data;
-        *(nint*)(data + 405188) = (nint)(delegate*<long, long*, long>)(&CollectionBridge.mee);
-        *(nint*)(data + 405216) = (nint)(delegate*<long, long*, long>)(&CollectionBridge.mef);
-        *(nint*)(data + 405244) = (nint)(delegate*<long, long*, long>)(&CollectionBridge.meg);
-        *(nint*)(data + 405272) = (nint)(delegate*<long, long*, long>)(&CollectionBridge.meh);
-        *(nint*)(data + 405300) = (nint)(delegate*<long, long*, long>)(&CollectionBridge.mei);
-        *(nint*)(data + 405328) = (nint)(delegate*<long, long*, long>)(&CollectionBridge.mej);
+        *(nint*)(data + 405188) = (nint)(delegate*<long, long*, long>)(&CollectionBridge.MemberInfoEquals);
+        *(nint*)(data + 405216) = (nint)(delegate*<long, long*, long>)(&CollectionBridge.MemberInfoCustomAttributes);
+        *(nint*)(data + 405244) = (nint)(delegate*<long, long*, long>)(&CollectionBridge.MemberInfoDeclaringType);
+        *(nint*)(data + 405272) = (nint)(delegate*<long, long*, long>)(&CollectionBridge.MemberInfoModule);
+        *(nint*)(data + 405300) = (nint)(delegate*<long, long*, long>)(&CollectionBridge.MemberInfoName);
+        *(nint*)(data + 405328) = (nint)(delegate*<long, long*, long>)(&CollectionBridge.MemberInfoGetHashCode);
     }
 }
 /// <summary>
@@ -41,32 +41,32 @@ public sealed class NativeBindingRegistrar002 : InstanceFactory
         // the call. The nint cast then drops the type and stores the bare address, and from there
         // on nothing checks the signature.
         nint data = UnityTypeRegistry.data;
-        *(nint*)(data + 405356) = (nint)(delegate*<long, long*, long>)(&CollectionBridge.mek);
-        *(nint*)(data + 405384) = (nint)(delegate*<long, long*, long>)(&CollectionBridge.mel);
-        *(nint*)(data + 405412) = (nint)(delegate*<long, long*, long>)(&CollectionBridge.mem);
-        *(nint*)(data + 405440) = (nint)(delegate*<long, long*, long>)(&CollectionBridge.men);
-        *(nint*)(data + 405468) = (nint)(delegate*<long, long*, long>)(&CollectionBridge.meo);
-        *(nint*)(data + 405496) = (nint)(delegate*<long, long*, long>)(&CollectionBridge.mep);
-        *(nint*)(data + 405524) = (nint)(delegate*<long, long*, long>)(&CollectionBridge.meq);
-        *(nint*)(data + 405552) = (nint)(delegate*<long, long*, long>)(&CollectionBridge.mer);
-        *(nint*)(data + 405580) = (nint)(delegate*<long, long*, long>)(&CollectionBridge.mes);
-        *(nint*)(data + 405608) = (nint)(delegate*<long, long*, long>)(&CollectionBridge.met);
-        *(nint*)(data + 405636) = (nint)(delegate*<long, long*, long>)(&CollectionBridge.meu);
-        *(nint*)(data + 405664) = (nint)(delegate*<long, long*, long>)(&CollectionBridge.mev);
-        *(nint*)(data + 405692) = (nint)(delegate*<long, long*, long>)(&CollectionBridge.mew);
-        *(nint*)(data + 405720) = (nint)(delegate*<long, long*, long>)(&CollectionBridge.mex);
-        *(nint*)(data + 405748) = (nint)(delegate*<long, long*, long>)(&CollectionBridge.mey);
-        *(nint*)(data + 405776) = (nint)(delegate*<long, long*, long>)(&CollectionBridge.mez);
-        *(nint*)(data + 405804) = (nint)(delegate*<long, long*, long>)(&CollectionBridge.mfa);
-        *(nint*)(data + 405832) = (nint)(delegate*<long, long*, long>)(&CollectionBridge.mfb);
-        *(nint*)(data + 405860) = (nint)(delegate*<long, long*, long>)(&CollectionBridge.mfc);
-        *(nint*)(data + 405888) = (nint)(delegate*<long, long*, long>)(&CollectionBridge.mfd);
-        *(nint*)(data + 405916) = (nint)(delegate*<long, long*, long>)(&CollectionBridge.mfe);
-        *(nint*)(data + 405944) = (nint)(delegate*<long, long*, long>)(&CollectionBridge.mff);
-        *(nint*)(data + 405972) = (nint)(delegate*<long, long*, long>)(&CollectionBridge.mfg);
-        *(nint*)(data + 406000) = (nint)(delegate*<long, long*, long>)(&CollectionBridge.mfh);
-        *(nint*)(data + 406028) = (nint)(delegate*<long, long*, long>)(&CollectionBridge.mfi);
-        *(nint*)(data + 406056) = (nint)(delegate*<long, long*, long>)(&CollectionBridge.mfj);
+        *(nint*)(data + 405356) = (nint)(delegate*<long, long*, long>)(&CollectionBridge.MethodBaseEquals);
+        *(nint*)(data + 405384) = (nint)(delegate*<long, long*, long>)(&CollectionBridge.MethodBaseAttributes);
+        *(nint*)(data + 405412) = (nint)(delegate*<long, long*, long>)(&CollectionBridge.MethodBaseCallingConvention);
+        *(nint*)(data + 405440) = (nint)(delegate*<long, long*, long>)(&CollectionBridge.MethodBaseContainsGenericParameters);
+        *(nint*)(data + 405468) = (nint)(delegate*<long, long*, long>)(&CollectionBridge.MethodBaseIsAbstract);
+        *(nint*)(data + 405496) = (nint)(delegate*<long, long*, long>)(&CollectionBridge.MethodBaseIsAssembly);
+        *(nint*)(data + 405524) = (nint)(delegate*<long, long*, long>)(&CollectionBridge.MethodBaseIsConstructor);
+        *(nint*)(data + 405552) = (nint)(delegate*<long, long*, long>)(&CollectionBridge.MethodBaseIsFamily);
+        *(nint*)(data + 405580) = (nint)(delegate*<long, long*, long>)(&CollectionBridge.MethodBaseIsFamilyAndAssembly);
+        *(nint*)(data + 405608) = (nint)(delegate*<long, long*, long>)(&CollectionBridge.MethodBaseIsFamilyOrAssembly);
+        *(nint*)(data + 405636) = (nint)(delegate*<long, long*, long>)(&CollectionBridge.MethodBaseIsFinal);
+        *(nint*)(data + 405664) = (nint)(delegate*<long, long*, long>)(&CollectionBridge.MethodBaseIsGenericMethod);
+        *(nint*)(data + 405692) = (nint)(delegate*<long, long*, long>)(&CollectionBridge.MethodBaseIsGenericMethodDefinition);
+        *(nint*)(data + 405720) = (nint)(delegate*<long, long*, long>)(&CollectionBridge.MethodBaseIsHideBySig);
+        *(nint*)(data + 405748) = (nint)(delegate*<long, long*, long>)(&CollectionBridge.MethodBaseIsPrivate);
+        *(nint*)(data + 405776) = (nint)(delegate*<long, long*, long>)(&CollectionBridge.MethodBaseIsPublic);
+        *(nint*)(data + 405804) = (nint)(delegate*<long, long*, long>)(&CollectionBridge.MethodBaseIsSpecialName);
+        *(nint*)(data + 405832) = (nint)(delegate*<long, long*, long>)(&CollectionBridge.MethodBaseIsStatic);
+        *(nint*)(data + 405860) = (nint)(delegate*<long, long*, long>)(&CollectionBridge.MethodBaseIsVirtual);
+        *(nint*)(data + 405888) = (nint)(delegate*<long, long*, long>)(&CollectionBridge.MethodBaseImplementationFlags);
+        *(nint*)(data + 405916) = (nint)(delegate*<long, long*, long>)(&CollectionBridge.MethodBaseGetGenericArguments);
+        *(nint*)(data + 405944) = (nint)(delegate*<long, long*, long>)(&CollectionBridge.MethodBaseGetHashCode);
+        *(nint*)(data + 405972) = (nint)(delegate*<long, long*, long>)(&CollectionBridge.MethodGetFromHandle);
+        *(nint*)(data + 406000) = (nint)(delegate*<long, long*, long>)(&CollectionBridge.MethodGetFromHandleWithType);
+        *(nint*)(data + 406028) = (nint)(delegate*<long, long*, long>)(&CollectionBridge.MethodBaseGetParameters);
+        *(nint*)(data + 406056) = (nint)(delegate*<long, long*, long>)(&CollectionBridge.MethodBaseInvoke);
     }
 }
 /// <summary>
@@ -77,15 +77,15 @@ public sealed class NativeBindingRegistrar003 : InstanceFactory
     public unsafe NativeBindingRegistrar003()
     {
         nint data = UnityTypeRegistry.data;
-        *(nint*)(data + 406084) = (nint)(delegate*<long, long*, long>)(&CollectionBridge.mfk);
-        *(nint*)(data + 406112) = (nint)(delegate*<long, long*, long>)(&CollectionBridge.mfl);
-        *(nint*)(data + 406140) = (nint)(delegate*<long, long*, long>)(&CollectionBridge.mfm);
-        *(nint*)(data + 406168) = (nint)(delegate*<long, long*, long>)(&CollectionBridge.mfn);
-        *(nint*)(data + 406196) = (nint)(delegate*<long, long*, long>)(&CollectionBridge.mfo);
-        *(nint*)(data + 406224) = (nint)(delegate*<long, long*, long>)(&CollectionBridge.mfp);
-        *(nint*)(data + 406252) = (nint)(delegate*<long, long*, long>)(&CollectionBridge.mfq);
-        *(nint*)(data + 406280) = (nint)(delegate*<long, long*, long>)(&CollectionBridge.mfr);
-        *(nint*)(data + 406308) = (nint)(delegate*<long, long*, long>)(&CollectionBridge.mfs);
+        *(nint*)(data + 406084) = (nint)(delegate*<long, long*, long>)(&CollectionBridge.MethodInfoCreateDelegate);
+        *(nint*)(data + 406112) = (nint)(delegate*<long, long*, long>)(&CollectionBridge.MethodInfoCreateDelegateWithTarget);
+        *(nint*)(data + 406140) = (nint)(delegate*<long, long*, long>)(&CollectionBridge.MethodInfoEquals);
+        *(nint*)(data + 406168) = (nint)(delegate*<long, long*, long>)(&CollectionBridge.MethodInfoReturnParameter);
+        *(nint*)(data + 406196) = (nint)(delegate*<long, long*, long>)(&CollectionBridge.MethodInfoReturnType);
+        *(nint*)(data + 406224) = (nint)(delegate*<long, long*, long>)(&CollectionBridge.MethodInfoGetGenericArguments);
+        *(nint*)(data + 406252) = (nint)(delegate*<long, long*, long>)(&CollectionBridge.MethodInfoGetGenericMethodDefinition);
+        *(nint*)(data + 406280) = (nint)(delegate*<long, long*, long>)(&CollectionBridge.MethodInfoGetHashCode);
+        *(nint*)(data + 406308) = (nint)(delegate*<long, long*, long>)(&CollectionBridge.MethodInfoMakeGenericMethod);
     }
 }
 /// <summary>
@@ -96,13 +96,13 @@ public sealed class NativeBindingRegistrar004 : InstanceFactory
     public unsafe NativeBindingRegistrar004()
     {
         nint data = UnityTypeRegistry.data;
-        *(nint*)(data + 406336) = (nint)(delegate*<long, long*, long>)(&CollectionBridge.mft);
-        *(nint*)(data + 406364) = (nint)(delegate*<long, long*, long>)(&CollectionBridge.mfu);
-        *(nint*)(data + 406392) = (nint)(delegate*<long, long*, long>)(&CollectionBridge.mfv);
-        *(nint*)(data + 406420) = (nint)(delegate*<long, long*, long>)(&CollectionBridge.mfw);
-        *(nint*)(data + 406448) = (nint)(delegate*<long, long*, long>)(&CollectionBridge.mfx);
-        *(nint*)(data + 406476) = (nint)(delegate*<long, long*, long>)(&CollectionBridge.mfy);
-        *(nint*)(data + 406504) = (nint)(delegate*<long, long*, long>)(&CollectionBridge.mfz);
+        *(nint*)(data + 406336) = (nint)(delegate*<long, long*, long>)(&CollectionBridge.ModuleEquals);
+        *(nint*)(data + 406364) = (nint)(delegate*<long, long*, long>)(&CollectionBridge.ModuleAssembly);
+        *(nint*)(data + 406392) = (nint)(delegate*<long, long*, long>)(&CollectionBridge.ModuleCustomAttributes);
+        *(nint*)(data + 406420) = (nint)(delegate*<long, long*, long>)(&CollectionBridge.ModuleFullyQualifiedName);
+        *(nint*)(data + 406448) = (nint)(delegate*<long, long*, long>)(&CollectionBridge.ModuleName);
+        *(nint*)(data + 406476) = (nint)(delegate*<long, long*, long>)(&CollectionBridge.ModuleGetHashCode);
+        *(nint*)(data + 406504) = (nint)(delegate*<long, long*, long>)(&CollectionBridge.ModuleToString);
     }
 }
 /// <summary>
@@ -113,18 +113,18 @@ public sealed class NativeBindingRegistrar005 : InstanceFactory
     public unsafe NativeBindingRegistrar005()
     {
         nint data = UnityTypeRegistry.data;
-        *(nint*)(data + 406532) = (nint)(delegate*<long, long*, long>)(&CollectionBridge.mga);
-        *(nint*)(data + 406560) = (nint)(delegate*<long, long*, long>)(&CollectionBridge.mgb);
-        *(nint*)(data + 406588) = (nint)(delegate*<long, long*, long>)(&CollectionBridge.mgc);
-        *(nint*)(data + 406616) = (nint)(delegate*<long, long*, long>)(&CollectionBridge.mgd);
-        *(nint*)(data + 406644) = (nint)(delegate*<long, long*, long>)(&CollectionBridge.mge);
-        *(nint*)(data + 406672) = (nint)(delegate*<long, long*, long>)(&CollectionBridge.mgf);
-        *(nint*)(data + 406700) = (nint)(delegate*<long, long*, long>)(&CollectionBridge.mgg);
-        *(nint*)(data + 406728) = (nint)(delegate*<long, long*, long>)(&CollectionBridge.mgh);
-        *(nint*)(data + 406756) = (nint)(delegate*<long, long*, long>)(&CollectionBridge.mgi);
-        *(nint*)(data + 406784) = (nint)(delegate*<long, long*, long>)(&CollectionBridge.mgj);
-        *(nint*)(data + 406812) = (nint)(delegate*<long, long*, long>)(&CollectionBridge.mgk);
-        *(nint*)(data + 406840) = (nint)(delegate*<long, long*, long>)(&CollectionBridge.mgl);
+        *(nint*)(data + 406532) = (nint)(delegate*<long, long*, long>)(&CollectionBridge.ParameterAttributes);
+        *(nint*)(data + 406560) = (nint)(delegate*<long, long*, long>)(&CollectionBridge.ParameterCustomAttributes);
+        *(nint*)(data + 406588) = (nint)(delegate*<long, long*, long>)(&CollectionBridge.ParameterDefaultValue);
+        *(nint*)(data + 406616) = (nint)(delegate*<long, long*, long>)(&CollectionBridge.ParameterHasDefaultValue);
+        *(nint*)(data + 406644) = (nint)(delegate*<long, long*, long>)(&CollectionBridge.ParameterIsIn);
+        *(nint*)(data + 406672) = (nint)(delegate*<long, long*, long>)(&CollectionBridge.ParameterIsOptional);
+        *(nint*)(data + 406700) = (nint)(delegate*<long, long*, long>)(&CollectionBridge.ParameterIsOut);
+        *(nint*)(data + 406728) = (nint)(delegate*<long, long*, long>)(&CollectionBridge.ParameterIsRetval);
+        *(nint*)(data + 406756) = (nint)(delegate*<long, long*, long>)(&CollectionBridge.ParameterMember);
+        *(nint*)(data + 406784) = (nint)(delegate*<long, long*, long>)(&CollectionBridge.ParameterName);
+        *(nint*)(data + 406812) = (nint)(delegate*<long, long*, long>)(&CollectionBridge.ParameterType);
+        *(nint*)(data + 406840) = (nint)(delegate*<long, long*, long>)(&CollectionBridge.ParameterPosition);
     }
 }
 /// <summary>
@@ -140,21 +140,21 @@ public sealed class NativeBindingRegistrar007 : InstanceFactory
     public unsafe NativeBindingRegistrar007()
     {
         nint data = UnityTypeRegistry.data;
-        *(nint*)(data + 406868) = (nint)(delegate*<long, long*, long>)(&CollectionBridge.mgm);
-        *(nint*)(data + 406896) = (nint)(delegate*<long, long*, long>)(&CollectionBridge.mgn);
-        *(nint*)(data + 406924) = (nint)(delegate*<long, long*, long>)(&CollectionBridge.mgo);
-        *(nint*)(data + 406952) = (nint)(delegate*<long, long*, long>)(&CollectionBridge.mgp);
-        *(nint*)(data + 406980) = (nint)(delegate*<long, long*, long>)(&CollectionBridge.mgq);
-        *(nint*)(data + 407008) = (nint)(delegate*<long, long*, long>)(&CollectionBridge.mgr);
-        *(nint*)(data + 407036) = (nint)(delegate*<long, long*, long>)(&CollectionBridge.mgs);
-        *(nint*)(data + 407064) = (nint)(delegate*<long, long*, long>)(&CollectionBridge.mgt);
-        *(nint*)(data + 407092) = (nint)(delegate*<long, long*, long>)(&CollectionBridge.mgu);
-        *(nint*)(data + 407120) = (nint)(delegate*<long, long*, long>)(&CollectionBridge.mgv);
-        *(nint*)(data + 407148) = (nint)(delegate*<long, long*, long>)(&CollectionBridge.mgw);
-        *(nint*)(data + 407176) = (nint)(delegate*<long, long*, long>)(&CollectionBridge.mgx);
-        *(nint*)(data + 407204) = (nint)(delegate*<long, long*, long>)(&CollectionBridge.mgy);
-        *(nint*)(data + 407232) = (nint)(delegate*<long, long*, long>)(&CollectionBridge.mgz);
-        *(nint*)(data + 407260) = (nint)(delegate*<long, long*, long>)(&CollectionBridge.mha);
+        *(nint*)(data + 406868) = (nint)(delegate*<long, long*, long>)(&CollectionBridge.PropertyInfoEquals);
+        *(nint*)(data + 406896) = (nint)(delegate*<long, long*, long>)(&CollectionBridge.PropertyInfoAttributes);
+        *(nint*)(data + 406924) = (nint)(delegate*<long, long*, long>)(&CollectionBridge.PropertyInfoCanRead);
+        *(nint*)(data + 406952) = (nint)(delegate*<long, long*, long>)(&CollectionBridge.PropertyInfoCanWrite);
+        *(nint*)(data + 406980) = (nint)(delegate*<long, long*, long>)(&CollectionBridge.PropertyInfoGetMethod);
+        *(nint*)(data + 407008) = (nint)(delegate*<long, long*, long>)(&CollectionBridge.PropertyInfoIsSpecialName);
+        *(nint*)(data + 407036) = (nint)(delegate*<long, long*, long>)(&CollectionBridge.PropertyInfoPropertyType);
+        *(nint*)(data + 407064) = (nint)(delegate*<long, long*, long>)(&CollectionBridge.PropertyInfoSetMethod);
+        *(nint*)(data + 407092) = (nint)(delegate*<long, long*, long>)(&CollectionBridge.PropertyInfoGetConstantValue);
+        *(nint*)(data + 407120) = (nint)(delegate*<long, long*, long>)(&CollectionBridge.PropertyInfoGetHashCode);
+        *(nint*)(data + 407148) = (nint)(delegate*<long, long*, long>)(&CollectionBridge.PropertyInfoGetIndexParameters);
+        *(nint*)(data + 407176) = (nint)(delegate*<long, long*, long>)(&CollectionBridge.PropertyInfoGetValue);
+        *(nint*)(data + 407204) = (nint)(delegate*<long, long*, long>)(&CollectionBridge.PropertyInfoGetValueWithIndex);
+        *(nint*)(data + 407232) = (nint)(delegate*<long, long*, long>)(&CollectionBridge.PropertyInfoSetValue);
+        *(nint*)(data + 407260) = (nint)(delegate*<long, long*, long>)(&CollectionBridge.PropertyInfoSetValueWithIndex);
     }
 }
 /// <summary>
@@ -186,39 +186,39 @@ public sealed class NativeBindingRegistrar022 : InstanceFactory
     public unsafe NativeBindingRegistrar022()
     {
         nint data = UnityTypeRegistry.data;
-        *(nint*)(data + 407288) = (nint)(delegate*<long, long*, long>)(&CollectionBridge.mhb);
-        *(nint*)(data + 407316) = (nint)(delegate*<long, long*, long>)(&CollectionBridge.mhc);
-        *(nint*)(data + 407344) = (nint)(delegate*<long, long*, long>)(&CollectionBridge.mhd);
-        *(nint*)(data + 407372) = (nint)(delegate*<long, long*, long>)(&CollectionBridge.mhe);
-        *(nint*)(data + 407400) = (nint)(delegate*<long, long*, long>)(&CollectionBridge.mhf);
-        *(nint*)(data + 407428) = (nint)(delegate*<long, long*, long>)(&CollectionBridge.mhg);
-        *(nint*)(data + 407456) = (nint)(delegate*<long, long*, long>)(&CollectionBridge.mhh);
-        *(nint*)(data + 407484) = (nint)(delegate*<long, long*, long>)(&CollectionBridge.mhi);
-        *(nint*)(data + 407512) = (nint)(delegate*<long, long*, long>)(&CollectionBridge.mhj);
-        *(nint*)(data + 407540) = (nint)(delegate*<long, long*, long>)(&CollectionBridge.mhk);
-        *(nint*)(data + 407568) = (nint)(delegate*<long, long*, long>)(&CollectionBridge.mhl);
-        *(nint*)(data + 407596) = (nint)(delegate*<long, long*, long>)(&CollectionBridge.mhm);
-        *(nint*)(data + 407624) = (nint)(delegate*<long, long*, long>)(&CollectionBridge.mhn);
-        *(nint*)(data + 407652) = (nint)(delegate*<long, long*, long>)(&CollectionBridge.mho);
-        *(nint*)(data + 407680) = (nint)(delegate*<long, long*, long>)(&CollectionBridge.mhp);
-        *(nint*)(data + 407708) = (nint)(delegate*<long, long*, long>)(&CollectionBridge.mhq);
-        *(nint*)(data + 407736) = (nint)(delegate*<long, long*, long>)(&CollectionBridge.mhr);
-        *(nint*)(data + 407764) = (nint)(delegate*<long, long*, long>)(&CollectionBridge.mhs);
-        *(nint*)(data + 407792) = (nint)(delegate*<long, long*, long>)(&CollectionBridge.mht);
-        *(nint*)(data + 407820) = (nint)(delegate*<long, long*, long>)(&CollectionBridge.mhu);
-        *(nint*)(data + 407848) = (nint)(delegate*<long, long*, long>)(&CollectionBridge.mhv);
-        *(nint*)(data + 407876) = (nint)(delegate*<long, long*, long>)(&CollectionBridge.mhw);
-        *(nint*)(data + 407904) = (nint)(delegate*<long, long*, long>)(&CollectionBridge.mhx);
-        *(nint*)(data + 407932) = (nint)(delegate*<long, long*, long>)(&CollectionBridge.mhy);
-        *(nint*)(data + 407960) = (nint)(delegate*<long, long*, long>)(&CollectionBridge.mhz);
-        *(nint*)(data + 407988) = (nint)(delegate*<long, long*, long>)(&CollectionBridge.mia);
-        *(nint*)(data + 408016) = (nint)(delegate*<long, long*, long>)(&CollectionBridge.mib);
-        *(nint*)(data + 408044) = (nint)(delegate*<long, long*, long>)(&CollectionBridge.mic);
-        *(nint*)(data + 408072) = (nint)(delegate*<long, long*, long>)(&CollectionBridge.mie);
-        *(nint*)(data + 408100) = (nint)(delegate*<long, long*, long>)(&CollectionBridge.mif);
-        *(nint*)(data + 408128) = (nint)(delegate*<long, long*, long>)(&CollectionBridge.mig);
-        *(nint*)(data + 408156) = (nint)(delegate*<long, long*, long>)(&CollectionBridge.mih);
-        *(nint*)(data + 408184) = (nint)(delegate*<long, long*, long>)(&CollectionBridge.mii);
+        *(nint*)(data + 407288) = (nint)(delegate*<long, long*, long>)(&CollectionBridge.ArrayBinarySearch);
+        *(nint*)(data + 407316) = (nint)(delegate*<long, long*, long>)(&CollectionBridge.ArrayBinarySearchWithComparer);
+        *(nint*)(data + 407344) = (nint)(delegate*<long, long*, long>)(&CollectionBridge.ArrayBinarySearchRange);
+        *(nint*)(data + 407372) = (nint)(delegate*<long, long*, long>)(&CollectionBridge.ArrayBinarySearchRangeWithComparer);
+        *(nint*)(data + 407400) = (nint)(delegate*<long, long*, long>)(&CollectionBridge.ArrayClear);
+        *(nint*)(data + 407428) = (nint)(delegate*<long, long*, long>)(&CollectionBridge.ArrayClone);
+        *(nint*)(data + 407456) = (nint)(delegate*<long, long*, long>)(&CollectionBridge.ArrayConstrainedCopy);
+        *(nint*)(data + 407484) = (nint)(delegate*<long, long*, long>)(&CollectionBridge.ArrayCopy);
+        *(nint*)(data + 407512) = (nint)(delegate*<long, long*, long>)(&CollectionBridge.ArrayCopyWithIndices);
+        *(nint*)(data + 407540) = (nint)(delegate*<long, long*, long>)(&CollectionBridge.ArrayCopyTo);
+        *(nint*)(data + 407568) = (nint)(delegate*<long, long*, long>)(&CollectionBridge.ArrayCreateInstance);
+        *(nint*)(data + 407596) = (nint)(delegate*<long, long*, long>)(&CollectionBridge.ArrayCreateInstanceMultiDimensional);
+        *(nint*)(data + 407624) = (nint)(delegate*<long, long*, long>)(&CollectionBridge.ArrayLength);
+        *(nint*)(data + 407652) = (nint)(delegate*<long, long*, long>)(&CollectionBridge.ArrayRank);
+        *(nint*)(data + 407680) = (nint)(delegate*<long, long*, long>)(&CollectionBridge.ArrayGetEnumerator);
+        *(nint*)(data + 407708) = (nint)(delegate*<long, long*, long>)(&CollectionBridge.ArrayGetLength);
+        *(nint*)(data + 407736) = (nint)(delegate*<long, long*, long>)(&CollectionBridge.ArrayGetLowerBound);
+        *(nint*)(data + 407764) = (nint)(delegate*<long, long*, long>)(&CollectionBridge.ArrayGetUpperBound);
+        *(nint*)(data + 407792) = (nint)(delegate*<long, long*, long>)(&CollectionBridge.GetArrayElement);
+        *(nint*)(data + 407820) = (nint)(delegate*<long, long*, long>)(&CollectionBridge.FindArrayIndex);
+        *(nint*)(data + 407848) = (nint)(delegate*<long, long*, long>)(&CollectionBridge.FindArrayIndexFrom);
+        *(nint*)(data + 407876) = (nint)(delegate*<long, long*, long>)(&CollectionBridge.FindArrayIndexInRange);
+        *(nint*)(data + 407904) = (nint)(delegate*<long, long*, long>)(&CollectionBridge.InitializeArray);
+        *(nint*)(data + 407932) = (nint)(delegate*<long, long*, long>)(&CollectionBridge.FindLastArrayIndex);
+        *(nint*)(data + 407960) = (nint)(delegate*<long, long*, long>)(&CollectionBridge.FindLastArrayIndexFrom);
+        *(nint*)(data + 407988) = (nint)(delegate*<long, long*, long>)(&CollectionBridge.FindLastArrayIndexInRange);
+        *(nint*)(data + 408016) = (nint)(delegate*<long, long*, long>)(&CollectionBridge.ReverseArray);
+        *(nint*)(data + 408044) = (nint)(delegate*<long, long*, long>)(&CollectionBridge.ReverseArrayRange);
+        *(nint*)(data + 408072) = (nint)(delegate*<long, long*, long>)(&CollectionBridge.SetArrayElement);
+        *(nint*)(data + 408100) = (nint)(delegate*<long, long*, long>)(&CollectionBridge.SortArray);
+        *(nint*)(data + 408128) = (nint)(delegate*<long, long*, long>)(&CollectionBridge.SortArrayWithComparer);
+        *(nint*)(data + 408156) = (nint)(delegate*<long, long*, long>)(&CollectionBridge.SortArrayRange);
+        *(nint*)(data + 408184) = (nint)(delegate*<long, long*, long>)(&CollectionBridge.SortArrayRangeWithComparer);
     }
 }
 /// <summary>
@@ -229,8 +229,8 @@ public sealed class NativeBindingRegistrar023 : InstanceFactory
     public unsafe NativeBindingRegistrar023()
     {
         nint data = UnityTypeRegistry.data;
-        *(nint*)(data + 408212) = (nint)(delegate*<long, long*, long>)(&CollectionBridge.mij);
-        *(nint*)(data + 408240) = (nint)(delegate*<long, long*, long>)(&CollectionBridge.mik);
+        *(nint*)(data + 408212) = (nint)(delegate*<long, long*, long>)(&CollectionBridge.AttributeIsEqual);
+        *(nint*)(data + 408240) = (nint)(delegate*<long, long*, long>)(&CollectionBridge.GetAttributeHash);
     }
 }
 /// <summary>
@@ -254,21 +254,21 @@ public sealed class NativeBindingRegistrar033 : InstanceFactory
     public unsafe NativeBindingRegistrar033()
     {
         nint data = UnityTypeRegistry.data;
-        *(nint*)(data + 408268) = (nint)(delegate*<long, long*, long>)(&CollectionBridge.mil);
-        *(nint*)(data + 408296) = (nint)(delegate*<long, long*, long>)(&CollectionBridge.mim);
-        *(nint*)(data + 408324) = (nint)(delegate*<long, long*, long>)(&CollectionBridge.mio);
-        *(nint*)(data + 408352) = (nint)(delegate*<long, long*, long>)(&CollectionBridge.miq);
-        *(nint*)(data + 408380) = (nint)(delegate*<long, long*, long>)(&CollectionBridge.mir);
-        *(nint*)(data + 408408) = (nint)(delegate*<long, long*, long>)(&CollectionBridge.mis);
-        *(nint*)(data + 408436) = (nint)(delegate*<long, long*, long>)(&CollectionBridge.mit);
-        *(nint*)(data + 408464) = (nint)(delegate*<long, long*, long>)(&CollectionBridge.miu);
-        *(nint*)(data + 408492) = (nint)(delegate*<long, long*, long>)(&CollectionBridge.miv);
-        *(nint*)(data + 408520) = (nint)(delegate*<long, long*, long>)(&CollectionBridge.miw);
-        *(nint*)(data + 408548) = (nint)(delegate*<long, long*, long>)(&CollectionBridge.miy);
-        *(nint*)(data + 408576) = (nint)(delegate*<long, long*, long>)(&CollectionBridge.miz);
-        *(nint*)(data + 408604) = (nint)(delegate*<long, long*, long>)(&CollectionBridge.mja);
-        *(nint*)(data + 408632) = (nint)(delegate*<long, long*, long>)(&CollectionBridge.mjb);
-        *(nint*)(data + 408660) = (nint)(delegate*<long, long*, long>)(&CollectionBridge.mjc);
+        *(nint*)(data + 408268) = (nint)(delegate*<long, long*, long>)(&CollectionBridge.CompareEnumValues);
+        *(nint*)(data + 408296) = (nint)(delegate*<long, long*, long>)(&CollectionBridge.IsEnumValueEqual);
+        *(nint*)(data + 408324) = (nint)(delegate*<long, long*, long>)(&CollectionBridge.FormatEnum);
+        *(nint*)(data + 408352) = (nint)(delegate*<long, long*, long>)(&CollectionBridge.GetEnumHash);
+        *(nint*)(data + 408380) = (nint)(delegate*<long, long*, long>)(&CollectionBridge.GetEnumName);
+        *(nint*)(data + 408408) = (nint)(delegate*<long, long*, long>)(&CollectionBridge.GetEnumNames);
+        *(nint*)(data + 408436) = (nint)(delegate*<long, long*, long>)(&CollectionBridge.GetEnumUnderlyingType);
+        *(nint*)(data + 408464) = (nint)(delegate*<long, long*, long>)(&CollectionBridge.GetEnumValues);
+        *(nint*)(data + 408492) = (nint)(delegate*<long, long*, long>)(&CollectionBridge.EnumHasFlag);
+        *(nint*)(data + 408520) = (nint)(delegate*<long, long*, long>)(&CollectionBridge.IsEnumValueDefined);
+        *(nint*)(data + 408548) = (nint)(delegate*<long, long*, long>)(&CollectionBridge.ParseEnum);
+        *(nint*)(data + 408576) = (nint)(delegate*<long, long*, long>)(&CollectionBridge.ParseEnumIgnoreCase);
+        *(nint*)(data + 408604) = (nint)(delegate*<long, long*, long>)(&CollectionBridge.ConvertToEnum);
+        *(nint*)(data + 408632) = (nint)(delegate*<long, long*, long>)(&CollectionBridge.EnumToString);
+        *(nint*)(data + 408660) = (nint)(delegate*<long, long*, long>)(&CollectionBridge.EnumToStringWithFormat);
     }
 }
 /// <summary>
@@ -288,10 +288,10 @@ public sealed class NativeBindingRegistrar040 : InstanceFactory
     public unsafe NativeBindingRegistrar040()
     {
         nint data = UnityTypeRegistry.data;
-        *(nint*)(data + 408688) = (nint)(delegate*<long, long*, long>)(&CollectionBridge.mjd);
-        *(nint*)(data + 408716) = (nint)(delegate*<long, long*, long>)(&CollectionBridge.mje);
-        *(nint*)(data + 408744) = (nint)(delegate*<long, long*, long>)(&CollectionBridge.mjf);
-        *(nint*)(data + 408772) = (nint)(delegate*<long, long*, long>)(&CollectionBridge.mjg);
+        *(nint*)(data + 408688) = (nint)(delegate*<long, long*, long>)(&CollectionBridge.GetAsyncState);
+        *(nint*)(data + 408716) = (nint)(delegate*<long, long*, long>)(&CollectionBridge.GetAsyncWaitHandle);
+        *(nint*)(data + 408744) = (nint)(delegate*<long, long*, long>)(&CollectionBridge.GetCompletedSynchronously);
+        *(nint*)(data + 408772) = (nint)(delegate*<long, long*, long>)(&CollectionBridge.GetIsCompleted);
     }
 }
 /// <summary>
@@ -302,7 +302,7 @@ public sealed class NativeBindingRegistrar041 : InstanceFactory
 {
     public unsafe NativeBindingRegistrar041()
     {
-        *(nint*)(UnityTypeRegistry.data + 408800) = (nint)(delegate*<long, long*, long>)(&CollectionBridge.mjh);
+        *(nint*)(UnityTypeRegistry.data + 408800) = (nint)(delegate*<long, long*, long>)(&CollectionBridge.CompareComparable);
     }
 }
 /// <summary>
@@ -330,7 +330,7 @@ public sealed class NativeBindingRegistrar057 : InstanceFactory
 {
     public unsafe NativeBindingRegistrar057()
     {
-        *(nint*)(UnityTypeRegistry.data + 408828) = (nint)(delegate*<long, long*, long>)(&CollectionBridge.mji);
+        *(nint*)(UnityTypeRegistry.data + 408828) = (nint)(delegate*<long, long*, long>)(&CollectionBridge.DisposeObject);
     }
 }
 /// <summary>
@@ -358,7 +358,7 @@ public sealed class NativeBindingRegistrar073 : InstanceFactory
 {
     public unsafe NativeBindingRegistrar073()
     {
-        *(nint*)(UnityTypeRegistry.data + 408856) = (nint)(delegate*<long, long*, long>)(&CollectionBridge.mjj);
+        *(nint*)(UnityTypeRegistry.data + 408856) = (nint)(delegate*<long, long*, long>)(&CollectionBridge.GetFormatForType);
     }
 }
 /// <summary>
@@ -370,7 +370,7 @@ public sealed class NativeBindingRegistrar074 : InstanceFactory
 {
     public unsafe NativeBindingRegistrar074()
     {
-        *(nint*)(UnityTypeRegistry.data + 408884) = (nint)(delegate*<long, long*, long>)(&CollectionBridge.mjk);
+        *(nint*)(UnityTypeRegistry.data + 408884) = (nint)(delegate*<long, long*, long>)(&CollectionBridge.FormatWithProvider);
     }
 }
 /// <summary>
@@ -400,12 +400,12 @@ public sealed class NativeBindingRegistrar091 : InstanceFactory
     public unsafe NativeBindingRegistrar091()
     {
         nint data = UnityTypeRegistry.data;
-        *(nint*)(data + 408912) = (nint)(delegate*<long, long*, long>)(&CollectionBridge.mjl);
-        *(nint*)(data + 408940) = (nint)(delegate*<long, long*, long>)(&CollectionBridge.mjm);
-        *(nint*)(data + 408968) = (nint)(delegate*<long, long*, long>)(&CollectionBridge.mjn);
-        *(nint*)(data + 408996) = (nint)(delegate*<long, long*, long>)(&CollectionBridge.mjo);
-        *(nint*)(data + 409024) = (nint)(delegate*<long, long*, long>)(&CollectionBridge.mjp);
-        *(nint*)(data + 409052) = (nint)(delegate*<long, long*, long>)(&CollectionBridge.mjq);
+        *(nint*)(data + 408912) = (nint)(delegate*<long, long*, long>)(&CollectionBridge.ObjectsEqual);
+        *(nint*)(data + 408940) = (nint)(delegate*<long, long*, long>)(&CollectionBridge.ObjectsReferenceEqual);
+        *(nint*)(data + 408968) = (nint)(delegate*<long, long*, long>)(&CollectionBridge.CompareStrings);
+        *(nint*)(data + 408996) = (nint)(delegate*<long, long*, long>)(&CollectionBridge.CompareStringsWithComparison);
+        *(nint*)(data + 409024) = (nint)(delegate*<long, long*, long>)(&CollectionBridge.CompareStringRanges);
+        *(nint*)(data + 409052) = (nint)(delegate*<long, long*, long>)(&CollectionBridge.CompareStringRangesWithComparison);
     }
 }
 /// <summary>
@@ -429,72 +429,72 @@ public sealed class NativeBindingRegistrar101 : InstanceFactory
     public unsafe NativeBindingRegistrar101()
     {
         nint data = UnityTypeRegistry.data;
-        *(nint*)(data + 409080) = (nint)(delegate*<long, long*, long>)(&CollectionBridge.mjr);
-        *(nint*)(data + 409108) = (nint)(delegate*<long, long*, long>)(&CollectionBridge.mjs);
-        *(nint*)(data + 409136) = (nint)(delegate*<long, long*, long>)(&CollectionBridge.mjt);
-        *(nint*)(data + 409164) = (nint)(delegate*<long, long*, long>)(&CollectionBridge.mju);
-        *(nint*)(data + 409192) = (nint)(delegate*<long, long*, long>)(&CollectionBridge.mjv);
-        *(nint*)(data + 409220) = (nint)(delegate*<long, long*, long>)(&CollectionBridge.mjw);
-        *(nint*)(data + 409248) = (nint)(delegate*<long, long*, long>)(&CollectionBridge.mjx);
-        *(nint*)(data + 409276) = (nint)(delegate*<long, long*, long>)(&CollectionBridge.mjy);
-        *(nint*)(data + 409304) = (nint)(delegate*<long, long*, long>)(&CollectionBridge.mjz);
-        *(nint*)(data + 409332) = (nint)(delegate*<long, long*, long>)(&CollectionBridge.mka);
-        *(nint*)(data + 409360) = (nint)(delegate*<long, long*, long>)(&CollectionBridge.mkb);
-        *(nint*)(data + 409388) = (nint)(delegate*<long, long*, long>)(&CollectionBridge.mkc);
-        *(nint*)(data + 409416) = (nint)(delegate*<long, long*, long>)(&CollectionBridge.mkd);
-        *(nint*)(data + 409444) = (nint)(delegate*<long, long*, long>)(&CollectionBridge.mke);
-        *(nint*)(data + 409472) = (nint)(delegate*<long, long*, long>)(&CollectionBridge.mkf);
-        *(nint*)(data + 409500) = (nint)(delegate*<long, long*, long>)(&CollectionBridge.mkg);
-        *(nint*)(data + 409528) = (nint)(delegate*<long, long*, long>)(&CollectionBridge.mkh);
-        *(nint*)(data + 409556) = (nint)(delegate*<long, long*, long>)(&CollectionBridge.mki);
-        *(nint*)(data + 409584) = (nint)(delegate*<long, long*, long>)(&CollectionBridge.mkj);
-        *(nint*)(data + 409612) = (nint)(delegate*<long, long*, long>)(&CollectionBridge.mkk);
-        *(nint*)(data + 409640) = (nint)(delegate*<long, long*, long>)(&CollectionBridge.mkl);
-        *(nint*)(data + 409668) = (nint)(delegate*<long, long*, long>)(&CollectionBridge.mkm);
-        *(nint*)(data + 409696) = (nint)(delegate*<long, long*, long>)(&CollectionBridge.mkn);
-        *(nint*)(data + 409724) = (nint)(delegate*<long, long*, long>)(&CollectionBridge.mko);
-        *(nint*)(data + 409752) = (nint)(delegate*<long, long*, long>)(&CollectionBridge.mkp);
-        *(nint*)(data + 409780) = (nint)(delegate*<long, long*, long>)(&CollectionBridge.mkq);
-        *(nint*)(data + 409808) = (nint)(delegate*<long, long*, long>)(&CollectionBridge.mkr);
-        *(nint*)(data + 409836) = (nint)(delegate*<long, long*, long>)(&CollectionBridge.mks);
-        *(nint*)(data + 409864) = (nint)(delegate*<long, long*, long>)(&CollectionBridge.mkt);
-        *(nint*)(data + 409892) = (nint)(delegate*<long, long*, long>)(&CollectionBridge.mku);
-        *(nint*)(data + 409920) = (nint)(delegate*<long, long*, long>)(&CollectionBridge.mkv);
-        *(nint*)(data + 409948) = (nint)(delegate*<long, long*, long>)(&CollectionBridge.mkw);
-        *(nint*)(data + 409976) = (nint)(delegate*<long, long*, long>)(&CollectionBridge.mkx);
-        *(nint*)(data + 410004) = (nint)(delegate*<long, long*, long>)(&CollectionBridge.mky);
-        *(nint*)(data + 410032) = (nint)(delegate*<long, long*, long>)(&CollectionBridge.mkz);
-        *(nint*)(data + 410060) = (nint)(delegate*<long, long*, long>)(&CollectionBridge.mla);
-        *(nint*)(data + 410088) = (nint)(delegate*<long, long*, long>)(&CollectionBridge.mlb);
-        *(nint*)(data + 410116) = (nint)(delegate*<long, long*, long>)(&CollectionBridge.mlc);
-        *(nint*)(data + 410144) = (nint)(delegate*<long, long*, long>)(&CollectionBridge.mld);
-        *(nint*)(data + 410172) = (nint)(delegate*<long, long*, long>)(&CollectionBridge.mle);
-        *(nint*)(data + 410200) = (nint)(delegate*<long, long*, long>)(&CollectionBridge.mlf);
-        *(nint*)(data + 410228) = (nint)(delegate*<long, long*, long>)(&CollectionBridge.mlg);
-        *(nint*)(data + 410256) = (nint)(delegate*<long, long*, long>)(&CollectionBridge.mlh);
-        *(nint*)(data + 410284) = (nint)(delegate*<long, long*, long>)(&CollectionBridge.mli);
-        *(nint*)(data + 410312) = (nint)(delegate*<long, long*, long>)(&CollectionBridge.mlj);
-        *(nint*)(data + 410340) = (nint)(delegate*<long, long*, long>)(&CollectionBridge.mlk);
-        *(nint*)(data + 410368) = (nint)(delegate*<long, long*, long>)(&CollectionBridge.mll);
-        *(nint*)(data + 410396) = (nint)(delegate*<long, long*, long>)(&CollectionBridge.mlm);
-        *(nint*)(data + 410424) = (nint)(delegate*<long, long*, long>)(&CollectionBridge.mln);
-        *(nint*)(data + 410452) = (nint)(delegate*<long, long*, long>)(&CollectionBridge.mlo);
-        *(nint*)(data + 410480) = (nint)(delegate*<long, long*, long>)(&CollectionBridge.mlp);
-        *(nint*)(data + 410508) = (nint)(delegate*<long, long*, long>)(&CollectionBridge.mlq);
-        *(nint*)(data + 410536) = (nint)(delegate*<long, long*, long>)(&CollectionBridge.mlr);
-        *(nint*)(data + 410564) = (nint)(delegate*<long, long*, long>)(&CollectionBridge.mls);
-        *(nint*)(data + 410592) = (nint)(delegate*<long, long*, long>)(&CollectionBridge.mlt);
-        *(nint*)(data + 410620) = (nint)(delegate*<long, long*, long>)(&CollectionBridge.mlu);
-        *(nint*)(data + 410648) = (nint)(delegate*<long, long*, long>)(&CollectionBridge.mlv);
-        *(nint*)(data + 410676) = (nint)(delegate*<long, long*, long>)(&CollectionBridge.mlw);
-        *(nint*)(data + 410704) = (nint)(delegate*<long, long*, long>)(&CollectionBridge.mlx);
-        *(nint*)(data + 410732) = (nint)(delegate*<long, long*, long>)(&CollectionBridge.mly);
-        *(nint*)(data + 410760) = (nint)(delegate*<long, long*, long>)(&CollectionBridge.mlz);
-        *(nint*)(data + 410788) = (nint)(delegate*<long, long*, long>)(&CollectionBridge.mma);
-        *(nint*)(data + 410816) = (nint)(delegate*<long, long*, long>)(&CollectionBridge.mmb);
-        *(nint*)(data + 410844) = (nint)(delegate*<long, long*, long>)(&CollectionBridge.mmc);
-        *(nint*)(data + 410872) = (nint)(delegate*<long, long*, long>)(&CollectionBridge.mmd);
-        *(nint*)(data + 410900) = (nint)(delegate*<long, long*, long>)(&CollectionBridge.mme);
+        *(nint*)(data + 409080) = (nint)(delegate*<long, long*, long>)(&CollectionBridge.CompareStringsOrdinal);
+        *(nint*)(data + 409108) = (nint)(delegate*<long, long*, long>)(&CollectionBridge.CompareStringRangesOrdinal);
+        *(nint*)(data + 409136) = (nint)(delegate*<long, long*, long>)(&CollectionBridge.CompareStringTo);
+        *(nint*)(data + 409164) = (nint)(delegate*<long, long*, long>)(&CollectionBridge.ConcatStrings);
+        *(nint*)(data + 409192) = (nint)(delegate*<long, long*, long>)(&CollectionBridge.ConcatObject);
+        *(nint*)(data + 409220) = (nint)(delegate*<long, long*, long>)(&CollectionBridge.ConcatObjects);
+        *(nint*)(data + 409248) = (nint)(delegate*<long, long*, long>)(&CollectionBridge.ConcatStringArray);
+        *(nint*)(data + 409276) = (nint)(delegate*<long, long*, long>)(&CollectionBridge.ConcatTwoObjects);
+        *(nint*)(data + 409304) = (nint)(delegate*<long, long*, long>)(&CollectionBridge.ConcatTwoStrings);
+        *(nint*)(data + 409332) = (nint)(delegate*<long, long*, long>)(&CollectionBridge.ConcatThreeObjects);
+        *(nint*)(data + 409360) = (nint)(delegate*<long, long*, long>)(&CollectionBridge.ConcatThreeStrings);
+        *(nint*)(data + 409388) = (nint)(delegate*<long, long*, long>)(&CollectionBridge.ConcatFourStrings);
+        *(nint*)(data + 409416) = (nint)(delegate*<long, long*, long>)(&CollectionBridge.StringContains);
+        *(nint*)(data + 409444) = (nint)(delegate*<long, long*, long>)(&CollectionBridge.StringEndsWith);
+        *(nint*)(data + 409472) = (nint)(delegate*<long, long*, long>)(&CollectionBridge.StringEndsWithComparison);
+        *(nint*)(data + 409500) = (nint)(delegate*<long, long*, long>)(&CollectionBridge.StringEqualsObject);
+        *(nint*)(data + 409528) = (nint)(delegate*<long, long*, long>)(&CollectionBridge.StringEqualsText);
+        *(nint*)(data + 409556) = (nint)(delegate*<long, long*, long>)(&CollectionBridge.StringEqualsTextWithComparison);
+        *(nint*)(data + 409584) = (nint)(delegate*<long, long*, long>)(&CollectionBridge.StringsEqual);
+        *(nint*)(data + 409612) = (nint)(delegate*<long, long*, long>)(&CollectionBridge.StringsEqualWithComparison);
+        *(nint*)(data + 409640) = (nint)(delegate*<long, long*, long>)(&CollectionBridge.FormatString);
+        *(nint*)(data + 409668) = (nint)(delegate*<long, long*, long>)(&CollectionBridge.FormatStringWithProvider);
+        *(nint*)(data + 409696) = (nint)(delegate*<long, long*, long>)(&CollectionBridge.GetStringLength);
+        *(nint*)(data + 409724) = (nint)(delegate*<long, long*, long>)(&CollectionBridge.GetStringHash);
+        *(nint*)(data + 409752) = (nint)(delegate*<long, long*, long>)(&CollectionBridge.FindStringIndex);
+        *(nint*)(data + 409780) = (nint)(delegate*<long, long*, long>)(&CollectionBridge.FindStringIndexFrom);
+        *(nint*)(data + 409808) = (nint)(delegate*<long, long*, long>)(&CollectionBridge.FindStringIndexWithComparison);
+        *(nint*)(data + 409836) = (nint)(delegate*<long, long*, long>)(&CollectionBridge.FindStringIndexInRange);
+        *(nint*)(data + 409864) = (nint)(delegate*<long, long*, long>)(&CollectionBridge.FindStringIndexInRangeWithComparison);
+        *(nint*)(data + 409892) = (nint)(delegate*<long, long*, long>)(&CollectionBridge.FindStringIndexInRangeWithFullComparison);
+        *(nint*)(data + 409920) = (nint)(delegate*<long, long*, long>)(&CollectionBridge.InsertString);
+        *(nint*)(data + 409948) = (nint)(delegate*<long, long*, long>)(&CollectionBridge.IsNullOrEmptyString);
+        *(nint*)(data + 409976) = (nint)(delegate*<long, long*, long>)(&CollectionBridge.IsNullOrWhiteSpaceString);
+        *(nint*)(data + 410004) = (nint)(delegate*<long, long*, long>)(&CollectionBridge.JoinStrings);
+        *(nint*)(data + 410032) = (nint)(delegate*<long, long*, long>)(&CollectionBridge.JoinObjects);
+        *(nint*)(data + 410060) = (nint)(delegate*<long, long*, long>)(&CollectionBridge.JoinStringArray);
+        *(nint*)(data + 410088) = (nint)(delegate*<long, long*, long>)(&CollectionBridge.JoinStringArrayRange);
+        *(nint*)(data + 410116) = (nint)(delegate*<long, long*, long>)(&CollectionBridge.FindLastStringIndex);
+        *(nint*)(data + 410144) = (nint)(delegate*<long, long*, long>)(&CollectionBridge.FindLastStringIndexFrom);
+        *(nint*)(data + 410172) = (nint)(delegate*<long, long*, long>)(&CollectionBridge.FindLastStringIndexWithComparison);
+        *(nint*)(data + 410200) = (nint)(delegate*<long, long*, long>)(&CollectionBridge.FindLastStringIndexInRange);
+        *(nint*)(data + 410228) = (nint)(delegate*<long, long*, long>)(&CollectionBridge.FindLastStringIndexInRangeWithComparison);
+        *(nint*)(data + 410256) = (nint)(delegate*<long, long*, long>)(&CollectionBridge.FindLastStringIndexInRangeWithFullComparison);
+        *(nint*)(data + 410284) = (nint)(delegate*<long, long*, long>)(&CollectionBridge.StringsAreEqual);
+        *(nint*)(data + 410312) = (nint)(delegate*<long, long*, long>)(&CollectionBridge.StringsAreNotEqual);
+        *(nint*)(data + 410340) = (nint)(delegate*<long, long*, long>)(&CollectionBridge.PadStringLeft);
+        *(nint*)(data + 410368) = (nint)(delegate*<long, long*, long>)(&CollectionBridge.PadStringRight);
+        *(nint*)(data + 410396) = (nint)(delegate*<long, long*, long>)(&CollectionBridge.RemoveStringFrom);
+        *(nint*)(data + 410424) = (nint)(delegate*<long, long*, long>)(&CollectionBridge.RemoveStringRange);
+        *(nint*)(data + 410452) = (nint)(delegate*<long, long*, long>)(&CollectionBridge.ReplaceText);
+        *(nint*)(data + 410480) = (nint)(delegate*<long, long*, long>)(&CollectionBridge.SplitByArray);
+        *(nint*)(data + 410508) = (nint)(delegate*<long, long*, long>)(&CollectionBridge.SplitByArrayLimited);
+        *(nint*)(data + 410536) = (nint)(delegate*<long, long*, long>)(&CollectionBridge.StartsWithText);
+        *(nint*)(data + 410564) = (nint)(delegate*<long, long*, long>)(&CollectionBridge.StartsWithComparison);
+        *(nint*)(data + 410592) = (nint)(delegate*<long, long*, long>)(&CollectionBridge.SubstringFrom);
+        *(nint*)(data + 410620) = (nint)(delegate*<long, long*, long>)(&CollectionBridge.SubstringRange);
+        *(nint*)(data + 410648) = (nint)(delegate*<long, long*, long>)(&CollectionBridge.ToLowerCase);
+        *(nint*)(data + 410676) = (nint)(delegate*<long, long*, long>)(&CollectionBridge.ToLowerInvariantCase);
+        *(nint*)(data + 410704) = (nint)(delegate*<long, long*, long>)(&CollectionBridge.StringToString);
+        *(nint*)(data + 410732) = (nint)(delegate*<long, long*, long>)(&CollectionBridge.ToUpperCase);
+        *(nint*)(data + 410760) = (nint)(delegate*<long, long*, long>)(&CollectionBridge.ToUpperInvariantCase);
+        *(nint*)(data + 410788) = (nint)(delegate*<long, long*, long>)(&CollectionBridge.TrimText);
+        *(nint*)(data + 410816) = (nint)(delegate*<long, long*, long>)(&CollectionBridge.TypeEqualsObject);
+        *(nint*)(data + 410844) = (nint)(delegate*<long, long*, long>)(&CollectionBridge.TypeEqualsType);
+        *(nint*)(data + 410872) = (nint)(delegate*<long, long*, long>)(&CollectionBridge.TypeAssemblyQualifiedName);
+        *(nint*)(data + 410900) = (nint)(delegate*<long, long*, long>)(&CollectionBridge.TypeDeclaringType);
     }
 }
 /// <summary>
