@@ -687,12 +687,12 @@ public class World
                     Vehicle horde = Vehicle.Create();
                     horde.type = Vehicle.EVehicleType.Airplane;
                     horde.subType = Vehicle.EVehicleSubType.Neurax;
-                    if (targetCountries[0].mData.airport) {
+                    if (targetCountries[0].mData.hasAirport) {
                         // The caller's positions list is overwritten with airport points. A
                         // destination without an airport uses its fort location instead.
                         positions[0] = CInterfaceManager.Instance.CountryViewDictionary[targetCountries[0].id].mpAirport.transform.position;
                     }
-                    if (targetCountries[1].mData.airport) {
+                    if (targetCountries[1].mData.hasAirport) {
                         positions[1] = CInterfaceManager.Instance.CountryViewDictionary[targetCountries[1].id].mpAirport.transform.position;
                     } else {
                         positions[1] = CInterfaceManager.Instance.CountryViewDictionary[targetCountries[1].id].mpFortLocation.transform.position;
