@@ -682,8 +682,8 @@ public class GameSerializer
 			sb.Append ("c:").Append (CUtils.SerializeVector3 (c.apeColonyPosition.Value));
 			sb.Append ("\n");
 		}
-		if(c.mData.apeLabStatus != EApeLabStatus.INACTIVE) {
-			// Any lab status other than INACTIVE needs an entry in labMap for this country; the
+		if(c.mData.apeLabStatus != EApeLabState.APE_LAB_NONE) {
+			// Any lab status other than NONE needs an entry in labMap for this country; the
 			// state is stored as its int value.
 			ApeLabObject lab = CInterfaceManager.Instance.labMap[c.id];
 			sb.Append("l:").Append((int)lab.currentState);

@@ -210,7 +210,7 @@ public class StandardGame : IGame
                           if (nextStandardDisease.HasValue && !player.GetDiseaseUnlocked(nextStandardDisease.Value))
                           {
                               unlock.disease = nextStandardDisease.Value;
-                              player.SetDiseaseUnlocked(nextStandardDisease.Value);
+                              player.SetDiseaseUnlocked(nextStandardDisease.Value, false);
                           }
 
                           List<Disease.EDiseaseType> specialDisease = new List<Disease.EDiseaseType>((Disease.EDiseaseType[])Enum.GetValues(typeof(Disease.EDiseaseType)));
@@ -228,21 +228,21 @@ public class StandardGame : IGame
                                           if (!player.GetDiseaseUnlocked(Disease.EDiseaseType.NEURAX))
                                           {
                                               unlocked = true;
-                                              player.SetDiseaseUnlocked(Disease.EDiseaseType.NEURAX);
+                                              player.SetDiseaseUnlocked(Disease.EDiseaseType.NEURAX, false);
                                           }
                                           break;
                                       case Disease.EDiseaseType.NEURAX:
                                           if (!player.GetDiseaseUnlocked(Disease.EDiseaseType.NECROA))
                                           {
                                               unlocked = true;
-                                              player.SetDiseaseUnlocked(Disease.EDiseaseType.NECROA);
+                                              player.SetDiseaseUnlocked(Disease.EDiseaseType.NECROA, false);
                                           }
                                           break;
                                       case Disease.EDiseaseType.NECROA:
                                           if (!player.GetDiseaseUnlocked(Disease.EDiseaseType.SIMIAN_FLU))
                                           {
                                               unlocked = true;
-                                              player.SetDiseaseUnlocked(Disease.EDiseaseType.SIMIAN_FLU);
+                                              player.SetDiseaseUnlocked(Disease.EDiseaseType.SIMIAN_FLU, false);
                                           }
                                           break;
                                   }
@@ -1095,7 +1095,7 @@ public class StandardGame : IGame
 
         if (Debug.isDebugBuild) Debug.Log("SAVING: " + slotID + " scenario: " + data.scenario);
         string compressed = GetSaveGameState();
-        CGameManager.saves.SaveGame(compressed, null, data);
+        CGameManager.saves.SaveGame(compressed, null, data, null);
         compressed = null;
         Main.Instance.RunDeferredUnload(1, GCCollectionMode.Forced, false);
 

@@ -660,9 +660,9 @@ public class World
         return disease;
     }
 
-    public void UseActiveAbility(EAbilityType abilityType, Disease disease, IList<Vector3> positions, IList<Country> targetCountries) {
+    public void UseActiveAbility(EAbilityType abilityType, Disease disease, IList<Vector3> positions, params Country[] targetCountries) {
         switch (abilityType) {
-            case EAbilityType.zombie_horde: {
+            case EAbilityType.zombieVehicle: {
                     Vehicle horde = Vehicle.Create();
                     horde.type = Vehicle.EVehicleType.Horde;
                     horde.subType = Vehicle.EVehicleSubType.Normal;
@@ -683,7 +683,7 @@ public class World
                     return;
                 }
 
-            case EAbilityType.neurax: {
+            case EAbilityType.neuraxVehicle: {
                     Vehicle horde = Vehicle.Create();
                     horde.type = Vehicle.EVehicleType.Airplane;
                     horde.subType = Vehicle.EVehicleSubType.Neurax;
@@ -706,7 +706,7 @@ public class World
                     return;
                 }
 
-            case EAbilityType.move: {
+            case EAbilityType.apeMigration: {
                     Vehicle horde = Vehicle.Create();
                     horde.type = Vehicle.EVehicleType.Horde;
                     Country oldCountry = targetCountries[0];
@@ -746,7 +746,7 @@ public class World
                     return;
                 }
 
-            case EAbilityType.create_colony: {
+            case EAbilityType.makeApeColony: {
                     targetCountries[0].GetLocalDisease(disease).CreateApeColony(positions[0]);
                     return;
                 }
