@@ -199,9 +199,12 @@ static void DiseaseDerived(DiseaseData *d)
     }
 }
 
+// A new disease starts with its checks in step with the values it was given.
 void DiseaseInitialise(DiseaseData *d)
 {
     DiseaseDerived(d);
+    d->_ep2 = d->_evoPoints;
+    d->_t2 = d->_turnNumber;
 }
 
 void DiseaseTest(DiseaseData *d)
@@ -214,20 +217,13 @@ void DiseaseTest(DiseaseData *d)
     }
 }
 
-// Severity and deaths raise awareness, awareness sets the priority, research completes the cure.
+// Severity and the infected and dead raise awareness, and awareness sets the priority.
 void DiseaseUpdate(DiseaseData *d)
 {
     DiseaseDerived(d);
     d->globalAwareness = Clamp01(d->globalAwareness + d->globalSeverityPlusLethality / 100
         * (0.01f + d->globalInfectedPercent + 2 * d->globalDeadPercent) * FloatRand(0.5f, 1.5f));
-    d->_diseaseNoticed |= d->globalAwareness > 0;
     d->globalPriority = fminf(100, d->globalAwareness * 100 + d->bonusPriority);
-    d->mutationCounter += d->mutation;
-    d->_mutatedThisTurn = d->mutationTrigger > 0 && d->mutationCounter >= d->mutationTrigger;
-    if (d->_mutatedThisTurn)
-    {
-        d->mutationCounter = 0;
-    }
     d->numTurnsWithoutEvoChange = (d->_evoPoints == d->evoPointsPrevTurn) ? d->numTurnsWithoutEvoChange + 1 : 0;
     d->evoPointsPrevTurn = d->_evoPoints;
 }
@@ -249,7 +245,7 @@ void DiseaseCountryUpdate(DiseaseData *d, CountryData *c, LocalDiseaseData *ld)
     c->totalInfected = infected;
     c->totalZombie = ld->zombie;
     c->totalHealthy = c->healthyPopulation;
-    c->currentPopulation = c->healthyPopulation + infected + ld->zombie;
+    c->currentPopulation = c->healthyPopulation + infected;
     c->zombiePercent = Fraction(ld->zombie, c->originalPopulation);
     c->publicOrder = Clamp01(1 + c->govPublicOrder - Fraction(c->deadPopulation + ld->zombie, c->originalPopulation)
         - ld->localSeverity / 100 * Fraction(infected, c->originalPopulation));
@@ -299,11 +295,10 @@ void DiseasePostCountryUpdate(DiseaseData *d, int32_t countryCount, int64_t tota
     d->apeTotalHealthyPercent = Fraction(d->apeTotalHealthy, d->apeTotalPopulation);
     d->apeTotalInfectedPercent = Fraction(d->apeTotalInfected, d->apeTotalPopulation);
     d->apeTotalDeadPercent = Fraction(d->apeTotalDead, d->apeTotalPopulation);
-    DiseaseDerived(d);
 }
 
-// The turn's new infections, deaths and zombies fill a pot that pays one evo point each time it
-// holds one; _ep2 moves with _evoPoints so CheckEvo still holds.
+// The turn's new infections, deaths and zombies fill a pot that pays one DNA point each time it
+// holds one (the game adds dnaPointsGained to the evo points), and an aware world notices the disease.
 void DiseasePostLocalUpdate(DiseaseData *d, int64_t totalPop)
 {
     d->infectedPointsPotChange = 50 * Fraction(d->infectedThisTurn + d->deadThisTurn + d->zombiesThisTurn, totalPop);
@@ -311,9 +306,8 @@ void DiseasePostLocalUpdate(DiseaseData *d, int64_t totalPop)
     d->infectedPointsPotAll += d->infectedPointsPotChange;
     int points = (int)d->infectedPointsPot;
     d->infectedPointsPot -= points;
-    d->_evoPoints += points;
-    d->_ep2 += points;
     d->dnaPointsGained += points;
+    d->_diseaseNoticed |= d->globalAwareness > 0;
     d->infectedThisTurn = d->deadThisTurn = d->zombiesThisTurn = d->infectedApesThisTurn = 0;
 }
 
