@@ -1,17 +1,74 @@
 using System;
+using System.Globalization;
+using System.IO;
+using UnityEngine;
 
 // The start: plays the host's part for the game's scripts (see README.md).
 public static class Program
 {
+    const float FrameTime = 1f / 30f;
+
     public static int Main(string[] args)
     {
+        EngineHost.ResourcesPath = Path.Combine(AppContext.BaseDirectory, "Resources");
+        EngineHost.SceneLoader = Scenes.Load;
+        Scenes.BuildPersistent();
+        EngineHost.Frame(FrameTime);
+
+        // One input line at a time; frames of stand-in time run for each (the log prints as it goes).
         string line;
-        while ((line = Console.ReadLine()) != null)
+        while (!EngineHost.QuitRequested && (line = Console.ReadLine()) != null)
         {
-            if (line.Trim() == "quit")
+            string[] words = line.Trim().Split(' ', StringSplitOptions.RemoveEmptyEntries);
+            if (words.Length == 0)
             {
-                break;
+                continue;
             }
+            switch (words[0])
+            {
+                case "wait":
+                    EngineHost.RunFor(words.Length > 1 ? float.Parse(words[1], CultureInfo.InvariantCulture) : 1f, FrameTime);
+                    break;
+                case "key":
+                    KeyCode key;
+                    if (words.Length > 1 && Enum.TryParse(words[1], true, out key))
+                    {
+                        EngineHost.PressKey(key);
+                        EngineHost.Frame(FrameTime);
+                        EngineHost.Frame(FrameTime);
+                    }
+                    else
+                    {
+                        Console.WriteLine("Unknown key: " + line);
+                    }
+                    break;
+                case "tap":
+                    float x, y;
+                    if (words.Length > 2 && float.TryParse(words[1], NumberStyles.Float, CultureInfo.InvariantCulture, out x)
+                        && float.TryParse(words[2], NumberStyles.Float, CultureInfo.InvariantCulture, out y))
+                    {
+                        EngineHost.Touch(new Vector2(x, y));
+                        EngineHost.Frame(FrameTime);
+                        EngineHost.Frame(FrameTime);
+                    }
+                    else
+                    {
+                        Console.WriteLine("Usage: tap X Y");
+                    }
+                    break;
+                // "click NAME" (UICamera.Notify on the named button) and "screen" (the active panels and
+                // the visible labels) go here once the NGUI stand-in is in.
+                case "quit":
+                    Application.Quit();
+                    break;
+                default:
+                    Console.WriteLine("Unknown input: " + line);
+                    break;
+            }
+        }
+        if (!EngineHost.QuitRequested)
+        {
+            Application.Quit();
         }
         return 0;
     }

@@ -1,0 +1,143 @@
+// Stand-in for UnityEngine.Input, KeyCode, Touch and TouchPhase: keys and touches fed by EngineHost.
+using System.Collections.Generic;
+
+namespace UnityEngine
+{
+    public enum KeyCode
+    {
+        None = 0,
+        Backspace = 8,
+        Tab = 9,
+        Return = 13,
+        Escape = 27,
+        Space = 32,
+        Delete = 127,
+        UpArrow = 273,
+        DownArrow = 274,
+        RightArrow = 275,
+        LeftArrow = 276,
+        Mouse0 = 323,
+        Mouse1 = 324,
+        Mouse2 = 325
+    }
+
+    public enum TouchPhase
+    {
+        Began = 0,
+        Moved = 1,
+        Stationary = 2,
+        Ended = 3,
+        Canceled = 4
+    }
+
+    public struct Touch
+    {
+        public int fingerId { get; set; }
+        public Vector2 position { get; set; }
+        public Vector2 deltaPosition { get; set; }
+        public float deltaTime { get; set; }
+        public int tapCount { get; set; }
+        public TouchPhase phase { get; set; }
+    }
+
+    public static class Input
+    {
+        static readonly List<KeyCode> queuedKeys = new List<KeyCode>();
+        static readonly List<Vector2> queuedTouches = new List<Vector2>();
+        static readonly HashSet<KeyCode> down = new HashSet<KeyCode>();
+        static readonly HashSet<KeyCode> held = new HashSet<KeyCode>();
+        static readonly HashSet<KeyCode> up = new HashSet<KeyCode>();
+        static readonly List<Touch> current = new List<Touch>();
+
+        public static bool multiTouchEnabled { get; set; } = true;
+        public static bool simulateMouseWithTouches { get; set; } = true;
+        public static bool touchSupported { get { return true; } }
+        public static bool mousePresent { get { return true; } }
+        public static Vector3 mousePosition { get; private set; }
+        public static Vector3 acceleration { get { return new Vector3(0f, 0f, -1f); } }
+        public static bool anyKeyDown { get { return down.Count > 0; } }
+        public static bool anyKey { get { return held.Count > 0; } }
+
+        public static int touchCount
+        {
+            get { return current.Count; }
+        }
+
+        public static Touch[] touches
+        {
+            get { return current.ToArray(); }
+        }
+
+        public static Touch GetTouch(int index)
+        {
+            return current[index];
+        }
+
+        public static bool GetKeyDown(KeyCode key) { return down.Contains(key); }
+        public static bool GetKey(KeyCode key) { return held.Contains(key); }
+        public static bool GetKeyUp(KeyCode key) { return up.Contains(key); }
+        public static bool GetMouseButtonDown(int button) { return down.Contains(KeyCode.Mouse0 + button); }
+        public static bool GetMouseButton(int button) { return held.Contains(KeyCode.Mouse0 + button); }
+        public static bool GetMouseButtonUp(int button) { return up.Contains(KeyCode.Mouse0 + button); }
+
+        internal static void Queue(KeyCode key)
+        {
+            queuedKeys.Add(key);
+        }
+
+        internal static void QueueTouch(Vector2 point)
+        {
+            queuedTouches.Add(point);
+        }
+
+        // A queued key is down (and held) for one frame and up the next; a queued touch is a tap:
+        // Began (with the left button down) for one frame, Ended (button up) the next.
+        internal static void BeginFrame()
+        {
+            foreach (Touch t in current.ToArray())
+            {
+                current.Remove(t);
+                if (t.phase == TouchPhase.Began)
+                {
+                    current.Add(new Touch { fingerId = t.fingerId, position = t.position, phase = TouchPhase.Ended, tapCount = 1, deltaTime = Time.unscaledDeltaTime });
+                }
+            }
+            if (queuedTouches.Count > 0)
+            {
+                Vector2 p = queuedTouches[0];
+                queuedTouches.RemoveAt(0);
+                current.Add(new Touch { fingerId = current.Count, position = p, phase = TouchPhase.Began, tapCount = 1 });
+                mousePosition = p;
+                queuedKeys.Add(KeyCode.Mouse0);
+            }
+            foreach (KeyCode k in queuedKeys)
+            {
+                down.Add(k);
+                held.Add(k);
+            }
+            queuedKeys.Clear();
+        }
+
+        internal static void EndFrame()
+        {
+            up.Clear();
+            foreach (KeyCode k in down)
+            {
+                held.Remove(k);
+                up.Add(k);
+            }
+            down.Clear();
+        }
+
+        internal static void Reset()
+        {
+            queuedKeys.Clear();
+            queuedTouches.Clear();
+            down.Clear();
+            held.Clear();
+            up.Clear();
+            current.Clear();
+            mousePosition = Vector3.zero;
+        }
+    }
+}
