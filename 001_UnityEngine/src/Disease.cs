@@ -115,10 +115,6 @@ public class Disease
     public void Initialise()
     {
         DiseaseExternal.DiseaseInitialise(mData);
-        // Values imported into the raw fields are passed through the setters once, so the checks
-        // that guard them start out in step.
-        evoPoints = mData._evoPoints;
-        mData.turnNumber = mData._turnNumber;
 
         for (int i = 0; i < technologies.Count; i++)
         {
@@ -596,7 +592,7 @@ public class Disease
 
     /// <summary>
     /// One turn: the native maths gathers the countries into the global totals and advances the
-    /// disease, then each country's local disease runs, then mutations, cheats and bubbles.
+    /// disease, then each country's local disease runs, then mutations and cheats.
     /// </summary>
     public void GameUpdate()
     {
@@ -614,7 +610,6 @@ public class Disease
         for (int i = 0; i < countries.Count; i++)
         {
             GetOrCreateLocalDisease(countries[i]).GameUpdate();
-            world.CheckGovernmentActions(countries[i]);
         }
         DiseaseExternal.DiseasePostLocalUpdate(mData, world.totalPopulation);
 
