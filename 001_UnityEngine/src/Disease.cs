@@ -49,10 +49,6 @@ public class Disease
         }
     }
 
-    // DNA points that the unlimited cheat keeps in the bank, and the traits the lucky dip evolves
-    const int UNLIMITED_EVO_POINTS = 999;
-    const int LUCKY_DIP_TECHS = 3;
-
     public DiseaseData mData = new DiseaseData();
     public string name;
     public int id;
@@ -124,13 +120,11 @@ public class Disease
             }
         }
 
-        if (HasCheat(ECheatType.UNLIMITED))
-        {
-            evoPoints = UNLIMITED_EVO_POINTS;
-        }
+        ApplyTurnCheats();
         if (HasCheat(ECheatType.LUCKY_DIP))
         {
-            for (int i = 0; i < LUCKY_DIP_TECHS; i++)
+            // The lucky dip evolves three random traits for free.
+            for (int i = 0; i < 3; i++)
             {
                 Technology tech = PickRandomTech(null);
                 if (tech != null)
@@ -441,7 +435,7 @@ public class Disease
         ApplyTechChanges(tech, sign);
     }
 
-    static Dictionary<FieldInfo, FieldInfo> techChanges;
+    [NonSerialized] static Dictionary<FieldInfo, FieldInfo> techChanges;
 
     /// <summary>
     /// Adds (sign 1) or takes back (sign -1) a trait's changeToX values on the disease field X
@@ -648,9 +642,10 @@ public class Disease
 
     void ApplyTurnCheats()
     {
-        if (HasCheat(ECheatType.UNLIMITED) && evoPoints < UNLIMITED_EVO_POINTS)
+        // The unlimited cheat keeps 999 DNA points in the bank.
+        if (HasCheat(ECheatType.UNLIMITED) && evoPoints < 999)
         {
-            evoPoints = UNLIMITED_EVO_POINTS;
+            evoPoints = 999;
         }
         if (HasCheat(ECheatType.IMMUNE))
         {

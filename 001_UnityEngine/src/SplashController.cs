@@ -61,7 +61,7 @@ public class SplashController : MonoBehaviour {
                 // into the unlocked set.
                 GameStateModel.It.LockedGenesDictionary.Add(gene.id, gene);
                 if (CNetworkManager.network.localPlayer.GetGeneUnlocked(gene)) {
-                    GameStateModel.It.UnlockedGenesDictionary.Add((object)gene.id, (object)gene);
+                    GameStateModel.It.UnlockedGenesDictionary.Add(gene.id, gene);
                 }
             }
    
@@ -92,7 +92,7 @@ public class SplashController : MonoBehaviour {
                 GameStateModel.It.AllGenesDictionary.Add(gene.id, gene);
                 GameStateModel.It.LockedGenesDictionary.Add(gene.id, gene);
                 if (CNetworkManager.network.localPlayer.GetGeneUnlocked(gene)) {
-                    GameStateModel.It.UnlockedGenesDictionary.Add((object)gene.id, (object)gene);
+                    GameStateModel.It.UnlockedGenesDictionary.Add(gene.id, gene);
                 }
             }
 
