@@ -82,5 +82,4 @@ namespace UnityEngine
     public sealed class WrapperlessIcall : Attribute
     {
     }
-
 }

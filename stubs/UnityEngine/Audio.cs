@@ -27,13 +27,20 @@ namespace UnityEngine
         // The clips played with PlayOneShot, in order.
         public readonly List<AudioClip> oneShots = new List<AudioClip>();
 
-        public bool isPlaying { get; private set; }
+        bool playing;
+
+        // A clip that does not loop stops at its end.
+        public bool isPlaying
+        {
+            get { return playing && (loop || clip == null || clip.length <= 0f || (Time.time - startedAt) * pitch < clip.length); }
+            private set { playing = value; }
+        }
 
         public float time
         {
             get
             {
-                if (!isPlaying && pausedAt < 0f)
+                if (!playing && pausedAt < 0f)
                 {
                     return 0f;
                 }

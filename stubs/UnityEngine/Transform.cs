@@ -317,4 +317,8 @@ namespace UnityEngine
             }
         }
     }
+
+    public sealed class RectTransform : Transform
+    {
+    }
 }
