@@ -57,23 +57,25 @@ public class Country
 	// Index in World.countries, set by the import from the country order.
 	public int countryNumber;
 
-	[NonSerialized] public CountryData mData = new CountryData();
-	[NonSerialized] public LocalDisease localDisease;
-	[NonSerialized] public Disease isNexus;
-	[NonSerialized] public Disease isSuperCure;
+	public CountryData mData = new CountryData();
+	public LocalDisease localDisease;
+	public Disease isNexus;
+	public Disease isSuperCure;
 
-	[NonSerialized] public List<Country> neighbours = new List<Country>();
-	[NonSerialized] public Dictionary<Country, float> distances = new Dictionary<Country, float>();
-	[NonSerialized] public List<TravelRoute> airRoutes = new List<TravelRoute>();
-	[NonSerialized] public List<TravelRoute> seaRoutes = new List<TravelRoute>();
-	[NonSerialized] public List<TravelRoute> apeMigrationRoutes = new List<TravelRoute>();
+	public List<Country> neighbours = new List<Country>();
+	public Dictionary<Country, float> distances = new Dictionary<Country, float>();
+	public List<TravelRoute> airRoutes = new List<TravelRoute>();
+	public List<TravelRoute> seaRoutes = new List<TravelRoute>();
+	public List<TravelRoute> apeMigrationRoutes = new List<TravelRoute>();
 
-	[NonSerialized] public HashSet<string> actionsTaken = new HashSet<string>();
-	[NonSerialized] public List<GovernmentActionEvent> governmentActionEvents = new List<GovernmentActionEvent>();
-	[NonSerialized] public IDictionary<int, PopulationPipe> pipes = new Dictionary<int, PopulationPipe>();
+	public HashSet<string> actionsTaken = new HashSet<string>();
+	public List<GovernmentActionEvent> governmentActionEvents = new List<GovernmentActionEvent>();
+	public IDictionary<int, PopulationPipe> pipes = new Dictionary<int, PopulationPipe>();
 
 	public EApeColonyState apeColonyState = EApeColonyState.APE_COLONY_NONE;
-	[NonSerialized] public Vector3? apeColonyPosition;
+	public Vector3? apeColonyPosition;
+
+	// Set while a saved game loads, for the interface to rebuild the colony and lab; not saved.
 	[NonSerialized] public bool needsLoadedColonySetup;
 	[NonSerialized] public bool needsLoadedLabSetup;
 	[NonSerialized] public EApeLabState loadedLabState;
@@ -343,8 +345,9 @@ public class Country
 	}
 
 	/// <summary>
-	/// Healthy people are taken from the susceptible first, then the immune; infected from the
-	/// controlled first, then the uncontrolled.
+	/// Healthy people are taken from the susceptible first, then the immune. The infected are
+	/// uncontrolled (the cure reaches them), except the worm's, who are controlled; each kind is
+	/// taken first from its own group.
 	/// </summary>
 	void Add(EPopulationType type, LocalDisease ld, long amount)
 	{
@@ -362,9 +365,18 @@ public class Country
 				mData.healthyPopulationImmune += amount;
 				break;
 			case EPopulationType.INFECTED:
-				long controlled = Math.Max(amount, -ld.mData.controlledInfected);
-				ld.mData.controlledInfected += controlled;
-				ld.mData.uncontrolledInfected += amount - controlled;
+				if (ld.disease.diseaseType == Disease.EDiseaseType.NEURAX)
+				{
+					long controlled = Math.Max(amount, -ld.mData.controlledInfected);
+					ld.mData.controlledInfected += controlled;
+					ld.mData.uncontrolledInfected += amount - controlled;
+				}
+				else
+				{
+					long uncontrolled = Math.Max(amount, -ld.mData.uncontrolledInfected);
+					ld.mData.uncontrolledInfected += uncontrolled;
+					ld.mData.controlledInfected += amount - uncontrolled;
+				}
 				break;
 			case EPopulationType.DEAD:
 				mData.deadPopulation += amount;
