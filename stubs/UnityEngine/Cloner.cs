@@ -26,7 +26,7 @@ namespace UnityEngine
             {
                 if (pair.Value is Component c && !(c is Transform))
                 {
-                    EngineHost.ComponentAdded(c);
+                    EngineHost.ComponentAdded(c, false);
                 }
             }
             return copy;

@@ -93,9 +93,5 @@ namespace UnityEngine
         public static void DrawRay(Vector3 start, Vector3 dir, Color color, float duration = 0f)
         {
         }
-
-        public static void Break()
-        {
-        }
     }
 }

@@ -23,9 +23,8 @@ namespace UnityEngine
         static readonly List<KeyValuePair<Object, float>> destroys = new List<KeyValuePair<Object, float>>();
         static readonly List<KeyValuePair<string, bool>> levelLoads = new List<KeyValuePair<string, bool>>();
         static readonly Dictionary<string, MethodInfo> methods = new Dictionary<string, MethodInfo>();
-        static readonly List<Type> wiring = new List<Type>();
+        static readonly List<Component> wiring = new List<Component>();
         static bool inFrame;
-        static float fixedTime;
         static string persistentDataPath;
 
         // Called with the scene name when the code loads a level (after the old scene is gone, between frames).
@@ -72,7 +71,7 @@ namespace UnityEngine
             Input.QueueTouch(screenPoint);
         }
 
-        // One frame: level loads, pending Awake/OnEnable, Start, FixedUpdate, Update, invokes,
+        // One frame: level loads, pending Awake/OnEnable, Start, Update, invokes,
         // coroutines, LateUpdate, end-of-frame coroutines, destroys.
         public static void Frame(float deltaTime = 1f / 30f)
         {
@@ -97,16 +96,9 @@ namespace UnityEngine
                         Message(mb, "Start");
                     }
                 }
-                fixedTime += Time.deltaTime;
-                while (fixedTime >= Time.fixedDeltaTime && Time.fixedDeltaTime > 0f)
-                {
-                    fixedTime -= Time.fixedDeltaTime;
-                    Run("FixedUpdate");
-                    Resume(c => c.fixedStep);
-                }
                 Run("Update");
                 RunInvokes();
-                Resume(c => !c.atEndOfFrame && !c.fixedStep && c.stepFrame < Time.frameCount && Time.time >= c.resumeAt);
+                Resume(c => !c.atEndOfFrame && c.stepFrame < Time.frameCount && Time.time >= c.resumeAt);
                 Run("LateUpdate");
                 Resume(c => c.atEndOfFrame);
                 foreach (KeyValuePair<Object, float> d in destroys.ToArray())
@@ -156,7 +148,6 @@ namespace UnityEngine
             levelLoads.Clear();
             wiring.Clear();
             inFrame = false;
-            fixedTime = 0f;
             QuitRequested = false;
             AutoWire = false;
             SceneLoader = null;
@@ -200,16 +191,21 @@ namespace UnityEngine
             }
         }
 
-        internal static void ComponentAdded(Component c)
+        internal static void ComponentAdded(Component c, bool wire)
         {
-            if (c is MonoBehaviour mb)
+            MonoBehaviour mb = c as MonoBehaviour;
+            if (mb != null)
             {
                 behaviours.Add(mb);
                 pendingAwake.Add(mb);
-                if (inFrame && c.gameObject.activeInHierarchy)
-                {
-                    Wake(mb);
-                }
+            }
+            if (wire)
+            {
+                Wire(c);
+            }
+            if (mb != null && inFrame && c.gameObject.activeInHierarchy)
+            {
+                Wake(mb);
             }
         }
 
@@ -479,7 +475,6 @@ namespace UnityEngine
                 object y = top.Current;
                 co.resumeAt = 0f;
                 co.atEndOfFrame = y is WaitForEndOfFrame;
-                co.fixedStep = y is WaitForFixedUpdate;
                 co.waitingFor = y as Coroutine;
                 co.custom = y as CustomYieldInstruction;
                 if (y is IEnumerator nested && co.custom == null)
@@ -545,37 +540,49 @@ namespace UnityEngine
             return found;
         }
 
-        // Gives each unset public or [SerializeField] field of a component type a child object of that type.
+        // As a scene that wires every reference: each unset public or [SerializeField] field of a
+        // component type gets a new child object named after the field with that component (or the
+        // component being wired up the chain, when it is of that type); arrays and lists start empty.
         internal static void Wire(Component c)
         {
-            Type type = c.GetType();
-            if (wiring.Contains(type))
-            {
-                return;
-            }
-            wiring.Add(type);
+            wiring.Add(c);
             try
             {
-                for (Type t = type; t != null && t.Assembly == typeof(EngineHost).Assembly && t.Namespace != "UnityEngine"; t = t.BaseType)
+                for (Type t = c.GetType(); t != typeof(MonoBehaviour) && t != typeof(Behaviour) && t != typeof(Component); t = t.BaseType)
                 {
                     foreach (FieldInfo f in t.GetFields(BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic | BindingFlags.DeclaredOnly))
                     {
                         Type ft = f.FieldType;
-                        if (!typeof(Component).IsAssignableFrom(ft) || ft.IsAbstract || ft.ContainsGenericParameters || f.IsInitOnly
-                            || !(f.IsPublic || f.IsDefined(typeof(SerializeField), true)) || f.IsDefined(typeof(NonSerializedAttribute), true)
-                            || f.GetValue(c) is Object existing && existing != null)
+                        if (f.IsInitOnly || !(f.IsPublic || f.IsDefined(typeof(SerializeField), true)) || f.IsDefined(typeof(NonSerializedAttribute), true)
+                            || f.GetValue(c) != null && !(f.GetValue(c) is Object existing && existing == null))
                         {
                             continue;
                         }
-                        GameObject child = new GameObject(f.Name);
-                        child.transform.SetParent(c.transform, false);
-                        f.SetValue(c, child.AddComponent(ft));
+                        if (ft.IsArray && ft.GetArrayRank() == 1)
+                        {
+                            f.SetValue(c, Array.CreateInstance(ft.GetElementType(), 0));
+                        }
+                        else if (ft.IsGenericType && ft.GetGenericTypeDefinition() == typeof(List<>))
+                        {
+                            f.SetValue(c, Activator.CreateInstance(ft));
+                        }
+                        else if (typeof(Component).IsAssignableFrom(ft) && !ft.IsAbstract && ft != typeof(Component) && ft != typeof(Behaviour) && ft != typeof(MonoBehaviour))
+                        {
+                            Component up = wiring.FindLast(w => ft.IsInstanceOfType(w));
+                            if (up == null)
+                            {
+                                GameObject child = new GameObject(f.Name);
+                                child.transform.SetParent(c.transform, false);
+                                up = child.AddComponent(ft);
+                            }
+                            f.SetValue(c, up);
+                        }
                     }
                 }
             }
             finally
             {
-                wiring.Remove(type);
+                wiring.Remove(c);
             }
         }
     }

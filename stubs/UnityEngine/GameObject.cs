@@ -114,11 +114,7 @@ namespace UnityEngine
             }
             Component c = (Component)Cloner.Create(componentType);
             AttachComponent(c);
-            if (EngineHost.AutoWire)
-            {
-                EngineHost.Wire(c);
-            }
-            EngineHost.ComponentAdded(c);
+            EngineHost.ComponentAdded(c, EngineHost.AutoWire);
             return c;
         }
 

@@ -167,19 +167,6 @@ namespace UnityEngine
             return new Vector4(this[0, i], this[1, i], this[2, i], this[3, i]);
         }
 
-        public Vector4 GetRow(int i)
-        {
-            return new Vector4(this[i, 0], this[i, 1], this[i, 2], this[i, 3]);
-        }
-
-        public void SetColumn(int i, Vector4 v)
-        {
-            this[0, i] = v.x;
-            this[1, i] = v.y;
-            this[2, i] = v.z;
-            this[3, i] = v.w;
-        }
-
         public Matrix4x4 transpose
         {
             get
@@ -293,11 +280,6 @@ namespace UnityEngine
         {
             Encapsulate(bounds.min);
             Encapsulate(bounds.max);
-        }
-
-        public void Expand(float amount)
-        {
-            extents += new Vector3(amount, amount, amount) * 0.5f;
         }
 
         public bool Contains(Vector3 p)

@@ -23,10 +23,6 @@ namespace UnityEngine
     {
     }
 
-    public sealed class WaitForFixedUpdate : YieldInstruction
-    {
-    }
-
     public abstract class CustomYieldInstruction : IEnumerator
     {
         public abstract bool keepWaiting { get; }
@@ -56,7 +52,6 @@ namespace UnityEngine
         internal bool atEndOfFrame;
         internal Coroutine waitingFor;
         internal CustomYieldInstruction custom;
-        internal bool fixedStep;
         internal int stepFrame;
         internal bool done;
 

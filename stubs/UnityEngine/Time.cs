@@ -16,11 +16,6 @@ namespace UnityEngine
         public static float fixedDeltaTime { get; set; } = 0.02f;
         public static float maximumDeltaTime { get; set; } = 0.3333333f;
 
-        public static float fixedTime
-        {
-            get { return time; }
-        }
-
         public static float timeScale
         {
             get { return timeScaleValue; }
