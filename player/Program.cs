@@ -14,6 +14,7 @@ public static class Program
         EngineHost.SceneLoader = Scenes.Load;
         Scenes.BuildPersistent();
         EngineHost.Frame(FrameTime);
+        Console.WriteLine("Input: wait SECONDS | key NAME | tap X Y | quit");
 
         // One input line at a time; frames of stand-in time run for each (the log prints as it goes).
         string line;
