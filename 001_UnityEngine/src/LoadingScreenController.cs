@@ -165,7 +165,7 @@ public class LoadingScreenController : MonoBehaviour {
 				CGameManager.saves.DeleteGame(1);//delete the save game if there was one
 
 				CInterfaceManager.Instance.GameView.HudInterfaceMode = EHudMode.Normal;
-				DynamicSoundFX.It.updatePlay=true;
+				DynamicSoundFX.Instance.updatePlay=true;
 				
 				
 				if(!fromSaveGame){
