@@ -14,7 +14,7 @@ public static class Program
         EngineHost.SceneLoader = Scenes.Load;
         Scenes.BuildPersistent();
         EngineHost.Frame(FrameTime);
-        Console.WriteLine("Input: wait SECONDS | key NAME | tap X Y | quit");
+        Console.WriteLine("Input: wait SECONDS | key NAME | tap X Y | audio | quit");
 
         // One input line at a time; frames of stand-in time run for each (the log prints as it goes).
         string line;
@@ -59,6 +59,9 @@ public static class Program
                     break;
                 // "click NAME" (UICamera.Notify on the named button) and "screen" (the active panels and
                 // the visible labels) go here once the NGUI stand-in is in.
+                case "audio":
+                    AudioScene.Print();
+                    break;
                 case "quit":
                     Application.Quit();
                     break;

@@ -9,6 +9,7 @@ public static class Scenes
     // The persistent scene, as far as its classes compile so far.
     public static void BuildPersistent()
     {
+        AudioScene.Build();
         GameObject root = new GameObject("MainRoot");
         root.AddComponent<MainRoot>();
         EncodedResources encoded = new GameObject("EncodedResources").AddComponent<EncodedResources>();

@@ -192,10 +192,7 @@ namespace DarkTonic.MasterAudio
             get { return transform; }
         }
 
-        public static Transform AudioListenerTransform
-        {
-            get { return Camera.main == null ? null : Camera.main.transform; }
-        }
+        public static Transform AudioListenerTransform { get; set; }
 
         public static SystemLanguage DynamicLanguage
         {

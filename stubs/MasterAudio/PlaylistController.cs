@@ -289,27 +289,28 @@ namespace DarkTonic.MasterAudio
             songTime = 0f;
             activeAudio.clip = song.clip;
             activeAudio.pitch = song.pitch;
+            activeAudio.loop = song.isLoop;
             UpdateVolumes();
             activeAudio.Play();
         }
 
         private void Update()
         {
-            if (currentSong == null)
-            {
-                return;
-            }
             float deltaTime = Time.deltaTime;
-            songTime += deltaTime;
             if (volumeFadeTime > 0f)
             {
                 volumeFadeElapsed += deltaTime;
-                _playlistVolume = Mathf.Lerp(volumeFadeStart, volumeFadeTarget, volumeFadeElapsed / volumeFadeTime);
+                PlaylistVolume = Mathf.Lerp(volumeFadeStart, volumeFadeTarget, volumeFadeElapsed / volumeFadeTime);
                 if (volumeFadeElapsed >= volumeFadeTime)
                 {
                     volumeFadeTime = 0f;
                 }
             }
+            if (currentSong == null)
+            {
+                return;
+            }
+            songTime += deltaTime;
             if (duckEnd > 0f)
             {
                 duckTime += deltaTime;
@@ -325,13 +326,9 @@ namespace DarkTonic.MasterAudio
                 fadingAudio.Stop();
             }
             UpdateVolumes();
-            if (activeAudio.isPlaying && !currentSong.isLoop && (activeAudio.clip == null || songTime >= activeAudio.clip.length / Mathf.Max(currentSong.pitch, .01f)))
+            if (!activeAudio.isPlaying && clipsQueued.Count > 0)
             {
-                activeAudio.Stop();
-                if (clipsQueued.Count > 0)
-                {
-                    PlaySong(clipsQueued.Dequeue());
-                }
+                PlaySong(clipsQueued.Dequeue());
             }
         }
     }

@@ -51,7 +51,6 @@ namespace DarkTonic.MasterAudio
 
         private AudioSource varAudio;
         private float volumePercentage = 1f;
-        private float playedTime;
         private float fadeOutTime;
         private float fadeMultiplier = 1f;
 
@@ -94,7 +93,6 @@ namespace DarkTonic.MasterAudio
         {
             volumePercentage = volume;
             SourceTrans = sourceTrans;
-            playedTime = 0f;
             fadeOutTime = 0f;
             fadeMultiplier = 1f;
             VarAudio.pitch = originalPitch;
@@ -128,17 +126,13 @@ namespace DarkTonic.MasterAudio
 
         private void Update()
         {
-            if (!IsPlaying)
+            if (fadeOutTime <= 0f || !IsPlaying)
             {
                 return;
             }
-            playedTime += Time.deltaTime;
-            if (fadeOutTime > 0f)
-            {
-                fadeMultiplier = Mathf.Max(0f, fadeMultiplier - Time.deltaTime / fadeOutTime);
-                RefreshVolume();
-            }
-            if (playedTime >= Length || fadeMultiplier <= 0f)
+            fadeMultiplier = Mathf.Max(0f, fadeMultiplier - Time.deltaTime / fadeOutTime);
+            RefreshVolume();
+            if (fadeMultiplier <= 0f)
             {
                 Stop();
             }
