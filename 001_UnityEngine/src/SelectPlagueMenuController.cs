@@ -419,7 +419,7 @@ public class SelectPlagueMenuController : MonoBehaviour
 	//it unlocks the disease and sets the appropriate button and lock graphics
 	private void AfterDiseaseBuyComplete(Store.PurchaseResult result)
 	{
-		if(result == Store.PurchaseResult.Succeeded || result == Store.PurchaseResult.AlreadyPurchased)
+		if(result == Store.PurchaseResult.Success || result == Store.PurchaseResult.AlreadyPurchased)
 		{
 			// Unlock is recorded on the player first, and the cached list is then re-read from the
 			// player so both agree before the buttons are redrawn.

@@ -64,7 +64,7 @@ public class SpeedRunScores : MonoBehaviour, IUnitySerializable
         this.purchasePopUp.SetActive(false);
         // AlreadyPurchased counts as a success, so an item already owned still unlocks the type
         // and moves on.
-        if (result == Store.PurchaseResult.Succeeded || result == Store.PurchaseResult.AlreadyPurchased)
+        if (result == Store.PurchaseResult.Success || result == Store.PurchaseResult.AlreadyPurchased)
         {
             // With no local player, the popup stays closed and nothing is unlocked or navigated.
             if (CNetworkManager.network == null || CNetworkManager.network.localPlayer == null)
