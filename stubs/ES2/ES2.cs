@@ -1,8 +1,7 @@
-// Stands in for Easy Save 2 (ES2): tagged values kept as JSON files under Application.persistentDataPath.
+// Stands in for Easy Save 2 (ES2): tagged values kept as JSON files (images as PNG) under Application.persistentDataPath.
 using System;
 using System.Collections.Generic;
 using System.IO;
-using System.IO.Compression;
 using System.Linq;
 using System.Text.Json;
 using System.Text.Json.Nodes;
@@ -93,52 +92,16 @@ public static class ES2
         return File.ReadAllBytes(FilePath(path, out tag));
     }
 
-    /// <summary>
-    /// Width, height and the RGBA bytes of every pixel, deflated.
-    /// </summary>
     public static void SaveImage(Texture2D texture, string path)
     {
-        string tag;
-        Color[] pixels = texture.GetPixels();
-        byte[] bytes = new byte[pixels.Length * 4];
-        for (int i = 0; i < pixels.Length; i++)
-        {
-            bytes[i * 4] = ToByte(pixels[i].r);
-            bytes[i * 4 + 1] = ToByte(pixels[i].g);
-            bytes[i * 4 + 2] = ToByte(pixels[i].b);
-            bytes[i * 4 + 3] = ToByte(pixels[i].a);
-        }
-        using (BinaryWriter writer = new BinaryWriter(new DeflateStream(File.Create(Prepare(FilePath(path, out tag))), CompressionLevel.Fastest)))
-        {
-            writer.Write(texture.width);
-            writer.Write(texture.height);
-            writer.Write(bytes);
-        }
+        SaveRaw(texture.EncodeToPNG(), path);
     }
 
     public static Texture2D LoadImage(string path)
     {
-        string tag;
-        using (BinaryReader reader = new BinaryReader(new DeflateStream(File.OpenRead(FilePath(path, out tag)), CompressionMode.Decompress)))
-        {
-            int width = reader.ReadInt32();
-            int height = reader.ReadInt32();
-            byte[] bytes = reader.ReadBytes(width * height * 4);
-            Color[] pixels = new Color[width * height];
-            for (int i = 0; i < pixels.Length; i++)
-            {
-                pixels[i] = new Color(bytes[i * 4] / 255f, bytes[i * 4 + 1] / 255f, bytes[i * 4 + 2] / 255f, bytes[i * 4 + 3] / 255f);
-            }
-            Texture2D texture = new Texture2D(width, height, TextureFormat.ARGB32, false, false);
-            texture.SetPixels(pixels);
-            texture.Apply();
-            return texture;
-        }
-    }
-
-    static byte ToByte(float channel)
-    {
-        return (byte)(Math.Clamp(channel, 0f, 1f) * 255f + 0.5f);
+        Texture2D texture = new Texture2D(2, 2);
+        texture.LoadImage(LoadRaw(path));
+        return texture;
     }
 
     static object LoadValue(string path)
