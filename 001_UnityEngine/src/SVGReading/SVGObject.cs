@@ -12,6 +12,10 @@ namespace SVGReading
 	/// </summary>
 	internal class SVGObject
 	{
+		protected internal SVGObject(UIntPtr dummy)
+		{
+		}
+
 		#region Open
 		/// <summary>
 		/// Open the specified SVG.

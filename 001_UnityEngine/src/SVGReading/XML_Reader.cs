@@ -1,3 +1,4 @@
+using System;
 using System.IO;
 using System.Xml.Serialization;
 
@@ -5,6 +6,14 @@ namespace SVGReading
 {
 	public class File
 	{
+		public File()
+		{
+		}
+
+		protected internal File(UIntPtr dummy)
+		{
+		}
+
 		/// <summary>
 		/// Never filled from the XML.
 		/// </summary>
@@ -14,6 +23,14 @@ namespace SVGReading
 
 	public class SVGPath
 	{
+		public SVGPath()
+		{
+		}
+
+		protected internal SVGPath(UIntPtr dummy)
+		{
+		}
+
 		[XmlAttributeAttribute]
 		public string d;
 		[XmlAttributeAttribute]
@@ -22,6 +39,14 @@ namespace SVGReading
 
 	public class SVGGroup
 	{
+		public SVGGroup()
+		{
+		}
+
+		protected internal SVGGroup(UIntPtr dummy)
+		{
+		}
+
 		[XmlAttributeAttribute]
 		public string id;
 		/// <summary>
@@ -34,6 +59,14 @@ namespace SVGReading
 	[XmlRootAttribute("svg")]
 	public class SVGFile : File
 	{
+		public SVGFile()
+		{
+		}
+
+		protected internal SVGFile(UIntPtr dummy) : base(dummy)
+		{
+		}
+
 		[XmlAttributeAttribute]
 		public string id;
 		[XmlAttributeAttribute]

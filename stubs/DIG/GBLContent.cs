@@ -1,0 +1,4 @@
+// Stand-in for the DIG.GBLContent namespace, which WorldMenuController only names in a using directive.
+namespace DIG.GBLContent
+{
+}
