@@ -120,14 +120,15 @@ namespace UnityEngine
             }
         }
 
+        // Frames for that much stand-in time (unscaled, so a paused game still runs them).
         public static void RunFor(float seconds, float deltaTime = 1f / 30f)
         {
-            float end = Time.time + seconds - deltaTime * 0.5f;
+            float end = Time.unscaledTime + seconds - deltaTime * 0.5f;
             do
             {
                 Frame(deltaTime);
             }
-            while (Time.time < end && !QuitRequested);
+            while (Time.unscaledTime < end && !QuitRequested);
         }
 
         // Destroys every object and resets the clock, the input and the stand-in's statics.
