@@ -1,0 +1,26 @@
+using Xunit;
+
+public class CUtilsTests
+{
+    [Fact]
+    public void Base64RoundTripsTextAndPassesOtherTextThrough()
+    {
+        string encoded = CUtils.Base64Encode("Patient Zéro: 1");
+
+        Assert.Equal("Patient Zéro: 1", CUtils.Base64Decode(encoded));
+        Assert.DoesNotContain(":", encoded);
+        Assert.Null(CUtils.Base64Encode(""));
+        Assert.Equal("not base64!", CUtils.Base64Decode("not base64!"));
+    }
+
+    [Fact]
+    public void ZipRoundTripsText()
+    {
+        string text = string.Concat(System.Linq.Enumerable.Repeat("country:infected:dead;", 50));
+
+        byte[] zipped = CUtils.Zip(text);
+
+        Assert.True(zipped.Length < text.Length);
+        Assert.Equal(text, CUtils.Unzip(zipped));
+    }
+}
