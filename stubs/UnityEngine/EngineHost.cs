@@ -71,7 +71,7 @@ namespace UnityEngine
             Input.QueueTouch(screenPoint);
         }
 
-        // One frame: level loads, pending Awake/OnEnable, Start, Update, invokes,
+        // One frame: level loads, pending Awake/OnEnable, Start, OnMouseDown, Update, invokes,
         // coroutines, LateUpdate, end-of-frame coroutines, destroys.
         public static void Frame(float deltaTime = 1f / 30f)
         {
@@ -96,6 +96,10 @@ namespace UnityEngine
                         Message(mb, "Start");
                     }
                 }
+                if (Input.GetMouseButtonDown(0))
+                {
+                    MouseDown();
+                }
                 Run("Update");
                 RunInvokes();
                 Resume(c => !c.atEndOfFrame && c.stepFrame < Time.frameCount && Time.time >= c.resumeAt);
@@ -117,6 +121,17 @@ namespace UnityEngine
             {
                 inFrame = false;
                 Input.EndFrame();
+            }
+        }
+
+        // OnMouseDown goes to the object whose collider is under the pointer, seen from the main camera.
+        static void MouseDown()
+        {
+            Camera camera = Camera.main;
+            RaycastHit hit;
+            if (camera != null && Physics.Raycast(camera.ScreenPointToRay(Input.mousePosition), out hit) && hit.collider != null)
+            {
+                hit.collider.gameObject.SendMessage("OnMouseDown", SendMessageOptions.DontRequireReceiver);
             }
         }
 
