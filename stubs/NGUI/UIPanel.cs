@@ -1,0 +1,48 @@
+// Stand-in for NGUI's UIPanel: a group of widgets with its own alpha and clip area.
+using System;
+using UnityEngine;
+
+public class UIPanel : UIRect
+{
+    float mAlpha = 1f;
+    Vector4 mClipRange;
+    Vector2 mClipOffset;
+
+    public UIPanel() { }
+    public UIPanel(UIntPtr dummy) : base(dummy) { }
+
+    public override float alpha
+    {
+        get { return mAlpha; }
+        set { mAlpha = Mathf.Clamp01(value); }
+    }
+
+    /// <summary>
+    /// The clip area: centre (x, y) and size (z, w) in the panel's space.
+    /// </summary>
+    public Vector4 clipRange
+    {
+        get { return mClipRange; }
+        set { mClipRange = value; }
+    }
+
+    /// <summary>
+    /// How far the clip area is shifted from clipRange (a scroll view moves it against its content).
+    /// </summary>
+    public Vector2 clipOffset
+    {
+        get { return mClipOffset; }
+        set { mClipOffset = value; }
+    }
+
+    /// <summary>
+    /// Sets the clip area from a position and a size, rounded to whole pixels and even sizes of at
+    /// least 2.
+    /// </summary>
+    public void SetRect(float x, float y, float width, float height)
+    {
+        int w = Mathf.Max(2, (Mathf.FloorToInt(width + 0.5f) >> 1) << 1);
+        int h = Mathf.Max(2, (Mathf.FloorToInt(height + 0.5f) >> 1) << 1);
+        mClipRange = new Vector4(Mathf.Floor(x + 0.5f), Mathf.Floor(y + 0.5f), w, h);
+    }
+}
