@@ -1,4 +1,4 @@
-// Stand-in for NGUI's UICamera: events sent to UI objects, the object under the pointer, and taps on the UI cameras' colliders.
+// Stand-in for NGUI's UICamera: events sent to UI objects, the object under a touch, and taps on the colliders of the UI cameras' layers.
 using System.Collections.Generic;
 using UnityEngine;
 
@@ -11,7 +11,7 @@ public class UICamera : MonoBehaviour
     }
 
     static List<UICamera> mList = new List<UICamera>();
-    static MouseOrTouch mMouse = new MouseOrTouch();
+    static Dictionary<int, MouseOrTouch> mTouches = new Dictionary<int, MouseOrTouch>();
 
     public static GameObject fallThrough;
     public static GameObject hoveredObject;
@@ -36,18 +36,31 @@ public class UICamera : MonoBehaviour
     }
 
     /// <summary>
-    /// Casts a ray from each enabled UI camera (with a Camera) through the screen point; the first
-    /// collider hit becomes hoveredObject, else fallThrough.
+    /// Casts a ray from each UI camera through the screen point; the nearest enabled collider on
+    /// that camera's layer becomes hoveredObject, else fallThrough.
     /// </summary>
     public static bool Raycast(Vector3 inPos)
     {
         foreach (UICamera cam in mList)
         {
             Camera c = cam.GetComponent<Camera>();
-            RaycastHit hit;
-            if (c != null && Physics.Raycast(c.ScreenPointToRay(inPos), out hit))
+            if (c == null) continue;
+            Ray ray = c.ScreenPointToRay(inPos);
+            Collider best = null;
+            float bestDistance = float.MaxValue;
+            foreach (Collider col in FindObjectsOfType<Collider>())
             {
-                hoveredObject = hit.collider.gameObject;
+                RaycastHit hit;
+                if (col.enabled && col.gameObject.activeInHierarchy && col.gameObject.layer == cam.gameObject.layer
+                    && col.Raycast(ray, out hit, bestDistance) && hit.distance < bestDistance)
+                {
+                    best = col;
+                    bestDistance = hit.distance;
+                }
+            }
+            if (best != null)
+            {
+                hoveredObject = best.gameObject;
                 return true;
             }
         }
@@ -56,25 +69,33 @@ public class UICamera : MonoBehaviour
     }
 
     /// <summary>
-    /// The first UI camera follows the pointer: a press sends OnPress(true) to the object under it,
-    /// the release OnPress(false), and OnClick when it is still over the same object.
+    /// The first UI camera follows the touches: a touch down sends OnPress(true) to the object
+    /// under it, the lift OnPress(false), and OnClick when it is still over the same object.
     /// </summary>
     void Update()
     {
         if (mList.Count == 0 || mList[0] != this) return;
-        Raycast(Input.mousePosition);
-        mMouse.current = hoveredObject;
-        if (Input.GetMouseButtonDown(0))
+        for (int i = 0; i < Input.touchCount; ++i)
         {
-            mMouse.pressed = hoveredObject;
-            activeTouches.Add(mMouse);
-            Notify(mMouse.pressed, "OnPress", true);
-        }
-        else if (!Input.GetMouseButton(0) && activeTouches.Remove(mMouse))
-        {
-            Notify(mMouse.pressed, "OnPress", false);
-            if (mMouse.pressed == hoveredObject) Notify(mMouse.pressed, "OnClick", null);
-            mMouse.pressed = null;
+            Touch touch = Input.GetTouch(i);
+            MouseOrTouch mt;
+            if (touch.phase == TouchPhase.Began)
+            {
+                Raycast(touch.position);
+                mt = new MouseOrTouch { current = hoveredObject, pressed = hoveredObject };
+                mTouches[touch.fingerId] = mt;
+                activeTouches.Add(mt);
+                Notify(mt.pressed, "OnPress", true);
+            }
+            else if ((touch.phase == TouchPhase.Ended || touch.phase == TouchPhase.Canceled) && mTouches.TryGetValue(touch.fingerId, out mt))
+            {
+                mTouches.Remove(touch.fingerId);
+                activeTouches.Remove(mt);
+                Raycast(touch.position);
+                Notify(mt.pressed, "OnPress", false);
+                if (touch.phase == TouchPhase.Ended && hoveredObject == mt.pressed) Notify(mt.pressed, "OnClick", null);
+                hoveredObject = null;
+            }
         }
     }
 }
