@@ -36,8 +36,9 @@ public class UICamera : MonoBehaviour
     }
 
     /// <summary>
-    /// Casts a ray from each UI camera through the screen point; the nearest enabled collider on
-    /// that camera's layer becomes hoveredObject, else fallThrough.
+    /// Casts a ray from each UI camera through the screen point at the enabled colliders on that
+    /// camera's layer; of those hit, the one with the deepest widget (then the nearest) becomes
+    /// hoveredObject, else fallThrough does.
     /// </summary>
     public static bool Raycast(Vector3 inPos)
     {
@@ -46,26 +47,54 @@ public class UICamera : MonoBehaviour
             Camera c = cam.GetComponent<Camera>();
             if (c == null) continue;
             Ray ray = c.ScreenPointToRay(inPos);
-            Collider best = null;
+            GameObject best = null;
+            int bestDepth = int.MinValue;
             float bestDistance = float.MaxValue;
             foreach (Collider col in FindObjectsOfType<Collider>())
             {
-                RaycastHit hit;
-                if (col.enabled && col.gameObject.activeInHierarchy && col.gameObject.layer == cam.gameObject.layer
-                    && col.Raycast(ray, out hit, bestDistance) && hit.distance < bestDistance)
+                if (!col.enabled || !col.gameObject.activeInHierarchy || col.gameObject.layer != cam.gameObject.layer) continue;
+                UIWidget w = col.GetComponent<UIWidget>();
+                int depth = w != null ? w.depth : 0;
+                float distance;
+                if (HitTest(col, w, ray, out distance) && (depth > bestDepth || (depth == bestDepth && distance < bestDistance)))
                 {
-                    best = col;
-                    bestDistance = hit.distance;
+                    best = col.gameObject;
+                    bestDepth = depth;
+                    bestDistance = distance;
                 }
             }
             if (best != null)
             {
-                hoveredObject = best.gameObject;
+                hoveredObject = best;
                 return true;
             }
         }
         hoveredObject = fallThrough;
         return false;
+    }
+
+    /// <summary>
+    /// A widget's box collider covers the widget's rectangle; other colliders use their own shape.
+    /// </summary>
+    static bool HitTest(Collider col, UIWidget w, Ray ray, out float distance)
+    {
+        distance = 0f;
+        if (w == null || !(col is BoxCollider))
+        {
+            RaycastHit hit;
+            bool found = col.Raycast(ray, out hit, float.MaxValue);
+            distance = hit.distance;
+            return found;
+        }
+        Transform t = w.transform;
+        Vector3 origin = t.InverseTransformPoint(ray.origin);
+        Vector3 dir = t.InverseTransformVector(ray.direction);
+        if (Mathf.Abs(dir.z) < 1e-6f || origin.z * dir.z > 0f) return false;
+        Vector3 p = origin + dir * (-origin.z / dir.z);
+        Vector2 half = w.localSize * 0.5f;
+        if (Mathf.Abs(p.x) > half.x || Mathf.Abs(p.y) > half.y) return false;
+        distance = (t.TransformPoint(p) - ray.origin).magnitude;
+        return true;
     }
 
     /// <summary>
