@@ -17,8 +17,8 @@ public class FortObject : MapObject, IUnitySerializable
 	public override void SetState(bool state)
 	{
 		base.SetState(state);
-		// Border redraw is forced on every state change, including the initial one.
-		BorderRenderer.It.SetBorder(country.name, state, Color.white, force: true);
+		// Every state change, the initial one too, redraws the border, which turns to the Z-Com colour.
+		BorderRenderer.Instance.SetBorder(country.name, state, Color.white, zCom: true);
 	}
 
 	public override void SetScaleFactor(float factor)

@@ -104,7 +104,7 @@ public class LoadingScreenController : MonoBehaviour {
 				DarkTonic.MasterAudio.PlaylistController p = DarkTonic.MasterAudio.PlaylistController.InstanceByName("GameMusicPlayListController",true);
 				p.StopPlaylist(true);
 				
-				BorderRenderer.It.Initialize();
+				BorderRenderer.Instance.Initialize();
 				CInterfaceManager.Instance.GameView.InitNews();
 				CInterfaceManager.Instance.SetPortRendererState (true);
 
@@ -189,7 +189,7 @@ public class LoadingScreenController : MonoBehaviour {
 				scenario =null;
 				
 				fromSaveGame=false;
-				BorderRenderer.It.SelectMode = BorderRenderer.CountrySelectMode.SelectPolygon;
+				BorderRenderer.Instance.SelectMode = BorderRenderer.CountrySelectMode.SelectPolygon;
 				GameViewController.runUpdate=true;
 				DotsSystem.Run=true;
 				scenario=null;

@@ -1487,7 +1487,7 @@ public class StandardGame : IGame
         if (vehicle.infected > 0)
         {
             addedInfection = true;
-            if (vehicle.type == Vehicle.EVehicleType.Air && cv.mpAirport)
+            if (vehicle.type == Vehicle.EVehicleType.Airplane && cv.mpAirport)
             {
                 // This is Commercial air transport, so only use airport coordinates
                 cv.AddSpreadWave(cv.mpAirport.transform.position, world.disease.id);

@@ -12,7 +12,8 @@ public class Vehicle
 		MiniFort = 4,
 		ApeHorde = 5,
 		ApeLabPlane = 6,
-		ApeHordeNoColony = 7
+		ApeHordeNoColony = 7,
+		Targeted = 8
 	}
 
 	public enum EVehicleType

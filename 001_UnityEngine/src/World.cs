@@ -321,7 +321,7 @@ public class World
     }
 
     public void TrackLabPlane(Vehicle vehicle) {
-        if (vehicle.type == Vehicle.EVehicleType.Plane && vehicle.subType == Vehicle.EVehicleSubType.ApeLabPlane) {
+        if (vehicle.type == Vehicle.EVehicleType.Airplane && vehicle.subType == Vehicle.EVehicleSubType.ApeLabPlane) {
             trackedLabPlanes.Add(vehicle);
         } else {
             Debug.LogWarning("Unable to track plane vehicle : " + vehicle.type);

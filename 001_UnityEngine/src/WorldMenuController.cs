@@ -165,7 +165,7 @@ public class WorldMenuController : MonoBehaviour
         simianInfectionSpreadSummaryGrid.Reposition();
 
         // An empty name clears any selected country on the map when the menu is built.
-        BorderRenderer.It.SelectCountryByName("", null);
+        BorderRenderer.Instance.SelectCountryByName("", null);
 
         //toggles
         EventDelegate.Add(this.closeToggle.onChange, Close);
