@@ -43,7 +43,6 @@ namespace DarkTonic.MasterAudio
 
     public class BusFadeInfo
     {
-        public string NameOfBus;
         public GroupBus ActingBus;
         public float StartVolume;
         public float TargetVolume;
@@ -74,7 +73,6 @@ namespace DarkTonic.MasterAudio
 
     public class GroupFadeInfo
     {
-        public string NameOfGroup;
         public MasterAudioGroup ActingGroup;
         public float StartVolume;
         public float TargetVolume;

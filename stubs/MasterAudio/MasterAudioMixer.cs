@@ -541,7 +541,7 @@ namespace DarkTonic.MasterAudio
                 }
                 return;
             }
-            Instance.groupFades.Add(new GroupFadeInfo { NameOfGroup = sType, ActingGroup = group, StartVolume = group.groupMasterVolume, TargetVolume = newVolume, FadeTime = fadeTime, completionAction = completionCallback });
+            Instance.groupFades.Add(new GroupFadeInfo { ActingGroup = group, StartVolume = group.groupMasterVolume, TargetVolume = newVolume, FadeTime = fadeTime, completionAction = completionCallback });
         }
 
         public static void FadeOutAllOfSound(string sType, float fadeTime)
@@ -743,7 +743,7 @@ namespace DarkTonic.MasterAudio
                 }
                 return;
             }
-            Instance.busFades.Add(new BusFadeInfo { NameOfBus = busName, ActingBus = bus, StartVolume = bus.volume, TargetVolume = newVolume, FadeTime = fadeTime, completionAction = completionCallback });
+            Instance.busFades.Add(new BusFadeInfo { ActingBus = bus, StartVolume = bus.volume, TargetVolume = newVolume, FadeTime = fadeTime, completionAction = completionCallback });
         }
 
         public static void MuteBus(string busName)

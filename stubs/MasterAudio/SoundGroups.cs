@@ -36,11 +36,6 @@ namespace DarkTonic.MasterAudio
                 return variations;
             }
         }
-
-        public int ActiveVoices
-        {
-            get { return groupVariations.FindAll(v => v.IsPlaying).Count; }
-        }
     }
 
     public class SoundGroupVariation : MonoBehaviour
