@@ -22,7 +22,7 @@ public class CInterfaceManager : MonoBehaviour
     /// A bubble template per type (its type field says which); the first serves the types without
     /// one.
     /// </summary>
-    public BonusObject[] bonusTemplates;
+    public BonusObject[] bonusTemplates = new BonusObject[0];
     public FortObject fortTemplate;
     public ApeLabObject apeLabTemplate;
     public ApeColonyObject apeColonyTemplate;
@@ -98,7 +98,9 @@ public class CInterfaceManager : MonoBehaviour
     void Awake()
     {
         Instance = this;
-        foreach (Component template in new Component[] { planeTemplate, boatTemplate, hordeTemplate, droneTemplate, fortTemplate, apeLabTemplate, apeColonyTemplate })
+        List<Component> templates = new List<Component> { planeTemplate, boatTemplate, hordeTemplate, droneTemplate, fortTemplate, apeLabTemplate, apeColonyTemplate };
+        templates.AddRange(bonusTemplates);
+        foreach (Component template in templates)
         {
             if (template != null)
             {
