@@ -1,4 +1,5 @@
 // Stand-in for UnityEngine.Input, KeyCode, Touch and TouchPhase: keys and touches fed by EngineHost.
+using System;
 using System.Collections.Generic;
 
 namespace UnityEngine
@@ -76,9 +77,23 @@ namespace UnityEngine
         public static bool GetKeyDown(KeyCode key) { return down.Contains(key); }
         public static bool GetKey(KeyCode key) { return held.Contains(key); }
         public static bool GetKeyUp(KeyCode key) { return up.Contains(key); }
+        public static bool GetKeyDown(string name) { return down.Contains(KeyNamed(name)); }
+        public static bool GetKey(string name) { return held.Contains(KeyNamed(name)); }
+        public static bool GetKeyUp(string name) { return up.Contains(KeyNamed(name)); }
         public static bool GetMouseButtonDown(int button) { return down.Contains(KeyCode.Mouse0 + button); }
         public static bool GetMouseButton(int button) { return held.Contains(KeyCode.Mouse0 + button); }
         public static bool GetMouseButtonUp(int button) { return up.Contains(KeyCode.Mouse0 + button); }
+
+        // The engine's key names: "escape", "space", "return", "up", "left" ...
+        static KeyCode KeyNamed(string name)
+        {
+            KeyCode key;
+            if (Enum.TryParse(name, true, out key) || Enum.TryParse(name + "Arrow", true, out key))
+            {
+                return key;
+            }
+            throw new ArgumentException("Input Key named: " + name + " is unknown");
+        }
 
         internal static void Queue(KeyCode key)
         {
