@@ -19,4 +19,12 @@ public class ScaleObject : MonoBehaviour
 	}
 	
 	#endregion MonoBehaviour
+
+	public ScaleObject()
+	{
+	}
+
+	protected internal ScaleObject(System.UIntPtr dummy) : base(dummy)
+	{
+	}
 }

@@ -70,4 +70,12 @@ public class UIScenarioDetails : MonoBehaviour, UnityEngine.IUnitySerializable
         rateUpToggle.gameObject.SetActive(!isLocal);
         rateDownToggle.gameObject.SetActive(!isLocal);
     }
+
+    public UIScenarioDetails()
+    {
+    }
+
+    protected internal UIScenarioDetails(System.UIntPtr dummy) : base(dummy)
+    {
+    }
 }

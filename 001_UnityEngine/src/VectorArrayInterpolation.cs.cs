@@ -41,4 +41,12 @@ public class VectorArrayInterpolation : MonoBehaviour
                     interpolator.InterpolateVector(p + step, i, false, vectorData, 0)
                 );
     }
+
+    public VectorArrayInterpolation()
+    {
+    }
+
+    protected internal VectorArrayInterpolation(System.UIntPtr dummy) : base(dummy)
+    {
+    }
 }

@@ -179,6 +179,10 @@ public class Vehicle
 		delay = ModelUtils.FloatRand(0f, 3.5f);
 	}
 
+	protected internal Vehicle(System.UIntPtr dummy)
+	{
+	}
+
 	public bool CheckColonyInRange(Country c)
 	{
 		if (c.HasApeColony() && c.apeColonyPosition.HasValue && currentPosition.HasValue)

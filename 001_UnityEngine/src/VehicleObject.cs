@@ -147,4 +147,11 @@ public class VehicleObject : ScaleObject
     public static Dictionary<Vehicle.EVehicleType, Dictionary<Vehicle.EVehicleSubType, List<VehicleObject>>> vehicleItems = new
                                 Dictionary<Vehicle.EVehicleType, Dictionary<Vehicle.EVehicleSubType, List<VehicleObject>>>();
 
+    public VehicleObject()
+    {
+    }
+
+    protected internal VehicleObject(System.UIntPtr dummy) : base(dummy)
+    {
+    }
 }

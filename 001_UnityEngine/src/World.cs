@@ -808,4 +808,12 @@ public class World
             apeHorde.apesStashed = stashed;
         }
     }
+
+    public World()
+    {
+    }
+
+    protected internal World(UIntPtr dummy)
+    {
+    }
 }

@@ -19,4 +19,12 @@ public class WorldMapController : MonoBehaviour
             this.countries.Add(base.transform.GetChild(i).GetComponent<CountryView>());
         }
     }
+
+    public WorldMapController()
+    {
+    }
+
+    protected internal WorldMapController(System.UIntPtr dummy) : base(dummy)
+    {
+    }
 }

@@ -1241,4 +1241,12 @@ public class WorldMenuController : MonoBehaviour
     /// The bool is passed to OnEnableFinished, and OnEnable always passes false.
     /// </summary>
     public delegate void SetGuiAndInputDelegate(bool f);
+
+    public WorldMenuController()
+    {
+    }
+
+    protected internal WorldMenuController(UIntPtr dummy) : base(dummy)
+    {
+    }
 }

@@ -1,7 +1,6 @@
 using System;
 using System.Runtime.InteropServices;
 using System.Collections.Generic;
-using UnityEngine.Events;
 namespace UnityEngine.Internal
 {
   public static partial class CollectionBridge

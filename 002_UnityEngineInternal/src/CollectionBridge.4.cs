@@ -4,15 +4,10 @@ using System.Linq;
 using System.Runtime.InteropServices.WindowsRuntime;
 using WinRTBridge;
 using Windows.Foundation;
-using Windows.UI.Core;
-using Windows.UI.Text;
 using UnityEngine;
 using UnityEngine.Rendering;
-using UnityEngine.Profiling;
-using UnityEngine.SceneManagement;
 using Object = UnityEngine.Object;
 using UnityEngine.UI;
-using UnityEngine.U2D;
 
 namespace UnityEngine.Internal
 {

@@ -5,10 +5,8 @@ using WinRTBridge;
 using System.Collections;
 using System.Collections.Generic;
 using UnityEngine;
-using UnityEngine.SceneManagement;
 using UnityEngine.Serialization;
 using System.Runtime.CompilerServices;
-using UnityEngine.Scripting;
 using System.Runtime.InteropServices.WindowsRuntime;
 
 namespace UnityEngine.Internal

@@ -3,14 +3,6 @@ using System.Runtime.CompilerServices;
 using WinRTBridge;
 using Windows.Storage;
 using Windows.Storage.Streams;
-using Windows.UI.Xaml;
-using Windows.UI.Xaml.Controls;
-using Windows.UI.Xaml.Media;
-using Windows.UI.Xaml.Media.Imaging;
-using Windows.UI.Xaml.Shapes;
-using Windows.ApplicationModel;
-using Windows.Networking.Sockets;
-using Windows.Networking;
 namespace UnityEngine.Internal.Types
 {
 	/// <summary>
