@@ -242,6 +242,11 @@ public class Country
 		return mData.hasApeLab;
 	}
 
+	public bool HasFort()
+	{
+		return mData.fortState == EFortState.FORT_ALIVE;
+	}
+
 	/// <summary>
 	/// A change is reported to the world, which hands it to the interface.
 	/// </summary>
