@@ -62,6 +62,7 @@ public static class Program
                 case "audio":
                     AudioScene.Print();
                     break;
+                case "bridge": NativeSide.Run(); break;
                 case "quit":
                     Application.Quit();
                     break;

@@ -88,8 +88,6 @@ namespace Windows.Storage.Search
         public string Language { get; private set; } = "";
         public IList<SortEntry> SortOrder { get; } = new List<SortEntry>();
         public string UserSearchFilter { get; private set; } = "";
-        public PropertyPrefetchOptions PrefetchOptions { get; private set; }
-        public IEnumerable<string> PrefetchProperties { get; private set; } = new string[0];
 
         public QueryOptions()
         {
@@ -136,10 +134,9 @@ namespace Windows.Storage.Search
             UserSearchFilter = value;
         }
 
+        // Properties are read from the file system when asked for: there is nothing to prefetch.
         public void SetPropertyPrefetch(PropertyPrefetchOptions options, IIterable<string> propertiesToRetrieve)
         {
-            PrefetchOptions = options;
-            PrefetchProperties = propertiesToRetrieve.ToList();
         }
 
         // One "name=value" line per option; lists are joined by '|', a sort entry is "property:asc".

@@ -1,4 +1,4 @@
-// Stand-in for Windows.Storage: StorageFolder and StorageFile over global::System.IO paths, their operations completing at once.
+// Stand-in for Windows.Storage: StorageFolder and StorageFile over System.IO paths, their operations completing at once.
 using System;
 using System.Collections.Generic;
 using System.IO;
@@ -156,7 +156,7 @@ namespace Windows.Storage
         // An image is its own thumbnail; other items have none.
         public AsyncOperation<IRandomAccessStream> GetThumbnailAsync(ThumbnailMode mode)
         {
-            return new AsyncOperation<IRandomAccessStream>(() => this is StorageFile file && file.ContentType.StartsWith("image/") ? new RandomAccessStream(Path, FileAccess.Read, file.ContentType) : null);
+            return new AsyncOperation<IRandomAccessStream>(() => this is StorageFile file && file.ContentType.StartsWith("image/") ? new RandomAccessStream(Path, FileAccess.Read) : null);
         }
 
         public AsyncOperation<IRandomAccessStream> GetScaledImageAsThumbnailAsync(ThumbnailMode mode)
@@ -264,7 +264,7 @@ namespace Windows.Storage
 
         public AsyncOperation<IRandomAccessStream> OpenAsync(FileAccessMode accessMode)
         {
-            return new AsyncOperation<IRandomAccessStream>(() => new RandomAccessStream(Path, accessMode == FileAccessMode.Read ? FileAccess.Read : FileAccess.ReadWrite, ContentType));
+            return new AsyncOperation<IRandomAccessStream>(() => new RandomAccessStream(Path, accessMode == FileAccessMode.Read ? FileAccess.Read : FileAccess.ReadWrite));
         }
 
         public AsyncOperation<IRandomAccessStream> OpenReadAsync()
@@ -274,7 +274,7 @@ namespace Windows.Storage
 
         public AsyncOperation<IInputStream> OpenSequentialReadAsync()
         {
-            return new AsyncOperation<IInputStream>(() => new RandomAccessStream(Path, FileAccess.Read, ContentType));
+            return new AsyncOperation<IInputStream>(() => new RandomAccessStream(Path, FileAccess.Read));
         }
 
         public AsyncOperation<StorageStreamTransaction> OpenTransactedWriteAsync()
@@ -331,7 +331,7 @@ namespace Windows.Storage
         static StorageFile Fill(string path, StreamedFileDataRequestedHandler dataRequested)
         {
             File.WriteAllBytes(path, new byte[0]);
-            RandomAccessStream stream = new RandomAccessStream(path, FileAccess.Write, null);
+            RandomAccessStream stream = new RandomAccessStream(path, FileAccess.Write);
             try
             {
                 dataRequested(stream);
@@ -352,7 +352,7 @@ namespace Windows.Storage
     }
 
     // Writes go to a file beside the target, which replaces the target on commit.
-    public sealed class StorageStreamTransaction : IClosable
+    public sealed class StorageStreamTransaction
     {
         readonly string path;
         readonly RandomAccessStream stream;
@@ -363,7 +363,7 @@ namespace Windows.Storage
         {
             this.path = path;
             File.Copy(path, path + ".transaction", true);
-            stream = new RandomAccessStream(path + ".transaction", FileAccess.ReadWrite, null);
+            stream = new RandomAccessStream(path + ".transaction", FileAccess.ReadWrite);
         }
 
         public AsyncAction CommitAsync()
@@ -373,12 +373,6 @@ namespace Windows.Storage
                 stream.Close();
                 File.Move(path + ".transaction", path, true);
             });
-        }
-
-        public void Close()
-        {
-            stream.Close();
-            File.Delete(path + ".transaction");
         }
     }
 

@@ -1,4 +1,4 @@
-// Stand-in for Windows.Storage.Streams: random access streams over global::System.IO streams.
+// Stand-in for Windows.Storage.Streams: random access streams over System.IO streams.
 using System;
 using System.IO;
 using Windows.Foundation;
@@ -31,7 +31,7 @@ namespace Windows.Storage.Streams
         AsyncOperation<IRandomAccessStream> OpenReadAsync();
     }
 
-    // A stream over a file (a new handle of its own for each clone) or over memory.
+    // A stream over a file; each clone has a handle of its own.
     public sealed class RandomAccessStream : IRandomAccessStream
     {
         readonly string path;
@@ -40,19 +40,17 @@ namespace Windows.Storage.Streams
         public Stream Stream { get; }
         public bool CanRead => Stream.CanRead;
         public bool CanWrite => Stream.CanWrite;
-        public string ContentType { get; }
 
-        public RandomAccessStream(string path, FileAccess access, string contentType)
+        public RandomAccessStream(string path, FileAccess access)
         {
             this.path = path;
             this.access = access;
-            ContentType = contentType;
             Stream = new FileStream(path, access == FileAccess.Read ? FileMode.Open : FileMode.OpenOrCreate, access, FileShare.ReadWrite | FileShare.Delete);
         }
 
         public IRandomAccessStream CloneStream()
         {
-            return new RandomAccessStream(path, access, ContentType);
+            return new RandomAccessStream(path, access);
         }
 
         public AsyncOperation<bool> FlushAsync()
