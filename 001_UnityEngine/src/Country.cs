@@ -155,7 +155,7 @@ public class Country
 
 	/// <summary>
 	/// A route sends one vehicle every frequency turns, alternating its direction; only the
-	/// source country runs it, though both ends list it. A vehicle takes a hundred people, each
+	/// source country runs it, though both ends list it. A vehicle takes a thousand travellers, each
 	/// infected with the sending country's infected share times the disease's rate for its kind.
 	/// </summary>
 	void SendVehicles(List<TravelRoute> routes, Vehicle.EVehicleType type, float rate, Disease disease)
@@ -180,7 +180,7 @@ public class Country
 			vehicle.type = type;
 			vehicle.actingDisease = disease;
 			vehicle.SetRoute(from, to);
-			float expected = 100f * rate * from.totalInfected / Math.Max(1L, from.mData.currentPopulation);
+			float expected = 1000f * rate * from.totalInfected / Math.Max(1L, from.mData.currentPopulation);
 			int infected = (int)(expected + ModelUtils.FloatRand(0f, 1f));
 			if (infected > 0)
 			{
