@@ -108,6 +108,17 @@ public class WorldTests
     }
 
     [Fact]
+    public void GenesAndAbilitiesLoadFromTheirDataFiles()
+    {
+        StandardGame game = StartGameScene();
+
+        game.LoadGenesAndAbilities();
+
+        Assert.Equal(Enum.GetValues(typeof(Gene.EGeneCategory)).Length - 1, game.AvailableGenes.Select(g => g.geneCategory).Distinct().Count());
+        Assert.All((EAbilityType[])Enum.GetValues(typeof(EAbilityType)), t => Assert.True(game.abilities[t].aaCost > 0));
+    }
+
+    [Fact]
     public void EveryPlagueTypeHasATraitTreeWhosePrerequisitesExist()
     {
         foreach (Disease.EDiseaseType type in new[] { Disease.EDiseaseType.BACTERIA, Disease.EDiseaseType.VIRUS, Disease.EDiseaseType.FUNGUS,
