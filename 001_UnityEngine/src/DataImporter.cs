@@ -88,7 +88,7 @@ public class DataImporter
 
 	/// <summary>
 	/// Fills hash with one object per section, keyed by the section name. Unless append is set
-	/// the hash is emptied first; hashName only labels warnings.
+	/// the hash is emptied first; hashName only labels the log line.
 	/// </summary>
 	public static void UnserializeDataHash<T>(CustomDictionary<string, T> hash, string data, string hashName, bool append) where T : new()
 	{
