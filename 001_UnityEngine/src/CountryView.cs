@@ -24,8 +24,6 @@ public class CountryView : MonoBehaviour
     public float radius = 20f;
     public Color selectedBorderColor = new Color(1f, 0.8f, 0.2f);
 
-    public EOverlayState overlayState;
-
     Country country;
     World countryWorld;
 
@@ -47,7 +45,6 @@ public class CountryView : MonoBehaviour
     /// </summary>
     public void SetSelected(EOverlayState state)
     {
-        overlayState = state;
         BorderRenderer border = BorderRenderer.Instance;
         if (border == null || border.borderVectorLines == null || !border.borderVectorLines.ContainsKey(countryID))
         {
@@ -216,11 +213,10 @@ public class CountryView : MonoBehaviour
     }
 
     /// <summary>
-    /// A new game starts with no dots and nothing selected.
+    /// A new game starts with no dots.
     /// </summary>
     internal void ResetView()
     {
-        overlayState = EOverlayState.DESELECTED;
         InfectionParticleSystem system = GetInfectionSystem(false);
         if (system != null)
         {
