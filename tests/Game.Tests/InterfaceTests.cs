@@ -1,0 +1,168 @@
+using System.Collections.Generic;
+using System.IO;
+using UnityEngine;
+using Xunit;
+
+public class InterfaceTests
+{
+    // The persistent scene, a game scene (HUD, map, a view per country) and a new game of the type,
+    // set up as the loading screen sets it up.
+    static StandardGame StartNewGame(Disease.EDiseaseType type)
+    {
+        EngineHost.Reset();
+        EngineHost.PersistentDataPath = Directory.CreateTempSubdirectory().FullName;
+        EngineHost.AutoWire = true;
+        List<EncodedResources.Resource> resources = new List<EncodedResources.Resource>();
+        foreach (string file in Directory.GetFiles(EngineHost.ResourcesPath, "*", SearchOption.AllDirectories))
+        {
+            string path = Path.GetRelativePath(EngineHost.ResourcesPath, file).Replace('\\', '/');
+            resources.Add(new EncodedResources.Resource { path = path, asset = Resources.Load<TextAsset>(Path.ChangeExtension(path, null)) });
+        }
+        new GameObject("EncodedResources").AddComponent<EncodedResources>().resources = resources.ToArray();
+        GameObject mainObject = new GameObject("Main");
+        StandardGame game = mainObject.AddComponent<StandardGame>();
+        game.diseaseColourSets = game.neuraxDiseaseColourSets = new IGame.DiseaseColourSet[] { new IGame.DiseaseColourSet() };
+        Main main = mainObject.AddComponent<Main>();
+        main.saves = mainObject.AddComponent<SavesLocal>();
+        main.scores = mainObject.AddComponent<ScoresLocal>();
+        new GameObject("NullNetwork").AddComponent<NullNetwork>();
+        new GameObject("Analytics").AddComponent<Analytics>();
+        new GameObject("XAMLConnector").AddComponent<XAMLConnector>();
+        new GameObject("Options").AddComponent<COptionsManager>();
+        CInterfaceManager interfaceManager = new GameObject("Interface").AddComponent<CInterfaceManager>();
+        interfaceManager.bonusTemplates = new BonusObject[] { BubbleTemplate() };
+        EngineHost.Frame();
+
+        GameObject root = new GameObject("GameRoot");
+        GameViewController hud = new GameObject("HUD").AddComponent<GameViewController>();
+        hud.transform.parent = root.transform;
+        hud.hudBar.infected = new GameObject("Infected bar");
+        hud.hudBar.dead = new GameObject("Dead bar");
+        hud.newsTicker.gameObject.AddComponent<UILabel>();
+        hud.newsHistory.visuals = new GameObject("News visuals");
+        EngineHost.AutoWire = false;
+        new GameObject("VisibleMap").transform.parent = root.transform;
+        int x = 0;
+        foreach (string id in CUtils.LoadData("World/countryorder").Split('\n'))
+        {
+            CountryView view = new GameObject(id.Trim()).AddComponent<CountryView>();
+            view.transform.parent = root.transform;
+            view.transform.position = new Vector3(x += 50, 0f, 0f);
+            view.mpAirport = new GameObject("Airport").AddComponent<PortObject>();
+            view.mpAirport.on = new GameObject("Open");
+            view.mpAirport.off = new GameObject("Closed");
+            view.mpAirport.transform.parent = view.transform;
+        }
+        EngineHost.Frame();
+
+        CInterfaceManager.getRefs = true;
+        interfaceManager.Initialise();
+        interfaceManager.GameView.InitNews();
+        CGameManager.CreateGame(null, type);
+        game.ChooseDisease("Test Plague", type);
+        game.PostDiseaseSelectionLoad();
+        interfaceManager.IntialiseCountryViews();
+        interfaceManager.SetupOfflineGame();
+        return game;
+    }
+
+    // A bubble as its scene template is: art, a collider to tap, and its appear and pop tweens.
+    static BonusObject BubbleTemplate()
+    {
+        BonusObject bubble = new GameObject("Bubble").AddComponent<BonusObject>();
+        bubble.bonusParent = new GameObject("Bubble art");
+        bubble.inAnimation = new GameObject("In");
+        bubble.outAnimation = new GameObject("Out");
+        foreach (GameObject animation in new[] { bubble.inAnimation, bubble.outAnimation })
+        {
+            animation.AddComponent<TweenAlpha>().duration = 0.2f;
+            animation.AddComponent<TweenScale>().duration = 0.2f;
+        }
+        return bubble;
+    }
+
+    static BonusObject Bubble(BonusIcon.EBonusIconType type)
+    {
+        return System.Array.Find(Object.FindObjectsOfType<BonusObject>(), b => b.type == type && !b.IsEnding());
+    }
+
+    // The plague starts in the country tapped (as BorderRenderer chooses it), once its bubble pops.
+    static Disease StartIn(StandardGame game, string countryID)
+    {
+        game.ChooseCountry(countryID);
+        EngineHost.Frame();
+        Bubble(BonusIcon.EBonusIconType.NEXUS).OnMouseDown();
+        return CNetworkManager.network.localPlayer.disease;
+    }
+
+    [Fact]
+    public void PoppingTheStartBubbleStartsThePlagueThereAndAnInfectBubbleAddsDnaPoints()
+    {
+        StandardGame game = StartNewGame(Disease.EDiseaseType.BACTERIA);
+
+        Disease disease = StartIn(game, "france");
+
+        Assert.Equal("france", disease.nexus.id);
+        Assert.Equal(IGame.GameState.InProgress, game.CurrentGameState);
+
+        World.Instance.AddBonusIcon(new BonusIcon(disease, disease.nexus, BonusIcon.EBonusIconType.INFECT));
+        EngineHost.Frame();
+        BonusObject infect = Bubble(BonusIcon.EBonusIconType.INFECT);
+        int before = disease.evoPoints;
+        infect.OnMouseDown();
+
+        Assert.True(disease.evoPoints > before);
+        Assert.True(infect.IsEnding());
+        Assert.Equal(disease.evoPoints.ToString(), CInterfaceManager.Instance.GameView.dnaLabel.text);
+    }
+
+    [Fact]
+    public void PopupsShowOneAtATimeWhileTheGameWaits()
+    {
+        StandardGame game = StartNewGame(Disease.EDiseaseType.BACTERIA);
+        Disease disease = CNetworkManager.network.localPlayer.disease;
+        PopUpMessageBox box = CInterfaceManager.Instance.GameView.popupBox;
+        CInterfaceManager.Instance.QueuePopups(new List<PopupMessage>
+        {
+            new PopupMessage(null, new ParameterisedString("First", "disease.name"), new ParameterisedString("%s is out", "disease.name"), disease),
+            new PopupMessage(null, new ParameterisedString("Second", "disease.name"), new ParameterisedString("More", "disease.name"), disease)
+        });
+
+        EngineHost.RunFor(1f);
+        Assert.Equal("First", box.title.text);
+        Assert.Equal("Test Plague is out", box.description.text);
+        Assert.True(game.IsPaused);
+
+        UICamera.Notify(box.closeButton.gameObject, "OnClick", null);
+        EngineHost.RunFor(1f);
+        Assert.Equal("Second", box.title.text);
+        Assert.True(game.IsPaused);
+
+        UICamera.Notify(box.closeButton.gameObject, "OnClick", null);
+        EngineHost.RunFor(1f);
+        Assert.False(box.messageBox.gameObject.activeSelf);
+        Assert.False(game.IsPaused);
+    }
+
+    [Fact]
+    public void AnAbilityAimedWithTooFewDnaPointsCostsNothingAndLeavesItsBubble()
+    {
+        StandardGame game = StartNewGame(Disease.EDiseaseType.NEURAX);
+        Disease disease = StartIn(game, "usa");
+        World.Instance.AddNeuraxBubble(disease.nexus, disease);
+        EngineHost.Frame();
+        BonusObject bubble = Bubble(BonusIcon.EBonusIconType.NEURAX);
+        bubble.OnMouseDown();
+        GameViewController hud = CInterfaceManager.Instance.GameView;
+        Assert.Equal(EHudMode.Neurax, hud.HudInterfaceMode);
+        disease.evoPoints = CGameManager.GetActiveAbilityCost(EAbilityType.neuraxVehicle, disease) - 1;
+
+        CountryView china = CInterfaceManager.Instance.GetCountryView("china");
+        hud.OnCountryClick(china, china.transform.position, false);
+
+        Assert.Equal(CGameManager.GetActiveAbilityCost(EAbilityType.neuraxVehicle, disease) - 1, disease.evoPoints);
+        Assert.Empty(Object.FindObjectsOfType<PlaneObject>());
+        Assert.Equal(EHudMode.Normal, hud.HudInterfaceMode);
+        Assert.False(bubble.IsEnding());
+    }
+}
