@@ -7,7 +7,7 @@ public class InterfaceTests
 {
     // The persistent scene, a game scene (HUD, map, a view per country) and a new game of the type,
     // set up as the loading screen sets it up.
-    static StandardGame StartNewGame(Disease.EDiseaseType type)
+    internal static StandardGame StartNewGame(Disease.EDiseaseType type)
     {
         EngineHost.Reset();
         EngineHost.PersistentDataPath = Directory.CreateTempSubdirectory().FullName;
