@@ -7,7 +7,7 @@ using UnityEngine;
 // blank placeholder named as the game names it.
 public static class AudioScene
 {
-    static readonly string[] SoundGroups = { "drone_fly", "drone_attack", "ape_colony_destroyed" };
+    static readonly string[] SoundGroups = { "drone_fly", "drone_attack", "ape_colony_destroyed", "bubble_appear", "bubble_click", "bubble_pop" };
     static readonly string[] Music = { "menumusic", "gamemusic", "neurax_music", "zombie_music", "simian_flu_music" };
     // The ambient clips that DynamicSoundFX queues, one per entry of Data/Sound/sounds.
     static readonly string[] Ambient = { "ambient_murmur", "ambient_coughing", "ambient_sirens", "ambient_wind", "ambient_moans", "ambient_screech" };

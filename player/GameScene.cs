@@ -1,0 +1,425 @@
+using System;
+using System.Collections.Generic;
+using System.IO;
+using System.Xml.Serialization;
+using UnityEngine;
+
+// Builds in code the "game" scene that LoadingScreenController loads, and the templates of the map's
+// objects that the interface manager beside Main keeps (see README.md).
+public static class GameScene
+{
+    // NGUI's layer: the UI camera's taps meet only colliders on it.
+    const int UILayer = 5;
+    // The UI sits away from the map, so the map camera's rays never meet a widget.
+    static readonly Vector3 UIPosition = new Vector3(5000f, 0f, 0f);
+    // The map's units: the SVG's x from -640 to 640 and y from -384 to 384, seen whole at the start.
+    const float MapHalfHeight = 384f;
+
+    // The interface manager's templates of bubbles, vehicles, forts, labs and colonies (it keeps
+    // them inactive).
+    public static void BuildTemplates(CInterfaceManager manager)
+    {
+        bool wire = EngineHost.AutoWire;
+        EngineHost.AutoWire = false;
+        Transform t = manager.transform;
+        manager.planeTemplate = Sprites(Add<PlaneObject>(t, "PlaneTemplate"), "Sprite", "ShadowSprite");
+        manager.boatTemplate = Sprites(Add<BoatObject>(t, "BoatTemplate"), "Sprite");
+        manager.hordeTemplate = Sprites(Add<HordeObject>(t, "HordeTemplate"), "Sprite");
+        DroneObject drone = Add<DroneObject>(t, "DroneTemplate");
+        drone.pivotObject = Node(drone.transform, "Pivot");
+        drone.innerScaleObject = Node(drone.pivotObject.transform, "InnerScale");
+        drone.drone = Add<UISprite>(drone.innerScaleObject.transform, "Drone").gameObject;
+        drone.shadow = Add<UISprite>(drone.innerScaleObject.transform, "Shadow").gameObject;
+        drone.inactiveRadiusObject = Add<UISprite>(drone.transform, "SearchRadius").gameObject;
+        drone.attackRadiusObject = Add<UISprite>(drone.transform, "AttackRadius").gameObject;
+        manager.droneTemplate = drone;
+        List<BonusObject> bubbles = new List<BonusObject>();
+        foreach (BonusIcon.EBonusIconType type in Enum.GetValues(typeof(BonusIcon.EBonusIconType)))
+        {
+            bubbles.Add(Bubble(t, type));
+        }
+        manager.bonusTemplates = bubbles.ToArray();
+        FortObject fort = States(Add<FortObject>(t, "FortTemplate"));
+        fort.min = 0.5f;
+        fort.max = 1f;
+        manager.fortTemplate = fort;
+        ApeLabObject lab = States(Add<ApeLabObject>(t, "ApeLabTemplate"));
+        lab.activeState = Add<UISprite>(lab.transform, "Active").gameObject;
+        lab.inactiveState = Add<UISprite>(lab.transform, "Inactive").gameObject;
+        lab.destroyedState = Add<UISprite>(lab.transform, "Destroyed").gameObject;
+        lab.attackedObject = Add<UISprite>(lab.transform, "Attacked").gameObject;
+        manager.apeLabTemplate = lab;
+        ApeColonyObject colony = States(Add<ApeColonyObject>(t, "ApeColonyTemplate"));
+        colony.activeObject = Add<UISprite>(colony.transform, "Active").gameObject;
+        colony.destroyedObject = Add<UISprite>(colony.transform, "Destroyed").gameObject;
+        manager.apeColonyTemplate = colony;
+        EngineHost.AutoWire = wire;
+    }
+
+    // A bubble of the type: its art, a square to tap in front of the map, and the appear and pop
+    // tweens its base tweens copy.
+    static BonusObject Bubble(Transform parent, BonusIcon.EBonusIconType type)
+    {
+        string name = type.ToString().Substring(0, 1) + type.ToString().Substring(1).ToLowerInvariant().Replace("_", "");
+        BonusObject bubble = Add<BonusObject>(parent, name + "Bubble");
+        bubble.type = type;
+        bubble.bubbleSoundFX = "bubble_appear";
+        bubble.bubbleInteractFX = "bubble_click";
+        bubble.bubblePopFX = "bubble_pop";
+        bubble.bonusParent = Add<UISprite>(bubble.transform, "Art").gameObject;
+        bubble.bonusParent.GetComponent<UISprite>().spriteName = "bubble_" + type.ToString().ToLowerInvariant();
+        MeshCollider area = bubble.gameObject.AddComponent<MeshCollider>();
+        area.sharedMesh = Quad(12f, -2f);
+        bubble.bonusCollider = area;
+        bubble.baseAlpha = bubble.bonusParent.AddComponent<TweenAlpha>();
+        bubble.baseScale = bubble.gameObject.AddComponent<TweenScale>();
+        bubble.inAnimation = Tweens(bubble.transform, "In", 0f, 1f, Vector3.zero, Vector3.one, 0.3f);
+        bubble.outAnimation = Tweens(bubble.transform, "Out", 1f, 0f, Vector3.one, Vector3.one * 1.5f, 0.5f);
+        return bubble;
+    }
+
+    static GameObject Tweens(Transform parent, string name, float fromAlpha, float toAlpha, Vector3 fromScale, Vector3 toScale, float duration)
+    {
+        GameObject go = Node(parent, name);
+        TweenAlpha alpha = go.AddComponent<TweenAlpha>();
+        alpha.from = fromAlpha;
+        alpha.to = toAlpha;
+        alpha.duration = duration;
+        alpha.enabled = false;
+        TweenScale scale = go.AddComponent<TweenScale>();
+        scale.from = fromScale;
+        scale.to = toScale;
+        scale.duration = duration;
+        scale.enabled = false;
+        return go;
+    }
+
+    static T Sprites<T>(T vehicle, params string[] names) where T : Component
+    {
+        foreach (string name in names)
+        {
+            Add<UISprite>(vehicle.transform, name);
+        }
+        return vehicle;
+    }
+
+    static T States<T>(T marker) where T : MapObject
+    {
+        marker.stateOn = Add<UISprite>(marker.transform, "On").gameObject;
+        marker.stateOff = Add<UISprite>(marker.transform, "Off").gameObject;
+        return marker;
+    }
+
+    // The game scene: GameRoot with the map (borders, country views, ports, sea routes, cameras,
+    // infection dots) and the UI (HUD and the game's screens).
+    public static void Build()
+    {
+        bool wire = EngineHost.AutoWire;
+        EngineHost.AutoWire = false;
+        GameObject root = new GameObject("GameRoot");
+        Transform playfield = Node(root.transform, "Playfield Root").transform;
+        Camera mapCamera = MapCamera(playfield, "PanZoomCam");
+        mapCamera.gameObject.tag = "MainCamera";
+        Camera staticCamera = MapCamera(Node(playfield, "Infection").transform, "StaticViewCam");
+        staticCamera.enabled = false;
+
+        BorderRenderer border = Add<BorderRenderer>(playfield, "BorderRenderer");
+        border.CountryBorderRoot = Node(border.transform, "CountryBorderRoot");
+        border.countryPolygonColorMaterial = new Material(Shader.Find("Unlit/Transparent Colored"));
+        border.panZoomGameViewCamera = mapCamera;
+        border.staticGameCamera = staticCamera;
+
+        // The land under the countries: taps that miss every country end on it.
+        MeshCollider land = Add<MeshCollider>(playfield, "VisibleMap");
+        land.sharedMesh = Quad(700f, 20f);
+        Dictionary<string, CountryView> views = CountryViews(border, Add<WorldMapController>(playfield, "WorldMapController").transform);
+        SeaRoutes(Node(playfield, "Routes").transform, views);
+
+        Transform ui = Node(root.transform, "UI Root").transform;
+        ui.gameObject.layer = UILayer;
+        ui.position = UIPosition;
+        ui.gameObject.AddComponent<UIRoot>();
+        Camera uiCamera = Add<Camera>(ui, "UICamera");
+        uiCamera.orthographic = true;
+        uiCamera.orthographicSize = Screen.height / 2f;
+        uiCamera.transform.localPosition = new Vector3(0f, 0f, -100f);
+        uiCamera.gameObject.AddComponent<UICamera>();
+        UIWidget background = Add<UIWidget>(ui, "DragTouchBackground");
+        background.SetDimensions(Screen.width, Screen.height);
+        background.depth = -10;
+        background.gameObject.AddComponent<BoxCollider>();
+
+        DotsSystem dots = Add<DotsSystem>(root.transform, "DotsSystem");
+        dots.dots = Add<UITexture>(ui, "InfectionDots");
+        dots.countryKeyTexture = new Texture2D(DotsSystem.dotsTextureWidth, DotsSystem.dotsTextureHeight);
+        dots.boatDotSpacing = 25f;
+        Add<DynamicSoundFX>(root.transform, "DynamicSoundFX");
+
+        SplineLineApproximater aim = Add<SplineLineApproximater>(playfield, "AimLine");
+        aim.gameObject.AddComponent<LineRenderer>();
+        Spline spline = aim.gameObject.AddComponent<Spline>();
+        foreach (string node in new[] { "Start", "Middle", "End" })
+        {
+            spline.splineNodesArray.Add(Add<SplineNode>(aim.transform, node));
+        }
+
+        Hud(ui, mapCamera);
+        EngineHost.AutoWire = wire;
+    }
+
+    static Camera MapCamera(Transform parent, string name)
+    {
+        Camera camera = Add<Camera>(parent, name);
+        camera.orthographic = true;
+        camera.orthographicSize = MapHalfHeight;
+        camera.transform.localPosition = new Vector3(0f, 0f, -500f);
+        return camera;
+    }
+
+    // A view per country of the map, at the middle of its largest outline, with its airport,
+    // seaport and fort markers there.
+    static Dictionary<string, CountryView> CountryViews(BorderRenderer border, Transform parent)
+    {
+        Dictionary<string, CountryView> views = new Dictionary<string, CountryView>();
+        Dictionary<string, float> areas = new Dictionary<string, float>();
+        XmlSerializer reader = new XmlSerializer(typeof(SVGReading.SVGFile));
+        SVGReading.SVGFile map = (SVGReading.SVGFile)reader.Deserialize(new StringReader(EncodedResources.Load("SVG/realmap_svg").text));
+        foreach (SVGReading.SVGGroup group in map.groups)
+        {
+            if (group.id != "layer1")
+            {
+                continue;
+            }
+            foreach (SVGReading.SVGPath path in group.paths)
+            {
+                string id = path.id.Trim("0123456789.".ToCharArray());
+                float area;
+                Vector2 middle = Centroid(border.GetVector2List(path.d, id, false), out area);
+                CountryView view;
+                if (!views.TryGetValue(id, out view))
+                {
+                    view = Add<CountryView>(parent, id);
+                    view.countryID = id;
+                    view.mpAirport = Port(view.transform, "Airport");
+                    view.mpSeaport = new[] { Port(view.transform, "Seaport") };
+                    view.mpFortLocation = Node(view.transform, "FortLocation");
+                    views[id] = view;
+                    areas[id] = 0f;
+                }
+                if (area > areas[id])
+                {
+                    areas[id] = area;
+                    view.transform.position = new Vector3(middle.x, middle.y, 0f);
+                }
+            }
+        }
+        return views;
+    }
+
+    static Vector2 Centroid(List<Vector2> points, out float area)
+    {
+        float a = 0f, x = 0f, y = 0f;
+        for (int i = 0; i < points.Count; i++)
+        {
+            Vector2 p = points[i], q = points[(i + 1) % points.Count];
+            float cross = p.x * q.y - q.x * p.y;
+            a += cross;
+            x += (p.x + q.x) * cross;
+            y += (p.y + q.y) * cross;
+        }
+        area = Mathf.Abs(a / 2f);
+        return a == 0f ? points[0] : new Vector2(x / (3f * a), y / (3f * a));
+    }
+
+    static PortObject Port(Transform parent, string name)
+    {
+        PortObject port = Add<PortObject>(parent, name);
+        port.on = Add<UISprite>(port.transform, "Open").gameObject;
+        port.off = Add<UISprite>(port.transform, "Closed").gameObject;
+        port.gameObject.SetActive(false);
+        return port;
+    }
+
+    // A boat route for each sea route of the world's data, from seaport to seaport.
+    static void SeaRoutes(Transform parent, Dictionary<string, CountryView> views)
+    {
+        World world = DataImporter.ImportWorld(CUtils.LoadData("World/countries"), CUtils.LoadData("World/routes"), CUtils.LoadData("World/countryorder"));
+        foreach (Country country in world.countries)
+        {
+            foreach (TravelRoute route in country.seaRoutes)
+            {
+                if (route.source != country || !views.ContainsKey(route.source.id) || !views.ContainsKey(route.destination.id))
+                {
+                    continue;
+                }
+                RouteBoat boat = Add<RouteBoat>(parent, route.source.id + ":" + route.destination.id);
+                boat.Source = route.source.id;
+                boat.Destination = route.destination.id;
+                Vector3 from = views[route.source.id].mpSeaport[0].transform.position;
+                Vector3 to = views[route.destination.id].mpSeaport[0].transform.position;
+                Vector3[] points = { from, (from + to) / 2f + Vector3.Cross(to - from, Vector3.forward) * 0.15f, to };
+                Spline spline = boat.gameObject.AddComponent<Spline>();
+                boat.mpWaypoints = new GameObject[points.Length];
+                for (int i = 0; i < points.Length; i++)
+                {
+                    SplineNode node = Add<SplineNode>(boat.transform, "Waypoint" + i);
+                    node.transform.position = points[i];
+                    spline.splineNodesArray.Add(node);
+                    boat.mpWaypoints[i] = node.gameObject;
+                }
+            }
+        }
+    }
+
+    // The HUD and the game's screens, in UI units (one per screen pixel, the middle at 0,0).
+    static void Hud(Transform ui, Camera mapCamera)
+    {
+        GameViewController hud = Add<GameViewController>(ui, "HUD");
+        Transform t = hud.transform;
+        hud.panZoomGameViewCamera = mapCamera;
+        hud.dnaLabel = Label(t, "DNAPoints", -560f, 330f);
+        hud.dateLabel = Label(t, "Date", 0f, 330f);
+        hud.countryLabel = Label(t, "CountryName", 0f, -300f);
+        hud.hudBar = Add<HudBarObject>(t, "HudBar");
+        hud.hudBar.transform.localPosition = new Vector3(0f, -330f, 0f);
+        hud.hudBar.infected = Add<UISprite>(hud.hudBar.transform, "InfectedBar").gameObject;
+        hud.hudBar.dead = Add<UISprite>(hud.hudBar.transform, "DeadBar").gameObject;
+        hud.diseaseButton = Button(t, "DiseaseButton", -560f, -320f);
+        hud.worldButton = Button(t, "WorldButton", 560f, -320f);
+        hud.countryButton = Button(t, "CountryButton", -420f, -320f);
+        hud.newsButton = Button(t, "NewsButton", 420f, -320f);
+        hud.newsTicker = Label(t, "NewsTicker", 0f, 290f).gameObject.AddComponent<NewsItemObject>();
+        hud.newsTicker.speed = 0.15f;
+        hud.newsHistory = NewsHistory(t);
+        hud.popupBox = PopupBox(t);
+
+        DateSpeedControl speed = Add<DateSpeedControl>(t, "DateSpeedControl");
+        speed.transform.localPosition = new Vector3(560f, 330f, 0f);
+        speed.dropDownButton = Button(speed.transform, "DateSpeedButton", 0f, 0f);
+        speed.speedControls = Add<UISprite>(speed.transform, "SpeedControls");
+        speed.speedControls.gameObject.AddComponent<TweenPosition>().enabled = false;
+        speed.pauseButton = Toggle(speed.speedControls.transform, "PauseButton", -60f);
+        speed.playButton = Toggle(speed.speedControls.transform, "PlayButton", -120f);
+        speed.ffwdButton = Toggle(speed.speedControls.transform, "FastForwardButton", -180f);
+
+        foreach (EAbilityType type in Enum.GetValues(typeof(EAbilityType)))
+        {
+            EngineHost.AutoWire = true;
+            AbilityButton ability = Add<AbilityButton>(t, type + "Ability");
+            EngineHost.AutoWire = false;
+            ability.abilityType = type;
+            ability.highlight = Node(ability.transform, "Highlight");
+            ability.button.gameObject.AddComponent<BoxCollider>();
+            ability.button.name = type + "Button";
+            ability.transform.localPosition = new Vector3(-280f + 140f * (int)type, -250f, 0f);
+        }
+
+        hud.diseaseScreen = Panel<DiseaseScreenController>(ui, "DiseaseScreen").gameObject;
+        hud.worldScreen = Panel<WorldMenuController>(ui, "WorldScreen").gameObject;
+        hud.countryScreen = Panel<CountryInfoMenuController>(ui, "CountryScreen").gameObject;
+        hud.endGameScreen = Panel<EndGameMenuController>(ui, "EndGameScreen").gameObject;
+        OptionsScreenController options = Panel<OptionsScreenController>(ui, "OptionsScreen");
+        options.gameObject.AddComponent<UIPanel>();
+        UIButton settings = Button(t, "SettingsButton", 600f, 250f);
+        EventDelegate.Add(settings.onClick, delegate { options.Show(); });
+    }
+
+    // A screen of the game with its controller, wired as the editor wires it, closed at the start.
+    static T Panel<T>(Transform ui, string name) where T : MonoBehaviour
+    {
+        GameObject go = Node(ui, name);
+        go.SetActive(false);
+        EngineHost.AutoWire = true;
+        T screen = go.AddComponent<T>();
+        EngineHost.AutoWire = false;
+        return screen;
+    }
+
+    static NewsHistory NewsHistory(Transform parent)
+    {
+        EngineHost.AutoWire = true;
+        NewsHistory history = Add<NewsHistory>(parent, "NewsHistory");
+        EngineHost.AutoWire = false;
+        history.visuals = Node(history.transform, "Visuals");
+        history.newsTemplate = Node(history.transform, "NewsRowPrefab");
+        history.closeButton.name = "NewsCloseButton";
+        history.closeButton.transform.SetParent(history.visuals.transform, false);
+        for (int i = 0; i < 20; i++)
+        {
+            EngineHost.AutoWire = true;
+            Add<NewsHistoryObject>(history.newsGrid.transform, "NewsRowPrefab");
+            EngineHost.AutoWire = false;
+        }
+        return history;
+    }
+
+    // The message box: the whole screen takes taps while it shows.
+    static PopUpMessageBox PopupBox(Transform parent)
+    {
+        PopUpMessageBox box = Add<PopUpMessageBox>(parent, "PopUpMessageBox");
+        box.messageBox = Add<UIWidget>(box.transform, "MessageBox");
+        box.messageBox.SetDimensions(Screen.width, Screen.height);
+        box.messageBox.depth = 50;
+        box.messageBox.gameObject.AddComponent<BoxCollider>();
+        Transform t = box.messageBox.transform;
+        box.title = Label(t, "PopupTitle", 0f, 120f);
+        box.description = Label(t, "PopupText", 0f, 40f);
+        box.image = Add<UISprite>(t, "PopupIcon");
+        box.customImage = Add<UITexture>(t, "PopupCustomIcon");
+        box.closeButton = Button(t, "PopupCloseButton", 0f, -120f);
+        box.closeButton.GetComponent<UIWidget>().depth = 51;
+        box.overlaySprite = Add<UISprite>(box.transform, "Overlay");
+        box.independentOverlaySprite = Add<UISprite>(box.transform, "IndependentOverlay");
+        return box;
+    }
+
+    static UILabel Label(Transform parent, string name, float x, float y)
+    {
+        UILabel label = Add<UILabel>(parent, name);
+        label.transform.localPosition = new Vector3(x, y, 0f);
+        return label;
+    }
+
+    static UIButton Button(Transform parent, string name, float x, float y)
+    {
+        UISprite sprite = Add<UISprite>(parent, name);
+        sprite.SetDimensions(100, 50);
+        sprite.transform.localPosition = new Vector3(x, y, 0f);
+        sprite.gameObject.AddComponent<BoxCollider>();
+        return sprite.gameObject.AddComponent<UIButton>();
+    }
+
+    static UIToggle Toggle(Transform parent, string name, float y)
+    {
+        UISprite sprite = Add<UISprite>(parent, name);
+        sprite.SetDimensions(50, 50);
+        sprite.transform.localPosition = new Vector3(0f, y, 0f);
+        sprite.gameObject.AddComponent<BoxCollider>();
+        UIToggle toggle = sprite.gameObject.AddComponent<UIToggle>();
+        toggle.group = 7;
+        return toggle;
+    }
+
+    // A square (or the map's backdrop) facing the camera at depth z, half as wide as given.
+    static Mesh Quad(float half, float z)
+    {
+        Mesh mesh = new Mesh();
+        mesh.vertices = new[] { new Vector3(-half, -half, z), new Vector3(half, -half, z), new Vector3(half, half, z), new Vector3(-half, half, z) };
+        mesh.triangles = new[] { 0, 1, 2, 0, 2, 3 };
+        mesh.RecalculateBounds();
+        return mesh;
+    }
+
+    static GameObject Node(Transform parent, string name)
+    {
+        GameObject go = new GameObject(name);
+        go.layer = parent.gameObject.layer;
+        go.transform.SetParent(parent, false);
+        return go;
+    }
+
+    static T Add<T>(Transform parent, string name) where T : Component
+    {
+        return Node(parent, name).AddComponent<T>();
+    }
+}
