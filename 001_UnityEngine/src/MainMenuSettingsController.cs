@@ -171,6 +171,7 @@ public class MainMenuSettingsController : MonoBehaviour
 
 		if(UIButton.current == basicSettingsButton)
 		{
+			CommitLanguageChange();
 			basicSettings.gameObject.SetActive(true);
 			basicSettings.alpha = 0.0f;
 			next = basicSettings;
