@@ -225,12 +225,12 @@ namespace UnityEngine
             }
         }
 
-        // Awake (once, and only inside a frame) then OnEnable, for a behaviour whose object is active.
-        static void Wake(MonoBehaviour mb)
+        // Awake (once, inside a frame or when its object is activated) then OnEnable, for a behaviour whose object is active.
+        static void Wake(MonoBehaviour mb, bool activated = false)
         {
             if (!mb.awoken)
             {
-                if (!inFrame)
+                if (!inFrame && !activated)
                 {
                     return;
                 }
@@ -281,7 +281,7 @@ namespace UnityEngine
                 }
                 if (nowActive)
                 {
-                    Wake(mb);
+                    Wake(mb, true);
                 }
                 else
                 {

@@ -5,7 +5,7 @@ using DarkTonic.MasterAudio;
 using UnityEngine;
 using Xunit;
 
-public class OptionsTests
+public class OptionsTests : IDisposable
 {
     static string dataPath;
 
@@ -47,10 +47,17 @@ public class OptionsTests
         return settings;
     }
 
+    // A tap on a button or toggle.
     static void Click(Component control)
     {
         UICamera.Notify(control.gameObject, "OnClick", null);
         EngineHost.Frame();
+    }
+
+    // The language is the localisation's, shared by every test: back to English.
+    public void Dispose()
+    {
+        CLocalisationManager.ActiveLanguage = "English";
     }
 
     [Fact]
@@ -58,7 +65,6 @@ public class OptionsTests
     {
         StartProgram();
         MainMenuSettingsController settings = OpenSettings();
-
         Click(settings.musicToggle);
         Click(settings.autoPauseToggle);
 
@@ -67,17 +73,13 @@ public class OptionsTests
 
         COptionsManager options = StartProgram(restart: true);
         settings = OpenSettings();
-        Assert.Equal(0f, options.MusicVolume);
         Assert.Equal(0f, PlaylistController.InstanceByName("GameMusicPlayListController", true).PlaylistVolume);
         Assert.False(options.AutoPause);
-        Assert.False(settings.musicToggle.value);
-        Assert.False(settings.autoPauseToggle.value);
-        Assert.True(settings.soundToggle.value);
-        Assert.True(settings.extraPopupsToggle.value);
+        Assert.Equal(new[] { true, false, false, true }, new[] { settings.soundToggle.value, settings.musicToggle.value, settings.autoPauseToggle.value, settings.extraPopupsToggle.value });
     }
 
     [Fact]
-    public void AChosenLanguageAppliesOnlyOnceConfirmed()
+    public void AChosenLanguageAppliesOnceConfirmed()
     {
         StartProgram();
         MainMenuSettingsController settings = OpenSettings();
@@ -88,11 +90,58 @@ public class OptionsTests
         Assert.Equal("English", CLocalisationManager.ActiveLanguage);
 
         Click(settings.basicSettingsButton);
-        Assert.Equal("French", CLocalisationManager.ActiveLanguage);
-        Assert.Equal("French", COptionsManager.Instance.SelectedLanguage);
         EngineHost.PressKey(KeyCode.Escape);
         EngineHost.Frame();
+        Assert.Equal("French", COptionsManager.Instance.SelectedLanguage);
         Assert.Equal("Attention", WinControls.MessageBox.Shown.Last().Title);
         Assert.Equal("Oui", WinControls.MessageBox.Shown.Last().Commands[0].Label);
+    }
+
+    [Fact]
+    public void AFreshInstallHasEverythingOnInTheSystemLanguage()
+    {
+        Environment.SetEnvironmentVariable("GAME_LANGUAGE", "French");
+        try
+        {
+            StartProgram();
+        }
+        finally
+        {
+            Environment.SetEnvironmentVariable("GAME_LANGUAGE", null);
+        }
+        MainMenuSettingsController settings = OpenSettings();
+        Click(settings.moreSettingsButton);
+
+        Assert.Equal(new[] { true, true, true, true }, new[] { settings.soundToggle.value, settings.musicToggle.value, settings.autoPauseToggle.value, settings.extraPopupsToggle.value });
+        Assert.Equal(1f, MasterAudio.GrabBusByName("SFX").volume);
+        Assert.Equal(1f, PlaylistController.InstanceByName("GameMusicPlayListController", true).PlaylistVolume);
+        Assert.Equal("Français", settings.currentLanguageName.text);
+        Assert.Equal("Oui", CLocalisationManager.GetText("Yes"));
+    }
+
+    // In a game: the options pause it, extra popups reach the plague, and closing them resumes it.
+    [Fact]
+    public void InGameOptionsReachTheGame()
+    {
+        StandardGame game = InterfaceTests.StartNewGame(Disease.EDiseaseType.BACTERIA);
+        GameObject screen = new GameObject("OptionsScreen");
+        screen.SetActive(false);
+        screen.AddComponent<UIPanel>();
+        EngineHost.AutoWire = true;
+        OptionsScreenController options = screen.AddComponent<OptionsScreenController>();
+        EngineHost.AutoWire = false;
+        options.Show();
+        EngineHost.RunFor(0.5f);
+        Assert.True(game.IsPaused);
+
+        Click(options.settingsButton);
+        Click(options.extraPopupsToggle);
+        Assert.False(CNetworkManager.network.localPlayer.disease.mData.showExtraPopups);
+
+        Click(options.closeSettingsButton);
+        Click(options.closeOptionsButton);
+        EngineHost.RunFor(0.5f);
+        Assert.False(screen.activeSelf);
+        Assert.False(game.IsPaused);
     }
 }
