@@ -224,13 +224,13 @@ public class GameSerializer
 
 		if (vehicle.infected > 0) {
 			sb.Append ("infected:");
-			sb.Append (vehicle.infected);
+			sb.Append (CUtils.Base64Encode (vehicle.infected.ToString ()));
 			sb.Append ("\n");
 		}
 
 		if (vehicle.zombies > 0) {
 			sb.Append ("zombies:");
-			sb.Append (vehicle.zombies);
+			sb.Append (CUtils.Base64Encode (vehicle.zombies.ToString ()));
 			sb.Append ("\n");
 		}
 

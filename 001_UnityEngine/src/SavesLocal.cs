@@ -234,7 +234,7 @@ public class SavesLocal : ISaves
 
 		if(bytes != null)
 		{
-			string str = "";
+			string str = Encoding.UTF8.GetString(bytes);
 			return str;
 		}
 		return null;

@@ -40,6 +40,10 @@ public class InterfaceTests
         hud.hudBar.dead = new GameObject("Dead bar");
         hud.newsTicker.gameObject.AddComponent<UILabel>();
         hud.newsHistory.visuals = new GameObject("News visuals");
+        for (int i = 0; i < 4; i++)
+        {
+            new GameObject("News row").AddComponent<NewsHistoryObject>().transform.parent = hud.newsHistory.newsGrid.transform;
+        }
         EngineHost.AutoWire = false;
         new GameObject("VisibleMap").transform.parent = root.transform;
         int x = 0;
