@@ -1,6 +1,7 @@
 using System;
 using System.Collections.Generic;
 using System.IO;
+using System.Reflection;
 using System.Xml.Serialization;
 using UnityEngine;
 
@@ -22,9 +23,9 @@ public static class GameScene
         bool wire = EngineHost.AutoWire;
         EngineHost.AutoWire = false;
         Transform t = manager.transform;
-        manager.planeTemplate = Sprites(Add<PlaneObject>(t, "PlaneTemplate"), "Sprite", "ShadowSprite");
-        manager.boatTemplate = Sprites(Add<BoatObject>(t, "BoatTemplate"), "Sprite");
-        manager.hordeTemplate = Sprites(Add<HordeObject>(t, "HordeTemplate"), "Sprite");
+        manager.planeTemplate = Vehicle<PlaneObject>(t, "Plane", "Sprite", "ShadowSprite");
+        manager.boatTemplate = Vehicle<BoatObject>(t, "Ship", "Sprite");
+        manager.hordeTemplate = Vehicle<HordeObject>(t, "Horde", "Sprite");
         DroneObject drone = Add<DroneObject>(t, "DroneTemplate");
         drone.pivotObject = Node(drone.transform, "Pivot");
         drone.innerScaleObject = Node(drone.pivotObject.transform, "InnerScale");
@@ -60,8 +61,8 @@ public static class GameScene
     // tweens its base tweens copy.
     static BonusObject Bubble(Transform parent, BonusIcon.EBonusIconType type)
     {
-        string name = type.ToString().Substring(0, 1) + type.ToString().Substring(1).ToLowerInvariant().Replace("_", "");
-        BonusObject bubble = Add<BonusObject>(parent, name + "Bubble");
+        string name = type.ToString().Substring(0, 1) + type.ToString().Substring(1).ToLowerInvariant().Replace("_", " ");
+        BonusObject bubble = Add<BonusObject>(parent, name.Replace(" ", "") + "Bubble");
         bubble.type = type;
         bubble.bubbleSoundFX = "bubble_appear";
         bubble.bubbleInteractFX = "bubble_click";
@@ -73,6 +74,9 @@ public static class GameScene
         bubble.bonusCollider = area;
         bubble.baseAlpha = bubble.bonusParent.AddComponent<TweenAlpha>();
         bubble.baseScale = bubble.gameObject.AddComponent<TweenScale>();
+        UIButton button = bubble.gameObject.AddComponent<UIButton>();
+        EventDelegate.Add(button.onClick, delegate { UIButton.current.GetComponent<BonusObject>().OnMouseDown(); });
+        Caption(button, name + " bubble");
         bubble.inAnimation = Tweens(bubble.transform, "In", 0f, 1f, Vector3.zero, Vector3.one, 0.3f);
         bubble.outAnimation = Tweens(bubble.transform, "Out", 1f, 0f, Vector3.one, Vector3.one * 1.5f, 0.5f);
         return bubble;
@@ -94,12 +98,15 @@ public static class GameScene
         return go;
     }
 
-    static T Sprites<T>(T vehicle, params string[] names) where T : Component
+    // A vehicle's art, named as the code finds it, and its name on the map.
+    static T Vehicle<T>(Transform parent, string caption, params string[] sprites) where T : VehicleObject
     {
-        foreach (string name in names)
+        T vehicle = Add<T>(parent, caption + "Template");
+        foreach (string name in sprites)
         {
             Add<UISprite>(vehicle.transform, name);
         }
+        Add<UILabel>(vehicle.transform, "Label").text = caption;
         return vehicle;
     }
 
@@ -132,6 +139,7 @@ public static class GameScene
         // The land under the countries: taps that miss every country end on it.
         MeshCollider land = Add<MeshCollider>(playfield, "VisibleMap");
         land.sharedMesh = Quad(700f, 20f);
+        land.gameObject.AddComponent<UIPanel>();
         Dictionary<string, CountryView> views = CountryViews(border, Add<WorldMapController>(playfield, "WorldMapController").transform);
         SeaRoutes(Node(playfield, "Routes").transform, views);
 
@@ -163,7 +171,7 @@ public static class GameScene
             spline.splineNodesArray.Add(Add<SplineNode>(aim.transform, node));
         }
 
-        Hud(ui, mapCamera);
+        Hud(ui, mapCamera, views.Count);
         EngineHost.AutoWire = wire;
     }
 
@@ -272,9 +280,10 @@ public static class GameScene
     }
 
     // The HUD and the game's screens, in UI units (one per screen pixel, the middle at 0,0).
-    static void Hud(Transform ui, Camera mapCamera)
+    static void Hud(Transform ui, Camera mapCamera, int countries)
     {
         GameViewController hud = Add<GameViewController>(ui, "HUD");
+        hud.gameObject.AddComponent<UIPanel>();
         Transform t = hud.transform;
         hud.panZoomGameViewCamera = mapCamera;
         hud.dnaLabel = Label(t, "DNAPoints", -560f, 330f);
@@ -284,10 +293,10 @@ public static class GameScene
         hud.hudBar.transform.localPosition = new Vector3(0f, -330f, 0f);
         hud.hudBar.infected = Add<UISprite>(hud.hudBar.transform, "InfectedBar").gameObject;
         hud.hudBar.dead = Add<UISprite>(hud.hudBar.transform, "DeadBar").gameObject;
-        hud.diseaseButton = Button(t, "DiseaseButton", -560f, -320f);
-        hud.worldButton = Button(t, "WorldButton", 560f, -320f);
-        hud.countryButton = Button(t, "CountryButton", -420f, -320f);
-        hud.newsButton = Button(t, "NewsButton", 420f, -320f);
+        hud.diseaseButton = Button(t, "DiseaseButton", "Disease", -560f, -320f);
+        hud.worldButton = Button(t, "WorldButton", "World", 560f, -320f);
+        hud.countryButton = Button(t, "CountryButton", "Country", -420f, -320f);
+        hud.newsButton = Button(t, "NewsButton", "News", 420f, -320f);
         hud.newsTicker = Label(t, "NewsTicker", 0f, 290f).gameObject.AddComponent<NewsItemObject>();
         hud.newsTicker.speed = 0.15f;
         hud.newsHistory = NewsHistory(t);
@@ -295,18 +304,16 @@ public static class GameScene
 
         DateSpeedControl speed = Add<DateSpeedControl>(t, "DateSpeedControl");
         speed.transform.localPosition = new Vector3(560f, 330f, 0f);
-        speed.dropDownButton = Button(speed.transform, "DateSpeedButton", 0f, 0f);
+        speed.dropDownButton = Button(speed.transform, "SpeedButton", "Speed", 0f, 0f);
         speed.speedControls = Add<UISprite>(speed.transform, "SpeedControls");
         speed.speedControls.gameObject.AddComponent<TweenPosition>().enabled = false;
-        speed.pauseButton = Toggle(speed.speedControls.transform, "PauseButton", -60f);
-        speed.playButton = Toggle(speed.speedControls.transform, "PlayButton", -120f);
-        speed.ffwdButton = Toggle(speed.speedControls.transform, "FastForwardButton", -180f);
+        speed.pauseButton = Toggle(speed.speedControls.transform, "PauseButton", "Pause", -60f);
+        speed.playButton = Toggle(speed.speedControls.transform, "PlayButton", "Play", -120f);
+        speed.ffwdButton = Toggle(speed.speedControls.transform, "FastForwardButton", "Fast forward", -180f);
 
         foreach (EAbilityType type in Enum.GetValues(typeof(EAbilityType)))
         {
-            EngineHost.AutoWire = true;
-            AbilityButton ability = Add<AbilityButton>(t, type + "Ability");
-            EngineHost.AutoWire = false;
+            AbilityButton ability = Wired<AbilityButton>(t, type + "Ability");
             ability.abilityType = type;
             ability.highlight = Node(ability.transform, "Highlight");
             ability.button.gameObject.AddComponent<BoxCollider>();
@@ -314,49 +321,143 @@ public static class GameScene
             ability.transform.localPosition = new Vector3(-280f + 140f * (int)type, -250f, 0f);
         }
 
-        hud.diseaseScreen = Panel<DiseaseScreenController>(ui, "DiseaseScreen").gameObject;
-        hud.worldScreen = Panel<WorldMenuController>(ui, "WorldScreen").gameObject;
-        hud.countryScreen = Panel<CountryInfoMenuController>(ui, "CountryScreen").gameObject;
-        hud.endGameScreen = Panel<EndGameMenuController>(ui, "EndGameScreen").gameObject;
+        DiseaseScreenController disease = Panel<DiseaseScreenController>(ui, "DiseaseScreen");
+        for (int i = 0; i < 30; i++)
+        {
+            Wired<TechHex>(disease.TSAGrid.transform, i.ToString());
+        }
+        Group(8, disease.diseaseToggle, disease.transmissionToggle, disease.symptomsToggle, disease.abilitiesToggle);
+        WorldMenuController world = Panel<WorldMenuController>(ui, "WorldScreen");
+        Group(9, world.worldToggle, world.cureToggle, world.dataToggle);
+        Rows<InfectionSpreadRow>(world.infectionSpreadSummaryGrid.transform, "InfectionSpreadRow", countries);
+        Rows<SimianInfectionSpreadRow>(world.simianInfectionSpreadSummaryGrid.transform, "SimianInfectionSpreadRow", countries);
+        CountryInfoMenuController country = Panel<CountryInfoMenuController>(ui, "CountryScreen");
+        country.govActionRowPrefab = Wired<GovernmentActionObject>(country.transform, "GovernmentActionRow").gameObject;
+        country.govActionRowPrefab.SetActive(false);
+        country.flaskSprites = Sprites(country.transform, "Flask", 10);
+        EndGameMenuController endGame = Panel<EndGameMenuController>(ui, "EndGameScreen");
+        endGame.worldMenu = world.gameObject;
+        world.endGameMenu = endGame.gameObject;
+        endGame.endGameSummary = Summary(endGame, ui, "summary", "EndGameSummary");
+        endGame.scenarioEndGameSummary = Summary(endGame, ui, "scenario", "ScenarioEndGameSummary");
+        endGame.speedRunEndGameSummary = Summary(endGame, ui, "speedRun", "SpeedRunEndGameSummary");
+        endGame.bioHazards = Sprites(endGame.endGameSummary.transform, "BioHazard", 5);
+        endGame.scenarioBioHazards = Sprites(endGame.scenarioEndGameSummary.transform, "BioHazard", 5);
+        endGame.speedRunBioHazards = Sprites(endGame.speedRunEndGameSummary.transform, "BioHazard", 5);
         OptionsScreenController options = Panel<OptionsScreenController>(ui, "OptionsScreen");
-        options.gameObject.AddComponent<UIPanel>();
-        UIButton settings = Button(t, "SettingsButton", 600f, 250f);
+        foreach (MonoBehaviour screen in new MonoBehaviour[] { disease, world, country, endGame, options })
+        {
+            Objects(screen);
+        }
+        hud.diseaseScreen = disease.gameObject;
+        hud.worldScreen = world.gameObject;
+        hud.countryScreen = country.gameObject;
+        hud.endGameScreen = endGame.gameObject;
+        UIButton settings = Button(t, "SettingsButton", "Options", 600f, 250f);
         EventDelegate.Add(settings.onClick, delegate { options.Show(); });
     }
 
-    // A screen of the game with its controller, wired as the editor wires it, closed at the start.
+    // A screen of the game with its controller, closed at the start, wired as the editor wires it:
+    // each component it refers to is a child named after the field, each toggle that closes it says so.
     static T Panel<T>(Transform ui, string name) where T : MonoBehaviour
     {
         GameObject go = Node(ui, name);
         go.SetActive(false);
-        EngineHost.AutoWire = true;
-        T screen = go.AddComponent<T>();
-        EngineHost.AutoWire = false;
+        go.AddComponent<UIPanel>();
+        T screen = Wired<T>(go);
+        foreach (WMG_Pie_Graph pie in go.GetComponentsInChildren<WMG_Pie_Graph>(true))
+        {
+            pie.gameObject.AddComponent<PlaguePieChart>();
+            pie.sliceValues.AddRange(new float[4]);
+            pie.sliceColors.AddRange(new[] { Color.grey, CInterfaceManager.Instance.colorInfected, Color.black, CInterfaceManager.Instance.colorNecroa });
+        }
+        foreach (UIWidgetContainer button in go.GetComponentsInChildren<UIWidgetContainer>(true))
+        {
+            if (button.name.StartsWith("close", StringComparison.OrdinalIgnoreCase))
+            {
+                Caption(button, "Close");
+            }
+        }
         return screen;
+    }
+
+    // An end-game summary: it shows once the end-game panel hides, so its parts are beside it.
+    static GameObject Summary(EndGameMenuController endGame, Transform ui, string prefix, string name)
+    {
+        GameObject summary = Node(ui, name);
+        summary.AddComponent<UIPanel>();
+        summary.SetActive(false);
+        foreach (FieldInfo field in typeof(EndGameMenuController).GetFields(BindingFlags.Instance | BindingFlags.Public))
+        {
+            Component part = field.GetValue(endGame) as Component;
+            if (field.Name.StartsWith(prefix) && part != null)
+            {
+                part.transform.SetParent(summary.transform, false);
+            }
+        }
+        return summary;
+    }
+
+    // Tabs: one of the toggles is on at a time.
+    static void Group(int group, params UIToggle[] toggles)
+    {
+        foreach (UIToggle toggle in toggles)
+        {
+            toggle.group = group;
+        }
+    }
+
+    // Each object the component refers to and nothing set is a child named after the field.
+    static void Objects(Component component)
+    {
+        foreach (FieldInfo field in component.GetType().GetFields(BindingFlags.Instance | BindingFlags.Public))
+        {
+            if (field.FieldType == typeof(GameObject) && (GameObject)field.GetValue(component) == null)
+            {
+                field.SetValue(component, Node(component.transform, field.Name));
+            }
+        }
+    }
+
+    static UISprite[] Sprites(Transform parent, string name, int count)
+    {
+        UISprite[] sprites = new UISprite[count];
+        for (int i = 0; i < count; i++)
+        {
+            sprites[i] = Add<UISprite>(parent, name + i);
+        }
+        return sprites;
     }
 
     static NewsHistory NewsHistory(Transform parent)
     {
-        EngineHost.AutoWire = true;
-        NewsHistory history = Add<NewsHistory>(parent, "NewsHistory");
-        EngineHost.AutoWire = false;
+        NewsHistory history = Wired<NewsHistory>(parent, "NewsHistory");
         history.visuals = Node(history.transform, "Visuals");
+        history.visuals.AddComponent<UIPanel>();
         history.newsTemplate = Node(history.transform, "NewsRowPrefab");
-        history.closeButton.name = "NewsCloseButton";
-        history.closeButton.transform.SetParent(history.visuals.transform, false);
-        for (int i = 0; i < 20; i++)
+        foreach (Component part in new Component[] { history.closeButton, history.scrollView, history.newsGrid })
         {
-            EngineHost.AutoWire = true;
-            Add<NewsHistoryObject>(history.newsGrid.transform, "NewsRowPrefab");
-            EngineHost.AutoWire = false;
+            part.transform.SetParent(history.visuals.transform, false);
         }
+        Caption(history.closeButton, "Close");
+        Rows<NewsHistoryObject>(history.newsGrid.transform, "NewsRowPrefab", 20);
         return history;
+    }
+
+    // A table's rows, wired as its row prefab is.
+    static void Rows<T>(Transform table, string name, int count) where T : Component
+    {
+        for (int i = 0; i < count; i++)
+        {
+            Wired<T>(table, name);
+        }
     }
 
     // The message box: the whole screen takes taps while it shows.
     static PopUpMessageBox PopupBox(Transform parent)
     {
         PopUpMessageBox box = Add<PopUpMessageBox>(parent, "PopUpMessageBox");
+        box.gameObject.AddComponent<UIPanel>();
         box.messageBox = Add<UIWidget>(box.transform, "MessageBox");
         box.messageBox.SetDimensions(Screen.width, Screen.height);
         box.messageBox.depth = 50;
@@ -366,7 +467,7 @@ public static class GameScene
         box.description = Label(t, "PopupText", 0f, 40f);
         box.image = Add<UISprite>(t, "PopupIcon");
         box.customImage = Add<UITexture>(t, "PopupCustomIcon");
-        box.closeButton = Button(t, "PopupCloseButton", 0f, -120f);
+        box.closeButton = Button(t, "PopupCloseButton", "OK", 0f, -120f);
         box.closeButton.GetComponent<UIWidget>().depth = 51;
         box.overlaySprite = Add<UISprite>(box.transform, "Overlay");
         box.independentOverlaySprite = Add<UISprite>(box.transform, "IndependentOverlay");
@@ -380,24 +481,46 @@ public static class GameScene
         return label;
     }
 
-    static UIButton Button(Transform parent, string name, float x, float y)
+    static UIButton Button(Transform parent, string name, string caption, float x, float y)
     {
         UISprite sprite = Add<UISprite>(parent, name);
         sprite.SetDimensions(100, 50);
         sprite.transform.localPosition = new Vector3(x, y, 0f);
         sprite.gameObject.AddComponent<BoxCollider>();
-        return sprite.gameObject.AddComponent<UIButton>();
+        return Caption(sprite.gameObject.AddComponent<UIButton>(), caption);
     }
 
-    static UIToggle Toggle(Transform parent, string name, float y)
+    static UIToggle Toggle(Transform parent, string name, string caption, float y)
     {
         UISprite sprite = Add<UISprite>(parent, name);
         sprite.SetDimensions(50, 50);
         sprite.transform.localPosition = new Vector3(0f, y, 0f);
         sprite.gameObject.AddComponent<BoxCollider>();
-        UIToggle toggle = sprite.gameObject.AddComponent<UIToggle>();
+        UIToggle toggle = Caption(sprite.gameObject.AddComponent<UIToggle>(), caption);
         toggle.group = 7;
         return toggle;
+    }
+
+    // The text on a button.
+    static T Caption<T>(T button, string text) where T : Component
+    {
+        Add<UILabel>(button.transform, "Label").text = text;
+        return button;
+    }
+
+    // A component wired as a scene wires it: each reference of a component type a child named after
+    // the field (see EngineHost.AutoWire).
+    static T Wired<T>(Transform parent, string name) where T : Component
+    {
+        return Wired<T>(Node(parent, name));
+    }
+
+    static T Wired<T>(GameObject go) where T : Component
+    {
+        EngineHost.AutoWire = true;
+        T component = go.AddComponent<T>();
+        EngineHost.AutoWire = false;
+        return component;
     }
 
     // A square (or the map's backdrop) facing the camera at depth z, half as wide as given.

@@ -95,26 +95,26 @@ public class DiseaseScreenController : MonoBehaviour
 				centerGraphicOverlay.gameObject.SetActive(true);
 				// The atlas is instantiated so this screen owns a private copy. OnDestroy destroys
 				// that copy, not the loaded resource.
-				centerGraphicAtlas = Instantiate((UIAtlas)Resources.Load("NecroaCenterGraphic"));
+				centerGraphicAtlas = Instantiate(Resources.Load<UIAtlas>("NecroaCenterGraphic"));
 				centerGraphicOverlay.atlas = centerGraphicAtlas;
 				centerGraphic.atlas = centerGraphicAtlas;
 				break;
 			case Disease.EDiseaseType.NEURAX:
 			centerGraphicOverlay.gameObject.SetActive(true);
-			centerGraphicAtlas = Instantiate((UIAtlas)Resources.Load("DiseaseScreenCenterGraphic"));
+			centerGraphicAtlas = Instantiate(Resources.Load<UIAtlas>("DiseaseScreenCenterGraphic"));
 				centerGraphicOverlay.atlas = centerGraphicAtlas;
 				centerGraphic.atlas = centerGraphicAtlas;
 				break;
 			case Disease.EDiseaseType.SIMIAN_FLU:
 				centerGraphicOverlay.gameObject.SetActive(true);
-				centerGraphicAtlas = Instantiate((UIAtlas)Resources.Load("SimianCenterGraphic"));
+				centerGraphicAtlas = Instantiate(Resources.Load<UIAtlas>("SimianCenterGraphic"));
 				centerGraphicOverlay.atlas = centerGraphicAtlas;
 				centerGraphic.atlas = centerGraphicAtlas;
 				break;
 			case Disease.EDiseaseType.ANTIGEN:
 			default:
 				centerGraphicOverlay.gameObject.SetActive(true);
-				centerGraphicAtlas = Instantiate((UIAtlas)Resources.Load("DiseaseScreenCenterGraphic"));
+				centerGraphicAtlas = Instantiate(Resources.Load<UIAtlas>("DiseaseScreenCenterGraphic"));
 				centerGraphicOverlay.atlas = centerGraphicAtlas;
 				centerGraphic.atlas = centerGraphicAtlas;
 				break;

@@ -370,8 +370,8 @@ public class GameViewController : MonoBehaviour
             return;
         }
         SetGUIandInputStateActive(false);
-        countryScreen.SetActive(true);
         countryScreen.GetComponent<CountryInfoMenuController>().SetCountry(view, CNetworkManager.network.localPlayer.disease);
+        countryScreen.SetActive(true);
     }
 
     void OpenNewsHistory()

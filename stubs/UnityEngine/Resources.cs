@@ -92,6 +92,13 @@ namespace UnityEngine
             {
                 return Texture2D.FromFile(name, File.ReadAllBytes(file));
             }
+            // A prefab asked for by one of its component types: a blank object holding one, kept out of play.
+            if (typeof(Component).IsAssignableFrom(type) && file.EndsWith(".prefab"))
+            {
+                GameObject prefab = new GameObject(name);
+                prefab.SetActive(false);
+                return prefab.AddComponent(type);
+            }
             return null;
         }
 
