@@ -14,7 +14,7 @@ public static class Program
         EngineHost.SceneLoader = Scenes.Load;
         Scenes.BuildPersistent();
         EngineHost.Frame(FrameTime);
-        Console.WriteLine("Input: wait SECONDS | key NAME | tap X Y | audio | quit");
+        Console.WriteLine("Input: wait SECONDS | click NAME | screen | answer N | key NAME | tap X Y | audio | bridge | quit");
 
         // One input line at a time; frames of stand-in time run for each (the log prints as it goes).
         string line;
@@ -57,8 +57,9 @@ public static class Program
                         Console.WriteLine("Usage: tap X Y");
                     }
                     break;
-                // "click NAME" (UICamera.Notify on the named button) and "screen" (the active panels and
-                // the visible labels) go here once the NGUI stand-in is in.
+                case "click": Ui.Click(line.Trim().Substring(5).Trim()); break;
+                case "screen": Ui.Print(); break;
+                case "answer": Ui.Answer(words.Length > 1 ? words[1] : ""); break;
                 case "audio":
                     AudioScene.Print();
                     break;

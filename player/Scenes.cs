@@ -6,15 +6,39 @@ using UnityEngine;
 // Builds in code the scenes' objects that the game's scripts use (see README.md).
 public static class Scenes
 {
-    // The persistent scene, as far as its classes compile so far.
+    // The persistent scene: audio, and under MainRoot the objects Main.Awake/Start, CGameManager and the menus reach.
     public static void BuildPersistent()
     {
         AudioScene.Build();
         GameObject root = new GameObject("MainRoot");
         root.AddComponent<MainRoot>();
-        EncodedResources encoded = new GameObject("EncodedResources").AddComponent<EncodedResources>();
-        encoded.transform.SetParent(root.transform, false);
-        encoded.resources = LoadResources();
+        Child(root, "EncodedResources").AddComponent<EncodedResources>().resources = LoadResources();
+        GameObject main = Child(root, "Main");
+        Main game = main.AddComponent<Main>();
+        game.saves = main.AddComponent<SavesLocal>();
+        game.scores = main.AddComponent<ScoresLocal>();
+        StandardGame standard = main.AddComponent<StandardGame>();
+        CInterfaceManager ui = main.AddComponent<CInterfaceManager>();
+        standard.diseaseColourSets = ColourSet(ui.colorInfected);
+        standard.zombieDiseaseColourSets = ColourSet(ui.colorNecroa);
+        standard.neuraxDiseaseColourSets = ColourSet(ui.colorNeurax);
+        standard.simianDiseaseColourSets = ColourSet(ui.colorSimian);
+        Child(root, "COptionsManager").AddComponent<COptionsManager>();
+        Child(root, "NullNetwork").AddComponent<NullNetwork>();
+        Child(root, "Analytics").AddComponent<Analytics>().ga = Child(root, "ElvotixAnalytics").AddComponent<ElvotixAnalytics>();
+        Child(root, "XAMLConnector").AddComponent<XAMLConnector>();
+    }
+
+    public static GameObject Child(GameObject parent, string name)
+    {
+        GameObject go = new GameObject(name);
+        go.transform.SetParent(parent.transform, false);
+        return go;
+    }
+
+    static IGame.DiseaseColourSet[] ColourSet(Color infected)
+    {
+        return new IGame.DiseaseColourSet[] { new IGame.DiseaseColourSet { infectedColour = infected } };
     }
 
     // Every file under the Resources folder, with its path relative to it (extension kept).
@@ -41,6 +65,15 @@ public static class Scenes
     // Called by the engine stand-in when the code loads a level ("menu", "game").
     public static void Load(string name)
     {
-        Debug.LogWarning("Scene '" + name + "' is not built yet.");
+        switch (name)
+        {
+            case "menu":
+                MenuScene.Build();
+                break;
+            // case "game": GameScene.Build(); (player/GameScene.cs, the game scene's developer's)
+            default:
+                Debug.LogWarning("Scene '" + name + "' is not built yet.");
+                break;
+        }
     }
 }

@@ -382,11 +382,11 @@ namespace UnityEngine
                     EngineHost.Retire(mb, wasActive);
                 }
             }
+            transform.SetParent(null, false);
             foreach (Component c in components)
             {
                 c.destroyed = true;
             }
-            transform.SetParent(null, false);
             EngineHost.objects.Remove(this);
             base.DestroyNow();
         }
