@@ -384,7 +384,7 @@ void LocalDiseaseUpdateSecond(LocalDiseaseData *ld, CountryData *c, DiseaseData 
         ld->InfectedToZombieRate = infected * d->zombieInfect / 100;
         c->battleVictoryCount += fights * (1 - win);
     }
-    int64_t cured = (int64_t)(ld->uncontrolledInfected * ld->cureRollout * 0.2f);
+    int64_t cured = (int64_t)ceil(ld->uncontrolledInfected * ld->cureRollout * 0.2);
     ld->uncontrolledInfected -= cured;
     c->healthyPopulation += cured;
     c->healthyPopulationImmune += cured;

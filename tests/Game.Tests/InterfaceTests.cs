@@ -7,7 +7,7 @@ public class InterfaceTests
 {
     // The persistent scene, a game scene (HUD, map, a view per country) and a new game of the type,
     // set up as the loading screen sets it up.
-    internal static StandardGame StartNewGame(Disease.EDiseaseType type)
+    internal static StandardGame StartNewGame(Disease.EDiseaseType type, uint difficulty = 0)
     {
         EngineHost.Reset();
         EngineHost.PersistentDataPath = Directory.CreateTempSubdirectory().FullName;
@@ -63,6 +63,7 @@ public class InterfaceTests
         interfaceManager.Initialise();
         interfaceManager.GameView.InitNews();
         CGameManager.CreateGame(null, type);
+        game.Difficulty = difficulty;
         game.ChooseDisease("Test Plague", type);
         game.PostDiseaseSelectionLoad();
         interfaceManager.IntialiseCountryViews();
@@ -91,7 +92,7 @@ public class InterfaceTests
     }
 
     // The plague starts in the country tapped (as BorderRenderer chooses it), once its bubble pops.
-    static Disease StartIn(StandardGame game, string countryID)
+    internal static Disease StartIn(StandardGame game, string countryID)
     {
         game.ChooseCountry(countryID);
         EngineHost.Frame();
