@@ -19,6 +19,7 @@ public static class Scenes
         game.scores = main.AddComponent<ScoresLocal>();
         StandardGame standard = main.AddComponent<StandardGame>();
         CInterfaceManager ui = main.AddComponent<CInterfaceManager>();
+        GameScene.BuildTemplates(ui);
         standard.diseaseColourSets = ColourSet(ui.colorInfected);
         standard.zombieDiseaseColourSets = ColourSet(ui.colorNecroa);
         standard.neuraxDiseaseColourSets = ColourSet(ui.colorNeurax);
@@ -70,7 +71,9 @@ public static class Scenes
             case "menu":
                 MenuScene.Build();
                 break;
-            // case "game": GameScene.Build(); (player/GameScene.cs, the game scene's developer's)
+            case "game":
+                GameScene.Build();
+                break;
             default:
                 Debug.LogWarning("Scene '" + name + "' is not built yet.");
                 break;
