@@ -120,6 +120,7 @@ public class Disease
             }
         }
 
+        SetRatings();
         ApplyTurnCheats();
         if (HasCheat(ECheatType.LUCKY_DIP))
         {
@@ -483,6 +484,17 @@ public class Disease
             mData.hordeSpeed *= sign > 0 ? tech.hordeSpeedMultiplier : 1f / tech.hordeSpeedMultiplier;
         if (tech.changeToRecomputePathsFlag != 0f)
             pathFinderStatus++;
+        SetRatings();
+    }
+
+    /// <summary>
+    /// The ratings as the screens' bars show them: as traits and events leave them, never below 0.
+    /// </summary>
+    void SetRatings()
+    {
+        mData.globalInfectiousnessMax = Mathf.Max(0f, mData.globalInfectiousness);
+        mData.globalSeverityMax = Mathf.Max(0f, mData.globalSeverity);
+        mData.globalLethalityMax = Mathf.Max(0f, mData.globalLethality);
     }
 
     public void SetAbilityActive(string abilityID)
@@ -614,6 +626,7 @@ public class Disease
         }
 
         UpdateMutations();
+        SetRatings();
         ApplyTurnCheats();
     }
 

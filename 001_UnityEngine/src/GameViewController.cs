@@ -370,8 +370,10 @@ public class GameViewController : MonoBehaviour
             return;
         }
         SetGUIandInputStateActive(false);
-        countryScreen.GetComponent<CountryInfoMenuController>().SetCountry(view, CNetworkManager.network.localPlayer.disease);
+        CountryInfoMenuController countryInfo = countryScreen.GetComponent<CountryInfoMenuController>();
+        countryInfo.SetCountry(view, CNetworkManager.network.localPlayer.disease);
         countryScreen.SetActive(true);
+        countryInfo.SetActions();
     }
 
     void OpenNewsHistory()

@@ -221,6 +221,11 @@ void DiseaseTest(DiseaseData *d)
 void DiseaseUpdate(DiseaseData *d)
 {
     DiseaseDerived(d);
+    // On mega brutal, genetic drift makes every trait dearer as the days pass, up to its limit.
+    if (d->difficulty >= 3)
+    {
+        d->geneticDrift = fminf(d->geneticDriftMax, d->geneticDrift + 1.0f / 16);
+    }
     d->globalAwareness = Clamp01(d->globalAwareness + d->globalSeverityPlusLethality / 100
         * (0.01f + d->globalInfectedPercent + 2 * d->globalDeadPercent) * FloatRand(0.5f, 1.5f));
     d->globalPriority = fminf(100, d->globalAwareness * 100 + d->bonusPriority);

@@ -5,7 +5,7 @@ public class MapTests
 {
     // The map of the game scene: BorderRenderer under GameRoot, seen by the HUD's pan-zoom camera
     // from in front, framing the whole map (x -640..640, y -384..384).
-    static BorderRenderer BuildMap()
+    internal static BorderRenderer BuildMap()
     {
         BorderRenderer map = new GameObject("BorderRenderer").AddComponent<BorderRenderer>();
         map.transform.parent = GameObject.Find("GameRoot").transform;
