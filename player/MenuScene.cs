@@ -17,7 +17,7 @@ public static class MenuScene
         root.AddComponent<PMPanelMasterController>();
         screen = Scenes.Child(root, "MainMenuScreen").AddComponent<PMScreen>();
         screen.screenName = "MainMenuScreen";
-        EngineHost.AutoWire = true;
+        bool wire = EngineHost.AutoWire;
 
         SplashController splash = Panel<SplashController>("0 - SplashMenu");
         splash.GetComponent<PMPanel>().ShowOnStart = true;
@@ -182,6 +182,7 @@ public static class MenuScene
         Trigger(Button(settings, "backButton"), settings, start);
 
         EngineHost.AutoWire = false;
+        // Each button without a label gets its caption from its name ("howToPlayButton": "How To Play").
         foreach (UIWidgetContainer button in root.GetComponentsInChildren<UIWidgetContainer>(true))
         {
             if ((button is UIButton || button is UIToggle) && button.GetComponentsInChildren<UILabel>(true).Length == 0)
@@ -190,6 +191,7 @@ public static class MenuScene
                 Caption(button.gameObject, char.ToUpper(words[0]) + words.Substring(1));
             }
         }
+        EngineHost.AutoWire = wire;
     }
 
     // A panel of the main menu screen with its controller: hidden at start, sliding out to the left in a quarter second.
@@ -213,6 +215,7 @@ public static class MenuScene
     static T Overlay<T>(string name) where T : MonoBehaviour
     {
         GameObject go = Scenes.Child(screen.gameObject, name);
+        EngineHost.AutoWire = true;
         go.AddComponent<UIPanel>();
         T controller = go.AddComponent<T>();
         go.SetActive(false);
