@@ -349,6 +349,7 @@ public static class GameScene
         {
             Objects(screen);
         }
+        ScreenText.Add(hud.gameObject, disease, world, country);
         hud.diseaseScreen = disease.gameObject;
         hud.worldScreen = world.gameObject;
         hud.countryScreen = country.gameObject;
