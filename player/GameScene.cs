@@ -2,6 +2,7 @@ using System;
 using System.Collections.Generic;
 using System.IO;
 using System.Reflection;
+using System.Text.RegularExpressions;
 using System.Xml.Serialization;
 using UnityEngine;
 
@@ -350,6 +351,11 @@ public static class GameScene
             Objects(screen);
         }
         ScreenText.Add(hud.gameObject, disease, world, country);
+        foreach (GameObject bar in new[] { hud.hudBar.infected, hud.hudBar.dead })
+        {
+            Transform shown = bar.transform;
+            hud.GetComponent<ScreenText>().Live(shown, () => shown.name + ": " + Mathf.RoundToInt(shown.localScale.x * 100f) + "%");
+        }
         hud.diseaseScreen = disease.gameObject;
         hud.worldScreen = world.gameObject;
         hud.countryScreen = country.gameObject;
@@ -359,7 +365,7 @@ public static class GameScene
     }
 
     // A screen of the game with its controller, closed at the start, wired as the editor wires it:
-    // each component it refers to is a child named after the field, each toggle that closes it says so.
+    // each component it refers to is a child named after the field, each toggle that closes says what.
     static T Panel<T>(Transform ui, string name) where T : MonoBehaviour
     {
         GameObject go = Node(ui, name);
@@ -376,7 +382,8 @@ public static class GameScene
         {
             if (button.name.StartsWith("close", StringComparison.OrdinalIgnoreCase))
             {
-                Caption(button, "Close");
+                string what = Regex.Replace(button.name.Substring(5).Replace("Toggle", "").Replace("Button", ""), "([A-Z])", " $1");
+                Caption(button, "Close" + what.ToLowerInvariant());
             }
         }
         return screen;

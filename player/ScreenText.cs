@@ -106,7 +106,7 @@ public class ScreenText : MonoBehaviour
         }
     }
 
-    void Live(Component on, Func<string> text)
+    internal void Live(Component on, Func<string> text)
     {
         live.Add(new KeyValuePair<UILabel, Func<string>>(Label(on, ""), text));
     }

@@ -58,10 +58,10 @@ public class UIWidget : UIRect
     public delegate void OnDimensionsChanged();
 
     public OnDimensionsChanged onChange;
-    Color mColor = Color.white;
-    int mWidth = 100;
-    int mHeight = 100;
-    int mDepth;
+    [SerializeField] Color mColor = Color.white;
+    [SerializeField] int mWidth = 100;
+    [SerializeField] int mHeight = 100;
+    [SerializeField] int mDepth;
     bool mIsVisibleByAlpha = true;
     bool mIsVisibleByPanel = true;
 
@@ -178,7 +178,7 @@ public class UISprite : UIBasicSprite
 
 public class UILabel : UIWidget
 {
-    string mText = "";
+    [SerializeField] string mText = "";
 
     public UILabel() { }
     public UILabel(UIntPtr dummy) : base(dummy) { }

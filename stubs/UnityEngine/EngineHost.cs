@@ -322,6 +322,8 @@ namespace UnityEngine
             }
             behaviours.Remove(mb);
             pendingAwake.Remove(mb);
+            // Gone for good: leaving an inactive parent as its object goes wakes it no more.
+            mb.destroyed = true;
         }
 
         internal static void ScheduleDestroy(Object obj, float at)
