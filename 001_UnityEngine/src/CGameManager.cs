@@ -26,9 +26,9 @@ public static class CGameManager
     public static string[] DifficultyNames = new string[] { "Casual", "Normal", "Brutal", "Mega Brutal" };
 
     /// <summary>
-    /// Scores a won scenario must pass for each further biohazard rating.
+    /// Scores a won scenario must pass for each further biohazard rating, up to three.
     /// </summary>
-    public static int[] ScenarioRatingBands = new int[] { 0, 5000, 15000, 40000 };
+    public static int[] ScenarioRatingBands = new int[] { 0, 15000, 40000 };
 
     public static List<ScenarioInformation> OfficialScenarios = new List<ScenarioInformation>();
 

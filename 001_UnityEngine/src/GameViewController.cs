@@ -322,10 +322,15 @@ public class GameViewController : MonoBehaviour
     }
 
     /// <summary>
-    /// A scenario's opening popups, or the prompt to choose where the plague starts.
+    /// A scenario's opening popups, or the prompt to choose where the plague starts; a scenario's
+    /// fixed start country is chosen for the player.
     /// </summary>
     public void ShowGameStartMessages()
     {
+        if (CGameManager.game.setupParameters.fixedStartCountry)
+        {
+            BorderRenderer.Instance.SelectScenarioStartCountry(CGameManager.game.setupParameters.startCountryID);
+        }
         Disease disease = CNetworkManager.network.localPlayer.disease;
         List<PopupMessage> messages = new List<PopupMessage>();
         Scenario scenario = CGameManager.game.CurrentLoadedScenario;

@@ -1172,7 +1172,7 @@ public class StandardGame : IGame
         if (gameState == GameState.InProgress)
         {
             // mModel updates
-            for (int i = 0; i < actualSpeed; i++)
+            for (int i = 0; i < actualSpeed && gameState == GameState.InProgress; i++)
             {
                 timer += UnityEngine.Time.deltaTime;
                 eventTimer += UnityEngine.Time.deltaTime;
