@@ -360,6 +360,11 @@ public static class GameScene
         hud.worldScreen = world.gameObject;
         hud.countryScreen = country.gameObject;
         hud.endGameScreen = endGame.gameObject;
+        options.settingsButton.name = "GameSettingsButton";
+        Under(options.options, Caption(options.settingsButton, "Game settings"), Caption(options.saveAndQuitButton, "Save and quit"), options.closeOptionsButton);
+        Under(options.settings, options.closeSettingsButton, Caption(options.soundToggle, "Sound"), Caption(options.musicToggle, "Music"),
+            Caption(options.autoPauseToggle, "Auto pause"), Caption(options.extraPopupsToggle, "Extra popups"));
+        Under(options.saveAndQuit, options.closeSaveAndQuitButton, Caption(options.yesButton, "Yes"), Caption(options.noButton, "No"));
         UIButton settings = Button(t, "SettingsButton", "Options", 600f, 250f);
         EventDelegate.Add(settings.onClick, delegate { options.Show(); });
     }
@@ -404,6 +409,15 @@ public static class GameScene
             }
         }
         return summary;
+    }
+
+    // The parts of one page of a screen.
+    static void Under(Component page, params Component[] parts)
+    {
+        foreach (Component part in parts)
+        {
+            part.transform.SetParent(page.transform, false);
+        }
     }
 
     // Tabs: one of the toggles is on at a time.
