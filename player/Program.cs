@@ -14,7 +14,7 @@ public static class Program
         EngineHost.SceneLoader = Scenes.Load;
         Scenes.BuildPersistent();
         EngineHost.Frame(FrameTime);
-        Console.WriteLine("Input: wait SECONDS | click NAME | screen | answer N | key NAME | tap X Y | audio | bridge | quit");
+        Console.WriteLine("Input: wait SECONDS | click NAME | screen | answer N | key NAME | tap X Y | audio | bridge | saves | quit");
 
         // One input line at a time; frames of stand-in time run for each (the log prints as it goes).
         string line;
@@ -64,6 +64,7 @@ public static class Program
                     AudioScene.Print();
                     break;
                 case "bridge": NativeSide.Run(); break;
+                case "saves": Saves.Print(); break;
                 case "quit":
                     Application.Quit();
                     break;
