@@ -30,17 +30,12 @@ namespace UnityEngine
     public static class Application
     {
         public static bool isPlaying { get { return true; } }
-        public static bool isEditor { get { return false; } }
         public static bool runInBackground { get; set; }
-        public static int targetFrameRate { get; set; } = -1;
         public static string unityVersion { get { return "5.3.0f1"; } }
-        public static string version { get { return "1.0"; } }
         public static RuntimePlatform platform { get { return RuntimePlatform.WSAPlayerX64; } }
         public static string loadedLevelName { get; internal set; } = "";
         public static string persistentDataPath { get { return EngineHost.PersistentDataPath; } }
-        public static string temporaryCachePath { get { return Path.GetTempPath(); } }
         public static string dataPath { get { return AppContext.BaseDirectory.TrimEnd('/', '\\'); } }
-        public static string streamingAssetsPath { get { return Path.Combine(dataPath, "StreamingAssets"); } }
 
         // English unless the GAME_LANGUAGE setting names another SystemLanguage.
         public static SystemLanguage systemLanguage
@@ -76,7 +71,6 @@ namespace UnityEngine
         {
             loadedLevelName = "";
             runInBackground = false;
-            targetFrameRate = -1;
         }
     }
 }

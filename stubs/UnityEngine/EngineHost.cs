@@ -172,6 +172,7 @@ namespace UnityEngine
             Application.Reset();
             PlayerPrefs.Unload();
             Serialization.SerializedStateWriter.Instance.Clear();
+            Serialization.PPtrRemapper.Instance.Clear();
         }
 
         internal static void LoadLevel(string name, bool additive)
@@ -494,8 +495,7 @@ namespace UnityEngine
                 co.resumeAt = 0f;
                 co.atEndOfFrame = y is WaitForEndOfFrame;
                 co.waitingFor = y as Coroutine;
-                co.custom = y as CustomYieldInstruction;
-                if (y is IEnumerator nested && co.custom == null)
+                if (y is IEnumerator nested)
                 {
                     co.stack.Push(nested);
                     continue;
@@ -512,7 +512,7 @@ namespace UnityEngine
         {
             foreach (Coroutine co in running.ToArray())
             {
-                if (!co.done && due(co) && (co.waitingFor == null || co.waitingFor.done) && (co.custom == null || !co.custom.keepWaiting))
+                if (!co.done && due(co) && (co.waitingFor == null || co.waitingFor.done))
                 {
                     Step(co);
                 }

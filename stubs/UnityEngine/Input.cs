@@ -35,9 +35,6 @@ namespace UnityEngine
     {
         public int fingerId { get; set; }
         public Vector2 position { get; set; }
-        public Vector2 deltaPosition { get; set; }
-        public float deltaTime { get; set; }
-        public int tapCount { get; set; }
         public TouchPhase phase { get; set; }
     }
 
@@ -50,23 +47,13 @@ namespace UnityEngine
         static readonly HashSet<KeyCode> up = new HashSet<KeyCode>();
         static readonly List<Touch> current = new List<Touch>();
 
-        public static bool multiTouchEnabled { get; set; } = true;
         public static bool simulateMouseWithTouches { get; set; } = true;
         public static bool touchSupported { get { return true; } }
-        public static bool mousePresent { get { return true; } }
         public static Vector3 mousePosition { get; private set; }
-        public static Vector3 acceleration { get { return new Vector3(0f, 0f, -1f); } }
-        public static bool anyKeyDown { get { return down.Count > 0; } }
-        public static bool anyKey { get { return held.Count > 0; } }
 
         public static int touchCount
         {
             get { return current.Count; }
-        }
-
-        public static Touch[] touches
-        {
-            get { return current.ToArray(); }
         }
 
         public static Touch GetTouch(int index)
@@ -75,14 +62,9 @@ namespace UnityEngine
         }
 
         public static bool GetKeyDown(KeyCode key) { return down.Contains(key); }
-        public static bool GetKey(KeyCode key) { return held.Contains(key); }
-        public static bool GetKeyUp(KeyCode key) { return up.Contains(key); }
         public static bool GetKeyDown(string name) { return down.Contains(KeyNamed(name)); }
-        public static bool GetKey(string name) { return held.Contains(KeyNamed(name)); }
-        public static bool GetKeyUp(string name) { return up.Contains(KeyNamed(name)); }
         public static bool GetMouseButtonDown(int button) { return down.Contains(KeyCode.Mouse0 + button); }
         public static bool GetMouseButton(int button) { return held.Contains(KeyCode.Mouse0 + button); }
-        public static bool GetMouseButtonUp(int button) { return up.Contains(KeyCode.Mouse0 + button); }
 
         // The engine's key names: "escape", "space", "return", "up", "left" ...
         static KeyCode KeyNamed(string name)
@@ -114,14 +96,14 @@ namespace UnityEngine
                 current.Remove(t);
                 if (t.phase == TouchPhase.Began)
                 {
-                    current.Add(new Touch { fingerId = t.fingerId, position = t.position, phase = TouchPhase.Ended, tapCount = 1, deltaTime = Time.unscaledDeltaTime });
+                    current.Add(new Touch { fingerId = t.fingerId, position = t.position, phase = TouchPhase.Ended });
                 }
             }
             if (queuedTouches.Count > 0)
             {
                 Vector2 p = queuedTouches[0];
                 queuedTouches.RemoveAt(0);
-                current.Add(new Touch { fingerId = current.Count, position = p, phase = TouchPhase.Began, tapCount = 1 });
+                current.Add(new Touch { fingerId = current.Count, position = p, phase = TouchPhase.Began });
                 mousePosition = p;
                 queuedKeys.Add(KeyCode.Mouse0);
             }

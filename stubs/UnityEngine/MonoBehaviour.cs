@@ -23,25 +23,6 @@ namespace UnityEngine
     {
     }
 
-    public abstract class CustomYieldInstruction : IEnumerator
-    {
-        public abstract bool keepWaiting { get; }
-
-        public object Current
-        {
-            get { return null; }
-        }
-
-        public bool MoveNext()
-        {
-            return keepWaiting;
-        }
-
-        public void Reset()
-        {
-        }
-    }
-
     public sealed class Coroutine : YieldInstruction
     {
         internal readonly MonoBehaviour owner;
@@ -51,7 +32,6 @@ namespace UnityEngine
         internal float resumeAt;
         internal bool atEndOfFrame;
         internal Coroutine waitingFor;
-        internal CustomYieldInstruction custom;
         internal int stepFrame;
         internal bool done;
 
@@ -96,13 +76,6 @@ namespace UnityEngine
             Debug.LogException(e);
         }
 
-        public static void print(object message)
-        {
-            Debug.Log(message);
-        }
-
-        public bool useGUILayout { get; set; } = true;
-
         public Coroutine StartCoroutine(IEnumerator routine)
         {
             if (routine == null)
@@ -140,11 +113,6 @@ namespace UnityEngine
                 co.methodName = methodName;
             }
             return co;
-        }
-
-        public Coroutine StartCoroutine_Auto(IEnumerator routine)
-        {
-            return StartCoroutine(routine);
         }
 
         public void StopCoroutine(IEnumerator routine)
@@ -193,26 +161,6 @@ namespace UnityEngine
         public void InvokeRepeating(string methodName, float time, float repeatRate)
         {
             invokes.Add(new EngineHost.PendingInvoke { methodName = methodName, at = Time.time + time, repeat = repeatRate });
-        }
-
-        public void CancelInvoke()
-        {
-            invokes.Clear();
-        }
-
-        public void CancelInvoke(string methodName)
-        {
-            invokes.RemoveAll(i => i.methodName == methodName);
-        }
-
-        public bool IsInvoking()
-        {
-            return invokes.Count > 0;
-        }
-
-        public bool IsInvoking(string methodName)
-        {
-            return invokes.Exists(i => i.methodName == methodName);
         }
     }
 }

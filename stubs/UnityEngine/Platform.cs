@@ -11,17 +11,6 @@ namespace UnityEngine
         Desktop = 3
     }
 
-    public enum ScreenOrientation
-    {
-        Unknown = 0,
-        Portrait = 1,
-        PortraitUpsideDown = 2,
-        LandscapeLeft = 3,
-        LandscapeRight = 4,
-        AutoRotation = 5,
-        Landscape = 3
-    }
-
     public sealed class SleepTimeout
     {
         public const int NeverSleep = -1;
@@ -30,30 +19,19 @@ namespace UnityEngine
 
     public static class Screen
     {
-        public static int width { get; internal set; } = 1280;
-        public static int height { get; internal set; } = 720;
-        public static float dpi { get { return 96f; } }
+        public static int width { get { return 1280; } }
+        public static int height { get { return 720; } }
         public static int sleepTimeout { get; set; } = SleepTimeout.SystemSetting;
         public static bool autorotateToLandscapeLeft { get; set; } = true;
         public static bool autorotateToLandscapeRight { get; set; } = true;
         public static bool autorotateToPortrait { get; set; } = true;
         public static bool autorotateToPortraitUpsideDown { get; set; } = true;
-        public static ScreenOrientation orientation { get; set; } = ScreenOrientation.LandscapeLeft;
-        public static bool fullScreen { get; set; }
-
-        public static void SetResolution(int width, int height, bool fullscreen)
-        {
-            Screen.width = width;
-            Screen.height = height;
-            fullScreen = fullscreen;
-        }
     }
 
     public static class SystemInfo
     {
         public static string deviceModel { get { return "PC"; } }
         public static DeviceType deviceType { get { return DeviceType.Desktop; } }
-        public static string deviceName { get { return Environment.MachineName; } }
         public static string operatingSystem { get { return Environment.OSVersion.ToString(); } }
         public static int systemMemorySize { get { return (int)(GC.GetGCMemoryInfo().TotalAvailableMemoryBytes >> 20); } }
         public static bool supportsImageEffects { get { return false; } }
@@ -72,11 +50,6 @@ namespace UnityEngine
     public static class QualitySettings
     {
         public static int masterTextureLimit { get; set; }
-
-        public static int GetQualityLevel()
-        {
-            return level;
-        }
 
         public static void SetQualityLevel(int index)
         {

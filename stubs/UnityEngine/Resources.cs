@@ -28,11 +28,6 @@ namespace UnityEngine
             this.data = data;
         }
 
-        public byte[] bytes
-        {
-            get { return data; }
-        }
-
         public string text
         {
             get
@@ -40,11 +35,6 @@ namespace UnityEngine
                 int bom = data.Length >= 3 && data[0] == 0xEF && data[1] == 0xBB && data[2] == 0xBF ? 3 : 0;
                 return Encoding.UTF8.GetString(data, bom, data.Length - bom);
             }
-        }
-
-        public override string ToString()
-        {
-            return text;
         }
     }
 
@@ -112,11 +102,6 @@ namespace UnityEngine
             return EngineHost.TypedArray(type, EngineHost.FindObjects(type, true));
         }
 
-        public static T[] FindObjectsOfTypeAll<T>() where T : Object
-        {
-            return (T[])FindObjectsOfTypeAll(typeof(T));
-        }
-
         public static AsyncOperation UnloadUnusedAssets()
         {
             GC.Collect();
@@ -126,14 +111,5 @@ namespace UnityEngine
 
     public class AsyncOperation : YieldInstruction
     {
-        public bool isDone
-        {
-            get { return true; }
-        }
-
-        public float progress
-        {
-            get { return 1f; }
-        }
     }
 }

@@ -84,12 +84,6 @@ namespace UnityEngine.Serialization
     {
         public static readonly SerializedStateReader Instance = new SerializedStateReader();
 
-        // Moves the reader back to the start of the buffer.
-        public void Rewind()
-        {
-            SerializedState.readPosition = 0;
-        }
-
         byte[] Read(int count)
         {
             if (count < 0 || SerializedState.readPosition + count > SerializedState.buffer.Length)
@@ -136,7 +130,7 @@ namespace UnityEngine.Serialization
             map[oldInstance] = newInstance;
         }
 
-        public void Clear()
+        internal void Clear()
         {
             map.Clear();
         }

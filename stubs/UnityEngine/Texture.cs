@@ -33,7 +33,6 @@ namespace UnityEngine
         public virtual int height { get; set; }
         public TextureWrapMode wrapMode { get; set; }
         public FilterMode filterMode { get; set; } = FilterMode.Bilinear;
-        public int anisoLevel { get; set; } = 1;
     }
 
     public class Texture2D : Texture
@@ -122,16 +121,6 @@ namespace UnityEngine
                 throw new ArgumentException("Texture2D.SetPixels: size of data to be filled was larger than the size of the texture");
             }
             Array.Copy(colors, pixels, colors.Length);
-        }
-
-        public Color32[] GetPixels32()
-        {
-            return Array.ConvertAll(pixels, c => (Color32)c);
-        }
-
-        public void SetPixels32(Color32[] colors)
-        {
-            SetPixels(Array.ConvertAll(colors, c => (Color)c));
         }
 
         public void Apply()

@@ -11,7 +11,6 @@ namespace UnityEngine
         public static float unscaledDeltaTime { get; private set; }
         public static float smoothDeltaTime { get; private set; }
         public static float realtimeSinceStartup { get; private set; }
-        public static float timeSinceLevelLoad { get; private set; }
         public static int frameCount { get; private set; }
         public static float fixedDeltaTime { get; set; } = 0.02f;
         public static float maximumDeltaTime { get; set; } = 0.3333333f;
@@ -31,17 +30,11 @@ namespace UnityEngine
             deltaTime = Mathf.Min(dt, maximumDeltaTime) * timeScaleValue;
             smoothDeltaTime = frameCount == 1 ? deltaTime : smoothDeltaTime + (deltaTime - smoothDeltaTime) * 0.2f;
             time += deltaTime;
-            timeSinceLevelLoad += deltaTime;
-        }
-
-        internal static void LevelLoaded()
-        {
-            timeSinceLevelLoad = 0f;
         }
 
         internal static void Reset()
         {
-            time = deltaTime = unscaledTime = unscaledDeltaTime = smoothDeltaTime = realtimeSinceStartup = timeSinceLevelLoad = 0f;
+            time = deltaTime = unscaledTime = unscaledDeltaTime = smoothDeltaTime = realtimeSinceStartup = 0f;
             frameCount = 0;
             timeScaleValue = 1f;
             fixedDeltaTime = 0.02f;
