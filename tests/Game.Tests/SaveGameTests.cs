@@ -41,6 +41,7 @@ public class SaveGameTests
         CInterfaceManager.Instance.SetupGameHUD(false);
         CGameManager.game.ResumeGame();
         CInterfaceManager.Instance.SetupOfflineGame();
+        CGameManager.pausePopup = false;
         return (StandardGame)CGameManager.game;
     }
 
@@ -76,6 +77,7 @@ public class SaveGameTests
         Click(options.yesButton);
 
         Assert.False(Main.gameRoot.activeSelf);
+        Main.Instance.MemClean();
         StandardGame resumed = ContinueAfterRestart(dataPath);
         disease = CNetworkManager.network.localPlayer.disease;
         Assert.Equal(date, CGameManager.currentGameDate);
@@ -107,6 +109,7 @@ public class SaveGameTests
         Assert.Empty(Directory.GetFiles(EngineHost.PersistentDataPath, "*.dat"));
         Assert.Equal(IGame.GameState.EndGame, game.CurrentGameState);
         Assert.False(Main.gameRoot.activeSelf);
+        Main.Instance.MemClean();
     }
 
     [Fact]
