@@ -346,7 +346,6 @@ public static class GameScene
         endGame.scenarioBioHazards = Sprites(endGame.scenarioEndGameSummary.transform, "BioHazard", 5);
         endGame.speedRunBioHazards = Sprites(endGame.speedRunEndGameSummary.transform, "BioHazard", 5);
         OptionsScreenController options = Panel<OptionsScreenController>(ui, "OptionsScreen");
-        OptionsScreen.Lay(options);
         foreach (MonoBehaviour screen in new MonoBehaviour[] { disease, world, country, endGame, options })
         {
             Objects(screen);
