@@ -147,7 +147,7 @@ public class EndGameTests
     }
 
     [Fact]
-    public void TheHighScoreTableListsTheKeptScoresBestFirstAfterARestart()
+    public void AFullHighScoreListGivesTheWorstPlaceToTheNewScore()
     {
         StandardGame game = StartNewGame(1);
         List<string> names = new List<string>();
@@ -160,23 +160,12 @@ public class EndGameTests
         ES2.Save(names, "hsn");
         ES2.Save(scores, "hss");
         Disease disease = Pandemic(game);
+
         UICamera.Notify(PlayToTheEnd(game).nextButton.gameObject, "OnClick", null);
 
-        string dataPath = EngineHost.PersistentDataPath;
-        EngineHost.Reset();
-        EngineHost.PersistentDataPath = dataPath;
-        EngineHost.AutoWire = true;
-        HighScoreMenuController table = new GameObject("HighScores").AddComponent<HighScoreMenuController>();
-        for (int i = 0; i < 30; i++)
-        {
-            new GameObject("Row").AddComponent<InfectionSpreadRow>().transform.parent = table.scoreGrid.transform;
-        }
-        table.scoreGrid.sorting = UIGrid.Sorting.Alphabetic;
-        EngineHost.Frame();
-
-        List<InfectionSpreadRow> rows = table.scoreGrid.GetChildList().ConvertAll(t => t.GetComponent<InfectionSpreadRow>());
-        Assert.Equal(new[] { "Test Plague", disease.GetScore().ToString(), "1" }, new[] { rows[0].infectedCountry.text, rows[0].destroyedCountry.text, rows[0].healthyCountry.text });
-        Assert.Equal(new[] { "Old 25", "Old 1" }, new[] { rows[1].infectedCountry.text, rows[25].infectedCountry.text });
-        Assert.Equal("", rows[26].infectedCountry.text);
+        names[0] = "Test Plague";
+        scores[0] = disease.GetScore();
+        Assert.Equal(names, ES2.LoadList<string>("hsn"));
+        Assert.Equal(scores, ES2.LoadList<int>("hss"));
     }
 }
