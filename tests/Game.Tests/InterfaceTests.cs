@@ -11,6 +11,9 @@ public class InterfaceTests
     {
         EngineHost.Reset();
         EngineHost.PersistentDataPath = Directory.CreateTempSubdirectory().FullName;
+        // A classic game as the play menu chooses it, with no pause left by an earlier game.
+        CGameManager.gameType = IGame.GameType.Classic;
+        CGameManager.pauseHud = CGameManager.pauseNews = CGameManager.pausePopup = false;
         EngineHost.AutoWire = true;
         List<EncodedResources.Resource> resources = new List<EncodedResources.Resource>();
         foreach (string file in Directory.GetFiles(EngineHost.ResourcesPath, "*", SearchOption.AllDirectories))
