@@ -90,6 +90,7 @@ public class ClassicGameTests
         interfaceManager.IntialiseCountryViews();
         interfaceManager.SetupOfflineGame();
         interfaceManager.GameView.HudInterfaceMode = EHudMode.Normal;
+        CGameManager.pausePopup = false;
         GameViewController.runUpdate = true;
         return game;
     }

@@ -71,6 +71,7 @@ public class InterfaceTests
         game.PostDiseaseSelectionLoad();
         interfaceManager.IntialiseCountryViews();
         interfaceManager.SetupOfflineGame();
+        CGameManager.pausePopup = false;
         return game;
     }
 
