@@ -168,6 +168,7 @@ namespace UnityEngine
             AutoWire = false;
             SceneLoader = null;
             Time.Reset();
+            Random.seed = 0;
             Input.Reset();
             Application.Reset();
             PlayerPrefs.Unload();
