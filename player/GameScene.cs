@@ -345,6 +345,7 @@ public static class GameScene
         endGame.bioHazards = Sprites(endGame.endGameSummary.transform, "BioHazard", 5);
         endGame.scenarioBioHazards = Sprites(endGame.scenarioEndGameSummary.transform, "BioHazard", 5);
         endGame.speedRunBioHazards = Sprites(endGame.speedRunEndGameSummary.transform, "BioHazard", 5);
+        endGame.ratePopup = RatePopup.Build(ui);
         OptionsScreenController options = Panel<OptionsScreenController>(ui, "OptionsScreen");
         foreach (MonoBehaviour screen in new MonoBehaviour[] { disease, world, country, endGame, options })
         {

@@ -175,6 +175,7 @@ public static class MenuScene
         Trigger(Button(credits, "backButton"), credits, start);
         howToPlay.dotSprites = Sprites(howToPlay, "PageDot", 5).ToArray();
         Events(howToPlay, "FixScrollViewPrep", "FixScrollViewOnShow", "FixScrollViewOnHide");
+        HowToPlayPages.Build(howToPlay);
         Trigger(Button(howToPlay, "backButton"), howToPlay, start);
         Under(settings.basicSettings, settings.soundToggle, settings.musicToggle, settings.autoPauseToggle, settings.extraPopupsToggle, settings.moreSettingsButton);
         Under(settings.moreSettings, settings.currentLanguageName, settings.previousLanguage, settings.nextLanguage, settings.basicSettingsButton);

@@ -8,7 +8,13 @@ public class UICamera : MonoBehaviour
     {
         public GameObject current;
         public GameObject pressed;
+        public Vector2 delta;
     }
+
+    /// <summary>
+    /// The touch whose event is being sent.
+    /// </summary>
+    public static MouseOrTouch currentTouch;
 
     static List<UICamera> mList = new List<UICamera>();
     static Dictionary<int, MouseOrTouch> mTouches = new Dictionary<int, MouseOrTouch>();

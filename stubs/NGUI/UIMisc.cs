@@ -20,14 +20,6 @@ public class UIAtlas : MonoBehaviour
 {
 }
 
-public class UICenterOnChild : MonoBehaviour
-{
-}
-
-public class SpringPanel : MonoBehaviour
-{
-}
-
 public class BMGlyph
 {
 }

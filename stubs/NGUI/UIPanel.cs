@@ -4,6 +4,7 @@ using UnityEngine;
 
 public class UIPanel : UIRect
 {
+    public UIDrawCall.Clipping clipping = UIDrawCall.Clipping.None;
     float mAlpha = 1f;
     Vector4 mClipRange;
     Vector2 mClipOffset;
@@ -44,5 +45,19 @@ public class UIPanel : UIRect
         int w = Mathf.Max(2, (Mathf.FloorToInt(width + 0.5f) >> 1) << 1);
         int h = Mathf.Max(2, (Mathf.FloorToInt(height + 0.5f) >> 1) << 1);
         mClipRange = new Vector4(Mathf.Floor(x + 0.5f), Mathf.Floor(y + 0.5f), w, h);
+    }
+
+    /// <summary>
+    /// Whether the widget's rectangle overlaps the clip area (always, unless the panel clips).
+    /// </summary>
+    public bool IsVisible(UIWidget w)
+    {
+        if (clipping == UIDrawCall.Clipping.None || clipping == UIDrawCall.Clipping.ConstrainButDontClip) return true;
+        Vector2 half = w.localSize * 0.5f;
+        Vector3 a = transform.InverseTransformPoint(w.transform.TransformPoint(new Vector3(-half.x, -half.y, 0f)));
+        Vector3 b = transform.InverseTransformPoint(w.transform.TransformPoint(new Vector3(half.x, half.y, 0f)));
+        float x = mClipRange.x + mClipOffset.x, y = mClipRange.y + mClipOffset.y;
+        return Mathf.Max(a.x, b.x) > x - mClipRange.z * 0.5f && Mathf.Min(a.x, b.x) < x + mClipRange.z * 0.5f
+            && Mathf.Max(a.y, b.y) > y - mClipRange.w * 0.5f && Mathf.Min(a.y, b.y) < y + mClipRange.w * 0.5f;
     }
 }

@@ -1,4 +1,4 @@
-// Stand-in for NGUI's UIScrollView: content under a clipping panel, moved to its start or back within the clip area (no dragging).
+// Stand-in for NGUI's UIScrollView, UIDragScrollView, UICenterOnChild and SpringPanel: content under a clipping panel, dragged, moved to its start or back within the clip area, or sprung to centre its nearest child.
 using System;
 using UnityEngine;
 
@@ -16,6 +16,10 @@ public class UIScrollView : MonoBehaviour
     public Vector2 customMovement = new Vector2(1f, 0f);
     public float momentumAmount = 35f;
     public Vector3 currentMomentum = Vector3.zero;
+
+    public delegate void OnDragNotification();
+
+    public OnDragNotification onDragFinished;
 
     public UIScrollView() { }
     public UIScrollView(UIntPtr dummy) : base(dummy) { }
@@ -64,6 +68,37 @@ public class UIScrollView : MonoBehaviour
         return true;
     }
 
+    /// <summary>
+    /// The end of a press on the content keeps it within bounds and tells onDragFinished.
+    /// </summary>
+    public void Press(bool pressed)
+    {
+        currentMomentum = Vector3.zero;
+        if (pressed) return;
+        RestrictWithinBounds(false);
+        if (onDragFinished != null) onDragFinished();
+    }
+
+    /// <summary>
+    /// Moves the content by the current touch's drag, along the axes the movement allows (a custom
+    /// movement scales the drag).
+    /// </summary>
+    public void Drag()
+    {
+        Vector2 delta = UICamera.currentTouch.delta;
+        if (movement == Movement.Custom) delta = new Vector2(delta.x * customMovement.x, delta.y * customMovement.y);
+        MoveRelative(new Vector3(canMoveHorizontally ? delta.x : 0f, canMoveVertically ? delta.y : 0f, 0f));
+    }
+
+    /// <summary>
+    /// The centre of the clip area in world space.
+    /// </summary>
+    public Vector3 ClipCentre()
+    {
+        Vector4 clip = ClipArea(GetComponent<UIPanel>());
+        return transform.TransformPoint(new Vector3(clip.x, clip.y, 0f));
+    }
+
     static Vector4 ClipArea(UIPanel panel)
     {
         Vector4 clip = panel.clipRange;
@@ -90,7 +125,7 @@ public class UIScrollView : MonoBehaviour
     /// <summary>
     /// Moves the content; the clip area stays where it is on screen.
     /// </summary>
-    void MoveRelative(Vector3 relative)
+    public void MoveRelative(Vector3 relative)
     {
         UIPanel panel = GetComponent<UIPanel>();
         transform.localPosition += relative;
@@ -118,5 +153,89 @@ public class UIScrollView : MonoBehaviour
             any = true;
         }
         return any;
+    }
+}
+
+public class UIDragScrollView : MonoBehaviour
+{
+    public UIScrollView scrollView;
+
+    void Start()
+    {
+        if (scrollView == null) scrollView = GetComponentInParent<UIScrollView>();
+    }
+
+    void OnPress(bool pressed)
+    {
+        if (scrollView != null && NGUITools.GetActive(this)) scrollView.Press(pressed);
+    }
+
+    void OnDrag(Vector2 delta)
+    {
+        if (scrollView != null && NGUITools.GetActive(this)) scrollView.Drag();
+    }
+}
+
+/// <summary>
+/// Once a drag of its scroll view ends, springs the child nearest the clip area's centre there.
+/// </summary>
+public class UICenterOnChild : MonoBehaviour
+{
+    public float springStrength = 8f;
+
+    void OnEnable()
+    {
+        UIScrollView scrollView = GetComponentInParent<UIScrollView>();
+        if (scrollView != null) scrollView.onDragFinished = Recenter;
+    }
+
+    public void Recenter()
+    {
+        UIScrollView scrollView = GetComponentInParent<UIScrollView>();
+        Vector3 centre = scrollView.ClipCentre();
+        Transform closest = null;
+        foreach (Transform child in transform)
+        {
+            if (child.gameObject.activeInHierarchy && (closest == null || (child.position - centre).sqrMagnitude < (closest.position - centre).sqrMagnitude))
+            {
+                closest = child;
+            }
+        }
+        if (closest == null) return;
+        Transform panel = scrollView.transform;
+        Vector3 offset = panel.InverseTransformPoint(closest.position) - panel.InverseTransformPoint(centre);
+        offset.z = 0f;
+        SpringPanel.Begin(panel.gameObject, panel.localPosition - offset, springStrength);
+    }
+}
+
+/// <summary>
+/// Springs a scroll view's content to a position, the clip area staying where it is on screen.
+/// </summary>
+public class SpringPanel : MonoBehaviour
+{
+    public Vector3 target;
+    public float strength = 10f;
+
+    public static SpringPanel Begin(GameObject go, Vector3 pos, float strength)
+    {
+        SpringPanel sp = go.GetComponent<SpringPanel>();
+        if (sp == null) sp = go.AddComponent<SpringPanel>();
+        sp.target = pos;
+        sp.strength = strength;
+        sp.enabled = true;
+        return sp;
+    }
+
+    void Update()
+    {
+        Vector3 before = transform.localPosition;
+        Vector3 after = Vector3.Lerp(before, target, NGUIMath.SpringLerp(strength, RealTime.deltaTime));
+        if ((after - target).sqrMagnitude < 0.01f)
+        {
+            after = target;
+            enabled = false;
+        }
+        GetComponent<UIScrollView>().MoveRelative(after - before);
     }
 }

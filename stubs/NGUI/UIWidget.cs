@@ -109,12 +109,16 @@ public class UIWidget : UIRect
     }
 
     /// <summary>
-    /// Shown: enabled, active in the hierarchy, not hidden by its panel, and with a final alpha
-    /// (its own times its parents') above zero.
+    /// Shown: enabled, active in the hierarchy, not hidden or clipped out by its panel, and with a
+    /// final alpha (its own times its parents') above zero.
     /// </summary>
     public bool isVisible
     {
-        get { return mIsVisibleByPanel && finalAlpha > 0.001f && NGUITools.GetActive(this); }
+        get
+        {
+            UIPanel panel = GetComponentInParent<UIPanel>();
+            return mIsVisibleByPanel && finalAlpha > 0.001f && NGUITools.GetActive(this) && (panel == null || panel.IsVisible(this));
+        }
     }
 
     public void SetDimensions(int w, int h)
@@ -247,5 +251,13 @@ public class UITexture : UIBasicSprite
 
 public class UIDrawCall
 {
+    public enum Clipping
+    {
+        None,
+        TextureMask,
+        SoftClip,
+        ConstrainButDontClip,
+    }
+
     public Material dynamicMaterial;
 }

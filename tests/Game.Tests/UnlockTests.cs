@@ -318,8 +318,7 @@ public class UnlockTests
     static EndGameMenuController WinAGame()
     {
         GameStateModel.It.UnlockedGenesDictionary.Clear();
-        StandardGame game = InterfaceTests.StartNewGame(Disease.EDiseaseType.BACTERIA);
-        CNetworkManager.network.localPlayer.disease.mData.difficulty = 1;
+        StandardGame game = InterfaceTests.StartNewGame(Disease.EDiseaseType.BACTERIA, 1);
         EngineHost.AutoWire = true;
         EndGameMenuController endGame = Menu<EndGameMenuController>("EndGame");
         endGame.gameObject.SetActive(false);
