@@ -21,7 +21,7 @@ public static class AudioScene
             GameObject group = new GameObject(sound);
             group.transform.SetParent(mixer.transform, false);
             group.AddComponent<MasterAudioGroup>().busName = "SFX";
-            MasterAudio.CreateGroupVariationFromClip(sound, Clip(sound, 2f), sound, 1f, 1f);
+            MasterAudio.CreateGroupVariationFromClip(sound, Clip(sound, sound.StartsWith("bubble") ? 0.2f : 2f), sound, 1f, 1f);
         }
         AddPlaylist("GameMusicPlayListController", "Music", Music, 180f, true);
         AddPlaylist("RandomSoundFXPlayListController", "Random_Standard", Ambient, 6f, false);
