@@ -12,6 +12,7 @@ public class ClassicGameTests
     static StandardGame StartClassicGame(Disease.EDiseaseType type, uint difficulty)
     {
         EngineHost.Reset();
+        CGameManager.pauseHud = CGameManager.pauseNews = CGameManager.pausePopup = false;
         EngineHost.PersistentDataPath = Directory.CreateTempSubdirectory().FullName;
         EngineHost.AutoWire = true;
         List<EncodedResources.Resource> resources = new List<EncodedResources.Resource>();

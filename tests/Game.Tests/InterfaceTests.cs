@@ -10,6 +10,7 @@ public class InterfaceTests
     internal static StandardGame StartNewGame(Disease.EDiseaseType type, uint difficulty = 0)
     {
         EngineHost.Reset();
+        CGameManager.pauseHud = CGameManager.pauseNews = CGameManager.pausePopup = false;
         EngineHost.PersistentDataPath = Directory.CreateTempSubdirectory().FullName;
         // A classic game as the play menu chooses it, with no pause left by an earlier game.
         CGameManager.gameType = IGame.GameType.Classic;

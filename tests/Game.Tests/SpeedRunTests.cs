@@ -3,32 +3,33 @@ using System.Linq;
 using UnityEngine;
 using Xunit;
 
-public class SpeedRunTests
+public class SpeedRunTests : System.IDisposable
 {
-    // The play menu, the speed-run menu and its table as the menu scene holds them, on the main
-    // menu screen beside the name panel they hand on to.
+    public void Dispose()
+    {
+        ScenarioTests.ResetStatics();
+    }
+
+    // The play menu, the speed-run menu and its table as the menu scene holds them.
     static SpeedRunScores SpeedRunMenus(out PlayMenuController play, out SpeedRunMenuController speedRun)
     {
-        EngineHost.AutoWire = true;
-        GameObject screen = new GameObject("MainMenuScreen");
-        screen.AddComponent<PMPanelMasterController>();
-        screen.AddComponent<PMScreen>().screenName = "MainMenuScreen";
-        play = ScenarioTests.Panel(screen, "2 - PlayGameMenu").AddComponent<PlayMenuController>();
+        ScenarioTests.MenuScreen("2 - PlayGameMenu", "2a - SpeedRunMenu", "2a2 - SpeedRunHighScores");
+        play = ScenarioTests.Menu<PlayMenuController>("2 - PlayGameMenu");
         play.additonalBar = new GameObject("AdditionalBar");
         play.overwriteSaveDialog = new GameObject("OverwriteSaveDialog");
-        speedRun = ScenarioTests.Panel(screen, "2a - SpeedRunMenu").AddComponent<SpeedRunMenuController>();
+        speedRun = ScenarioTests.Menu<SpeedRunMenuController>("2a - SpeedRunMenu");
         speedRun.bacteriaButton.name = "BacteriaButton";
-        SpeedRunScores scores = ScenarioTests.Panel(screen, "2a2 - SpeedRunHighScores").AddComponent<SpeedRunScores>();
+        SpeedRunScores scores = ScenarioTests.Menu<SpeedRunScores>("2a2 - SpeedRunHighScores");
         scores.scrollViewScores = new GameObject("ScrollViewScores");
         scores.purchasePopUp = new GameObject("PurchasePopUp");
         scores.scoreGrid.transform.parent = scores.scrollViewScores.transform;
+        scores.scoreGrid.sorting = UIGrid.Sorting.Alphabetic;
         for (int i = 0; i < 5; i++)
         {
             new GameObject("Row").AddComponent<SpeedRunScoreRow>().transform.parent = scores.scoreGrid.transform;
             scores.bioHazards.Add(new GameObject("Biohazard").AddComponent<UISprite>());
         }
-        ScenarioTests.Panel(screen, "5 - NamePlagueMenu");
-        ScenarioTests.ShowMenu();
+        ScenarioTests.Show("2 - PlayGameMenu");
         return scores;
     }
 
@@ -54,7 +55,7 @@ public class SpeedRunTests
         Assert.Equal("Play", table.playOrUnlockLabel.text);
         Assert.Equal("-", table.yourScore.text);
         Click(table.playOrUnlockButton);
-        Assert.True(NamePlagueMenuController.NAVIGATION_fromSpeedRunMenu);
+        Assert.True(ScenarioTests.Shows("5 - NamePlagueMenu"));
 
         GameStateModel.It.DiseaseName = "Sprinter";
         StandardGame game = ScenarioTests.LoadGame();
@@ -85,5 +86,96 @@ public class SpeedRunTests
         Assert.Equal(new[] { "1", "Sprinter", days.ToString() }, new[] { rows[0].place.text, rows[0].player.text, rows[0].score.text });
         speedRun.gameObject.SetActive(true);
         Assert.Equal(days.ToString(), speedRun.bacteriaDaysLabel.text);
+    }
+
+    // A speed run of the type as the speed-run table's Play button starts it, its plague everywhere.
+    static Disease StartSpeedRun(Disease.EDiseaseType type, string name)
+    {
+        CGameManager.gameType = IGame.GameType.Speedrun;
+        GameStateModel.It.DiseaseType = type;
+        GameStateModel.It.DiseaseName = name;
+        GameStateModel.It.Difficulty = 0;
+        StandardGame game = ScenarioTests.LoadGame();
+        game.ChooseCountry("france");
+        Disease disease = ScenarioTests.PopStartBubble();
+        foreach (Country country in World.Instance.countries)
+        {
+            country.TransferPopulation(country.totalHealthy, Country.EPopulationType.HEALTHY, disease, Country.EPopulationType.INFECTED);
+        }
+        return disease;
+    }
+
+    // Played from day 11 on as if that many days more had passed, until the plague kills everyone.
+    static void WinAfter(Disease disease, int days)
+    {
+        StandardGame game = (StandardGame)CGameManager.game;
+        ScenarioTests.PlayToTheEnd(game, 11);
+        World.Instance.DiseaseTurn += days;
+        disease.mData.globalLethality = 400f;
+        ScenarioTests.PlayToTheEnd(game);
+    }
+
+    [Theory]
+    [InlineData(0, 5)]
+    [InlineData(500, 4)]
+    [InlineData(650, 3)]
+    [InlineData(850, 2)]
+    [InlineData(1000, 1)]
+    public void AWonRunEarnsMoreStarsTheFewerDaysItTakes(int days, int stars)
+    {
+        InterfaceTests.StartNewGame(Disease.EDiseaseType.VIRUS);
+        EndGameMenuController end = ScenarioTests.EndScreen();
+        Disease disease = StartSpeedRun(Disease.EDiseaseType.BACTERIA, "Sprinter");
+
+        WinAfter(disease, days);
+        UICamera.Notify(end.nextButton.gameObject, "OnClick", null);
+
+        Assert.InRange(disease.mData.turnNumber, days + 11, days + 30);
+        Assert.Equal(stars, end.speedRunBioHazards.Count(b => b.spriteName == "score_biohazard_icon@2x"));
+    }
+
+    [Fact]
+    public void ASlowerRunJoinsTheTableButLeavesTheRecord()
+    {
+        InterfaceTests.StartNewGame(Disease.EDiseaseType.VIRUS);
+        EndGameMenuController end = ScenarioTests.EndScreen();
+        Disease fast = StartSpeedRun(Disease.EDiseaseType.BACTERIA, "Fast");
+        WinAfter(fast, 0);
+        UICamera.Notify(end.nextButton.gameObject, "OnClick", null);
+
+        Disease slow = StartSpeedRun(Disease.EDiseaseType.BACTERIA, "Slow");
+        WinAfter(slow, 300);
+        UICamera.Notify(end.nextButton.gameObject, "OnClick", null);
+
+        Assert.Equal("Your record: " + fast.mData.turnNumber, end.speedRunNewRecordLabel.text);
+        Assert.Equal(fast.mData.turnNumber, ES2.LoadDictionary<Disease.EDiseaseType, SpeedRunScore>("srsc")[Disease.EDiseaseType.BACTERIA].score);
+        List<SpeedRunScore> runs = ES2.LoadDictionary<Disease.EDiseaseType, SpeedRunScoresList>("srsn")[Disease.EDiseaseType.BACTERIA].scores;
+        Assert.Equal(new[] { "Fast", "Slow" }, runs.Select(r => r.diseaseName));
+        Assert.Equal(new[] { fast.mData.turnNumber, slow.mData.turnNumber }, runs.Select(r => r.score));
+    }
+
+    [Fact]
+    public void ALostRunRecordsNothingAndItsReplayStartsTheSameTypeAgain()
+    {
+        InterfaceTests.StartNewGame(Disease.EDiseaseType.VIRUS);
+        PlayMenuController play;
+        SpeedRunMenuController speedRun;
+        SpeedRunMenus(out play, out speedRun);
+        EndGameMenuController end = ScenarioTests.EndScreen();
+        Disease disease = StartSpeedRun(Disease.EDiseaseType.VIRUS, "Sprinter");
+        disease.mData.globalCureResearch = disease.mData.cureRequirementBase * 10f;
+        ScenarioTests.PlayToTheEnd((StandardGame)CGameManager.game);
+
+        Assert.False(World.Instance.gameWon);
+        Click(end.nextButton);
+        Assert.All(end.speedRunBioHazards, b => Assert.Equal("score_biohazard_icon_empty@2x", b.spriteName));
+        Assert.False(ES2.Exists("srsc"));
+
+        GameStateModel.It.DiseaseType = Disease.EDiseaseType.BACTERIA;
+        Click(end.speedRunReplayToggle);
+        EngineHost.RunFor(2f);
+        Assert.True(ScenarioTests.Shows("5 - NamePlagueMenu"));
+        Assert.True(NamePlagueMenuController.NAVIGATION_fromSpeedRunMenu);
+        Assert.Equal(Disease.EDiseaseType.VIRUS, GameStateModel.It.DiseaseType);
     }
 }
