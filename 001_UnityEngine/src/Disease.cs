@@ -111,6 +111,10 @@ public class Disease
     public void Initialise()
     {
         DiseaseExternal.DiseaseInitialise(mData);
+        if (HasCheat(ECheatType.SHUFFLE))
+        {
+            DataImporter.ApplyShuffle(this);
+        }
 
         for (int i = 0; i < technologies.Count; i++)
         {

@@ -6,8 +6,8 @@ using Xunit;
 public class InterfaceTests
 {
     // The persistent scene, a game scene (HUD, map, a view per country) and a new game of the type,
-    // set up as the loading screen sets it up.
-    internal static StandardGame StartNewGame(Disease.EDiseaseType type, uint difficulty = 0)
+    // set up as the loading screen sets it up, with the cheats chosen in the menu.
+    internal static StandardGame StartNewGame(Disease.EDiseaseType type, uint difficulty = 0, params Disease.ECheatType[] cheats)
     {
         EngineHost.Reset();
         CGameManager.pauseHud = CGameManager.pauseNews = CGameManager.pausePopup = false;
@@ -68,6 +68,7 @@ public class InterfaceTests
         interfaceManager.GameView.InitNews();
         CGameManager.CreateGame(null, type);
         game.Difficulty = difficulty;
+        game.ChooseCheats(cheats);
         game.ChooseDisease("Test Plague", type);
         game.PostDiseaseSelectionLoad();
         interfaceManager.IntialiseCountryViews();
