@@ -240,6 +240,7 @@ void DiseasePrepareTotals(DiseaseData *d)
     d->infectedCountryCount = d->totalFlaskBroken = d->totalFlaskResearched = d->totalFlaskEmpty = 0;
     d->globalCureResearchThisTurn = d->cureResearchAllocationAverage = d->publicOrderAverage = 0;
     d->apeTotalHealthy = d->apeTotalInfected = d->apeTotalDead = d->globalBattleVictoryCount = 0;
+    d->infectedThisTurn = d->deadThisTurn = d->zombiesThisTurn = d->infectedApesThisTurn = 0;
 }
 
 // Recomputes the country's totals and order, adds them to the disease's and puts its research
@@ -302,8 +303,9 @@ void DiseasePostCountryUpdate(DiseaseData *d, int32_t countryCount, int64_t tota
     d->apeTotalDeadPercent = Fraction(d->apeTotalDead, d->apeTotalPopulation);
 }
 
-// The turn's new infections, deaths and zombies fill a pot that pays one DNA point each time it
-// holds one (the game adds dnaPointsGained to the evo points), and an aware world notices the disease.
+// The turn's new infections, deaths and zombies (kept for the screens till the next turn) fill a pot
+// that pays one DNA point each time it holds one (the game adds dnaPointsGained to the evo points),
+// and an aware world notices the disease.
 void DiseasePostLocalUpdate(DiseaseData *d, int64_t totalPop)
 {
     d->infectedPointsPotChange = 50 * Fraction(d->infectedThisTurn + d->deadThisTurn + d->zombiesThisTurn, totalPop);
@@ -313,7 +315,6 @@ void DiseasePostLocalUpdate(DiseaseData *d, int64_t totalPop)
     d->infectedPointsPot -= points;
     d->dnaPointsGained += points;
     d->_diseaseNoticed |= d->globalAwareness > 0;
-    d->infectedThisTurn = d->deadThisTurn = d->zombiesThisTurn = d->infectedApesThisTurn = 0;
 }
 
 int32_t GetGeneticDriftCost(DiseaseData *d, int32_t cost)

@@ -290,6 +290,22 @@ public class EvolveTests
     }
 
     [Fact]
+    public void TheDiseaseScreenShowsTheLastDaysNewInfections()
+    {
+        StandardGame game = InterfaceTests.StartNewGame(Disease.EDiseaseType.BACTERIA);
+        Disease disease = StartInFrance(game);
+        DiseaseScreenController screen = DiseaseScreen();
+        game.SetSpeed(3);
+        EngineHost.RunFor(10f);
+        game.SetSpeed(0);
+
+        Click(CInterfaceManager.Instance.GameView.diseaseButton);
+
+        Assert.True(disease.mData.infectedThisTurn > 0);
+        Assert.Equal(disease.mData.infectedThisTurn.ToString(), screen.dailyInfectionCount.text);
+    }
+
+    [Fact]
     public void TheWorldScreenShowsTheRunningGamesFiguresCureEstimateAndGraphs()
     {
         StandardGame game = InterfaceTests.StartNewGame(Disease.EDiseaseType.BACTERIA);
