@@ -297,7 +297,7 @@ public class EvolveTests
         DiseaseScreenController screen = DiseaseScreen();
         game.SetSpeed(3);
         EngineHost.RunFor(10f);
-        game.SetSpeed(0);
+        CGameManager.SetPaused(true, false);
 
         Click(CInterfaceManager.Instance.GameView.diseaseButton);
 
@@ -313,7 +313,7 @@ public class EvolveTests
         WorldMenuController screen = WorldScreen();
         game.SetSpeed(3);
         EngineHost.RunFor(20f);
-        game.SetSpeed(0);
+        CGameManager.SetPaused(true, false);
 
         Click(CInterfaceManager.Instance.GameView.worldButton);
         Assert.Equal(disease.GetCurrentTotalInfected().ToString("N0"), screen.infectedCountLabel.text);
@@ -335,9 +335,9 @@ public class EvolveTests
         Assert.False(screen.gameObject.activeSelf);
 
         long infected = disease.GetCurrentTotalInfected();
-        game.SetSpeed(3);
+        CGameManager.SetPaused(false, false);
         EngineHost.RunFor(5f);
-        game.SetSpeed(0);
+        CGameManager.SetPaused(true, false);
         Click(CInterfaceManager.Instance.GameView.worldButton);
         Assert.NotEqual(infected, disease.GetCurrentTotalInfected());
         Assert.Equal(disease.GetCurrentTotalInfected().ToString("N0"), screen.infectedCountLabel.text);
@@ -351,7 +351,7 @@ public class EvolveTests
         CountryInfoMenuController screen = CountryScreen();
         game.SetSpeed(3);
         EngineHost.RunFor(20f);
-        game.SetSpeed(0);
+        CGameManager.SetPaused(true, false);
         Country france = World.Instance.GetCountry("france");
         CInterfaceManager.Instance.SelectedCountry = CInterfaceManager.Instance.GetCountryView("france");
 
