@@ -350,9 +350,9 @@ public class Country
 	}
 
 	/// <summary>
-	/// Healthy people are taken from the susceptible first, then the immune. The infected are
-	/// uncontrolled (the cure reaches them), except the worm's, who are controlled; each kind is
-	/// taken first from its own group.
+	/// Healthy people are taken from the susceptible first, then the immune. The infected are the
+	/// disease's controlled infected (what the country screen's pie and the worm's win count read),
+	/// taken from the uncontrolled only when none are left.
 	/// </summary>
 	void Add(EPopulationType type, LocalDisease ld, long amount)
 	{
@@ -370,18 +370,9 @@ public class Country
 				mData.healthyPopulationImmune += amount;
 				break;
 			case EPopulationType.INFECTED:
-				if (ld.disease.diseaseType == Disease.EDiseaseType.NEURAX)
-				{
-					long controlled = Math.Max(amount, -ld.mData.controlledInfected);
-					ld.mData.controlledInfected += controlled;
-					ld.mData.uncontrolledInfected += amount - controlled;
-				}
-				else
-				{
-					long uncontrolled = Math.Max(amount, -ld.mData.uncontrolledInfected);
-					ld.mData.uncontrolledInfected += uncontrolled;
-					ld.mData.controlledInfected += amount - uncontrolled;
-				}
+				long controlled = Math.Max(amount, -ld.mData.controlledInfected);
+				ld.mData.controlledInfected += controlled;
+				ld.mData.uncontrolledInfected += amount - controlled;
 				break;
 			case EPopulationType.DEAD:
 				mData.deadPopulation += amount;

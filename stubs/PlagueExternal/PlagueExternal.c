@@ -390,8 +390,10 @@ void LocalDiseaseUpdateSecond(LocalDiseaseData *ld, CountryData *c, DiseaseData 
         ld->InfectedToZombieRate = infected * d->zombieInfect / 100;
         c->battleVictoryCount += fights * (1 - win);
     }
-    int64_t cured = (int64_t)ceil(ld->uncontrolledInfected * ld->cureRollout * 0.2);
-    ld->uncontrolledInfected -= cured;
+    int64_t cured = (int64_t)ceil(infected * ld->cureRollout * 0.2);
+    int64_t controlled = cured < ld->_controlledInfected ? cured : ld->_controlledInfected;
+    ld->_controlledInfected -= controlled;
+    ld->uncontrolledInfected -= cured - controlled;
     c->healthyPopulation += cured;
     c->healthyPopulationImmune += cured;
 }

@@ -361,6 +361,7 @@ public class EvolveTests
         Assert.Equal(france.totalHealthy.ToString("N0"), screen.healthyCount.text);
         Assert.Equal(france.totalInfected.ToString("N0"), screen.infectedCount.text);
         Assert.Equal(france.mData.deadPopulation.ToString("N0"), screen.deadCount.text);
+        Assert.Equal(System.Math.Max(.004f, (float)france.totalInfected / france.GetLocalDisease(disease).mData.originalPopulation), screen.pieGraph.sliceValues[1], 3);
         Assert.NotEmpty(france.governmentActionEvents);
         string[] actions = france.governmentActionEvents.AsEnumerable().Reverse()
             .Select(a => World.Instance.governmentActionManager.FindAction(a.id, disease).actionName).ToArray();
