@@ -115,6 +115,7 @@ public static class CGameManager
             game.Difficulty = (uint)meta.difficulty;
         }
         game.RecoverGameState(state, saves.LoadReplayData(slotID));
+        saves.LoadInfectionTextures(slotID);
     }
 
     public static void ClearGame()

@@ -17,6 +17,7 @@ public class SaveGameTests
         DroneObject drone = CInterfaceManager.Instance.droneTemplate;
         drone.pivotObject = drone.innerScaleObject = drone.drone = drone.shadow = new GameObject("Drone art");
         drone.inactiveRadiusObject = drone.attackRadiusObject = new GameObject("Drone radius").AddComponent<UISprite>().gameObject;
+        new GameObject("DotsSystem").AddComponent<DotsSystem>().dots = new GameObject("InfectionDots").AddComponent<UITexture>();
         EngineHost.Frame();
         return options;
     }
@@ -71,6 +72,8 @@ public class SaveGameTests
         string[] news = game.gameHistory.NewsStories.Select(n => n.turn + n.news.text + n.country?.id).ToArray();
         Vehicle drone = game.ActiveVehicles.Single(v => v.type == Vehicle.EVehicleType.Drone);
         Assert.NotEmpty(news);
+        DotsSystem.Instance.infection = Color.red;
+        DotsSystem.Instance.AddBoatDot(Vector3.zero);
 
         options.Show();
         Click(options.saveAndQuitButton);
@@ -90,6 +93,7 @@ public class SaveGameTests
         Vehicle back = resumed.ActiveVehicles.Single();
         Assert.Equal((drone.source.id, drone.droneAttackTimer, drone.actingDisease.id), (back.source.id, back.droneAttackTimer, back.actingDisease.id));
         Assert.True(disease.nexus.GetLocalDisease(disease).hasDrone);
+        Assert.Equal(Color.red, ((Texture2D)DotsSystem.Instance.dots.mainTexture).GetPixel(256, 153));
 
         int turn = World.Instance.DiseaseTurn;
         EngineHost.RunFor(5f);
