@@ -41,23 +41,17 @@ namespace DarkTonic.MasterAudio
         }
     }
 
-    public class BusFadeInfo
+    /// <summary>
+    /// A volume fade on the stand-in clock, from StartVolume to TargetVolume over FadeTime.
+    /// </summary>
+    public class VolumeFade
     {
-        public GroupBus ActingBus;
         public float StartVolume;
         public float TargetVolume;
         public float FadeTime;
         public float Elapsed;
         public bool IsActive = true;
         public Action completionAction;
-
-        public BusFadeInfo()
-        {
-        }
-
-        public BusFadeInfo(UIntPtr dummy)
-        {
-        }
 
         public float Advance(float deltaTime)
         {
@@ -71,15 +65,22 @@ namespace DarkTonic.MasterAudio
         }
     }
 
-    public class GroupFadeInfo
+    public class BusFadeInfo : VolumeFade
+    {
+        public GroupBus ActingBus;
+
+        public BusFadeInfo()
+        {
+        }
+
+        public BusFadeInfo(UIntPtr dummy)
+        {
+        }
+    }
+
+    public class GroupFadeInfo : VolumeFade
     {
         public MasterAudioGroup ActingGroup;
-        public float StartVolume;
-        public float TargetVolume;
-        public float FadeTime;
-        public float Elapsed;
-        public bool IsActive = true;
-        public Action completionAction;
 
         public GroupFadeInfo()
         {
@@ -87,17 +88,6 @@ namespace DarkTonic.MasterAudio
 
         public GroupFadeInfo(UIntPtr dummy)
         {
-        }
-
-        public float Advance(float deltaTime)
-        {
-            Elapsed += deltaTime;
-            if (Elapsed >= FadeTime)
-            {
-                IsActive = false;
-                return TargetVolume;
-            }
-            return Mathf.Lerp(StartVolume, TargetVolume, Elapsed / FadeTime);
         }
     }
 }

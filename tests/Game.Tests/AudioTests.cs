@@ -18,10 +18,7 @@ public class AudioTests
         EngineHost.Reset();
         EngineHost.PersistentDataPath = Path.Combine(Path.GetTempPath(), "audio-tests-" + Guid.NewGuid());
         COptionsManager.Instance = null;
-        EncodedResources encoded = new GameObject("EncodedResources").AddComponent<EncodedResources>();
-        encoded.resources = Directory.GetFiles(EngineHost.ResourcesPath, "*", SearchOption.AllDirectories)
-            .Select(f => new EncodedResources.Resource { path = Path.GetRelativePath(EngineHost.ResourcesPath, f).Replace('\\', '/'), asset = new TextAsset(File.ReadAllText(f)) })
-            .ToArray();
+        TestResources.Load();
         GameObject mixer = MasterAudio.CreateMasterAudio();
         MasterAudio.CreateBus("SFX", true);
         GameObject group = new GameObject("drone_fly");

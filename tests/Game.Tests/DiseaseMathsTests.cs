@@ -12,10 +12,7 @@ public class DiseaseMathsTests
     {
         EngineHost.Reset();
         EngineHost.PersistentDataPath = Directory.CreateTempSubdirectory().FullName;
-        new GameObject("EncodedResources").AddComponent<EncodedResources>().resources = Directory
-            .GetFiles(EngineHost.ResourcesPath, "*", SearchOption.AllDirectories)
-            .Select(f => new EncodedResources.Resource { path = Path.GetRelativePath(EngineHost.ResourcesPath, f).Replace('\\', '/'), asset = new TextAsset(File.ReadAllText(f)) })
-            .ToArray();
+        TestResources.Load();
         NullNetwork network = new GameObject("NullNetwork").AddComponent<NullNetwork>();
         new GameObject("Options").AddComponent<COptionsManager>();
         new GameObject("Interface").AddComponent<CInterfaceManager>();

@@ -16,13 +16,7 @@ public class InterfaceTests
         CGameManager.gameType = IGame.GameType.Classic;
         CGameManager.pauseHud = CGameManager.pauseNews = CGameManager.pausePopup = false;
         EngineHost.AutoWire = true;
-        List<EncodedResources.Resource> resources = new List<EncodedResources.Resource>();
-        foreach (string file in Directory.GetFiles(EngineHost.ResourcesPath, "*", SearchOption.AllDirectories))
-        {
-            string path = Path.GetRelativePath(EngineHost.ResourcesPath, file).Replace('\\', '/');
-            resources.Add(new EncodedResources.Resource { path = path, asset = Resources.Load<TextAsset>(Path.ChangeExtension(path, null)) });
-        }
-        new GameObject("EncodedResources").AddComponent<EncodedResources>().resources = resources.ToArray();
+        TestResources.Load();
         GameObject mainObject = new GameObject("Main");
         StandardGame game = mainObject.AddComponent<StandardGame>();
         game.diseaseColourSets = game.neuraxDiseaseColourSets = new IGame.DiseaseColourSet[] { new IGame.DiseaseColourSet() };

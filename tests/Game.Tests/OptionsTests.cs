@@ -21,9 +21,7 @@ public class OptionsTests : IDisposable
         }
         EngineHost.PersistentDataPath = dataPath;
         COptionsManager.Instance = null;
-        new GameObject("EncodedResources").AddComponent<EncodedResources>().resources = Directory.GetFiles(EngineHost.ResourcesPath, "*", SearchOption.AllDirectories)
-            .Select(f => new EncodedResources.Resource { path = Path.GetRelativePath(EngineHost.ResourcesPath, f).Replace('\\', '/'), asset = new TextAsset(File.ReadAllText(f)) })
-            .ToArray();
+        TestResources.Load();
         MasterAudio.CreateMasterAudio();
         MasterAudio.CreateBus("SFX", true);
         MasterAudio.CreatePlaylist(new MasterAudio.Playlist { playlistName = "Music" }, true);

@@ -15,13 +15,7 @@ public class UnlockTests
     {
         EngineHost.Reset();
         EngineHost.PersistentDataPath = Directory.CreateTempSubdirectory().FullName;
-        List<EncodedResources.Resource> resources = new List<EncodedResources.Resource>();
-        foreach (string file in Directory.GetFiles(EngineHost.ResourcesPath, "*", SearchOption.AllDirectories))
-        {
-            string path = Path.GetRelativePath(EngineHost.ResourcesPath, file).Replace('\\', '/');
-            resources.Add(new EncodedResources.Resource { path = path, asset = Resources.Load<TextAsset>(Path.ChangeExtension(path, null)) });
-        }
-        new GameObject("EncodedResources").AddComponent<EncodedResources>().resources = resources.ToArray();
+        TestResources.Load();
         GameObject mainObject = new GameObject("Main");
         mainObject.AddComponent<StandardGame>();
         Main main = mainObject.AddComponent<Main>();

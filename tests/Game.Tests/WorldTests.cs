@@ -12,10 +12,7 @@ public class WorldTests
     {
         EngineHost.Reset();
         EngineHost.PersistentDataPath = Path.Combine(Path.GetTempPath(), "world-tests-" + Guid.NewGuid());
-        EncodedResources encoded = new GameObject("EncodedResources").AddComponent<EncodedResources>();
-        encoded.resources = Directory.GetFiles(EngineHost.ResourcesPath, "*", SearchOption.AllDirectories)
-            .Select(f => new EncodedResources.Resource { path = Path.GetRelativePath(EngineHost.ResourcesPath, f).Replace('\\', '/'), asset = new TextAsset(File.ReadAllText(f)) })
-            .ToArray();
+        TestResources.Load();
         NullNetwork network = new GameObject("NullNetwork").AddComponent<NullNetwork>();
         GameObject root = new GameObject("GameRoot");
         string[] ids = ReadData("World/countryorder").Split('\n').Where(s => s.Length > 0).ToArray();
