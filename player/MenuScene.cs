@@ -121,6 +121,13 @@ public static class MenuScene
         Under(plague.purchaseTouchPanel, plague.getThemNowButton, plague.purchaseTouchOK);
         Rename(special.neuraxButton, "NeuraxButton", special.necroaButton, "NecroaButton", special.simianFluButton, "SimianFluButton");
         MainSprites(special.neuraxButton, special.necroaButton, special.simianFluButton);
+        // A special plague's lock, while it shows, as "Locked" after its button.
+        ScreenText locks = special.gameObject.AddComponent<ScreenText>();
+        foreach (UISprite shown in new[] { special.neuraxLockSprite, special.necroaLockSprite, special.simianFluLockSprite })
+        {
+            UISprite lockSprite = shown;
+            locks.Live(lockSprite, () => lockSprite.enabled ? "Locked" : "");
+        }
         special.acceratedPanel = Share(special.acceratedPanel, acceleratePanel);
         special.unlocksPanel = Share(special.unlocksPanel, acceleratePanel);
         special.selectPlaguePanel = Share(special.selectPlaguePanel, plaguePanel);
