@@ -4,6 +4,7 @@ using System.IO;
 using System.Reflection;
 using System.Text.RegularExpressions;
 using System.Xml.Serialization;
+using MapReduce.NET.Collections;
 using UnityEngine;
 
 // Builds in code the "game" scene that LoadingScreenController loads, and the templates of the map's
@@ -141,7 +142,8 @@ public static class GameScene
         MeshCollider land = Add<MeshCollider>(playfield, "VisibleMap");
         land.sharedMesh = Quad(700f, 20f);
         land.gameObject.AddComponent<UIPanel>();
-        Dictionary<string, CountryView> views = CountryViews(border, Add<WorldMapController>(playfield, "WorldMapController").transform);
+        List<KeyValuePair<string, List<Vector2>>> outlines = new List<KeyValuePair<string, List<Vector2>>>();
+        Dictionary<string, CountryView> views = CountryViews(border, Add<WorldMapController>(playfield, "WorldMapController").transform, outlines);
         SeaRoutes(Node(playfield, "Routes").transform, views);
 
         Transform ui = Node(root.transform, "UI Root").transform;
@@ -161,11 +163,12 @@ public static class GameScene
         DotsSystem dots = Add<DotsSystem>(root.transform, "DotsSystem");
         dots.dots = Add<UITexture>(ui, "InfectionDots");
         dots.countryKeyTexture = new Texture2D(DotsSystem.dotsTextureWidth, DotsSystem.dotsTextureHeight);
+        dots.gameObject.AddComponent<CountryKey>().outlines = outlines;
         dots.boatDotSpacing = 25f;
         Add<DynamicSoundFX>(root.transform, "DynamicSoundFX");
 
         SplineLineApproximater aim = Add<SplineLineApproximater>(playfield, "AimLine");
-        aim.gameObject.AddComponent<LineRenderer>();
+        aim.gameObject.AddComponent<LineRenderer>().material = new Material(Shader.Find("Arrow"));
         Spline spline = aim.gameObject.AddComponent<Spline>();
         foreach (string node in new[] { "Start", "Middle", "End" })
         {
@@ -187,7 +190,7 @@ public static class GameScene
 
     // A view per country of the map, at the middle of its largest outline, with its airport,
     // seaport and fort markers there.
-    static Dictionary<string, CountryView> CountryViews(BorderRenderer border, Transform parent)
+    static Dictionary<string, CountryView> CountryViews(BorderRenderer border, Transform parent, List<KeyValuePair<string, List<Vector2>>> outlines)
     {
         Dictionary<string, CountryView> views = new Dictionary<string, CountryView>();
         Dictionary<string, float> areas = new Dictionary<string, float>();
@@ -203,7 +206,9 @@ public static class GameScene
             {
                 string id = path.id.Trim("0123456789.".ToCharArray());
                 float area;
-                Vector2 middle = Centroid(border.GetVector2List(path.d, id, false), out area);
+                List<Vector2> outline = border.GetVector2List(path.d, id, false);
+                outlines.Add(new KeyValuePair<string, List<Vector2>>(id, outline));
+                Vector2 middle = Centroid(outline, out area);
                 CountryView view;
                 if (!views.TryGetValue(id, out view))
                 {
@@ -223,6 +228,67 @@ public static class GameScene
             }
         }
         return views;
+    }
+
+    // The map's country key, the texture DotsSystem finds a map position's country in: seen by the
+    // static camera, each country's outlines filled in its key colour (DotsSystem's table, read once
+    // it is awake).
+    class CountryKey : MonoBehaviour
+    {
+        public List<KeyValuePair<string, List<Vector2>>> outlines;
+
+        void Start()
+        {
+            DotsSystem dots = GetComponent<DotsSystem>();
+            CustomDictionary<int, string> table = (CustomDictionary<int, string>)typeof(DotsSystem)
+                .GetField("colorToCountry", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(dots);
+            Dictionary<string, Color> colours = new Dictionary<string, Color>();
+            for (int i = 0; i < 1024; i++)
+            {
+                Color colour = new Color((i >> 2) / 255f, (i >> 1) & 1, i & 1);
+                if (table.ContainsKey(colour.GetHashCode()))
+                {
+                    colours[table[colour.GetHashCode()]] = colour;
+                }
+            }
+            Texture2D key = dots.countryKeyTexture;
+            Rect rect = dots.staticGameCamera.pixelRect;
+            foreach (KeyValuePair<string, List<Vector2>> outline in outlines)
+            {
+                Color colour;
+                if (!colours.TryGetValue(outline.Key, out colour))
+                {
+                    continue;
+                }
+                List<Vector2> points = new List<Vector2>();
+                foreach (Vector2 point in outline.Value)
+                {
+                    Vector3 screen = dots.staticGameCamera.WorldToScreenPoint(point);
+                    points.Add(new Vector2((screen.x - rect.xMin) / rect.width * key.width, (screen.y - rect.yMin) / rect.height * key.height));
+                }
+                for (int y = 0; y < key.height; y++)
+                {
+                    List<float> crossings = new List<float>();
+                    for (int i = 0; i < points.Count; i++)
+                    {
+                        Vector2 p = points[i], q = points[(i + 1) % points.Count];
+                        if ((p.y <= y + 0.5f) != (q.y <= y + 0.5f))
+                        {
+                            crossings.Add(p.x + (y + 0.5f - p.y) / (q.y - p.y) * (q.x - p.x));
+                        }
+                    }
+                    crossings.Sort();
+                    for (int i = 0; i + 1 < crossings.Count; i += 2)
+                    {
+                        for (int x = Mathf.CeilToInt(crossings[i] - 0.5f); x < crossings[i + 1] - 0.5f; x++)
+                        {
+                            key.SetPixel(x, y, colour);
+                        }
+                    }
+                }
+            }
+            key.Apply();
+        }
     }
 
     static Vector2 Centroid(List<Vector2> points, out float area)
@@ -319,6 +385,7 @@ public static class GameScene
             ability.highlight = Node(ability.transform, "Highlight");
             ability.button.gameObject.AddComponent<BoxCollider>();
             ability.button.name = type + "Button";
+            Caption(ability.button, type.ToString());
             ability.transform.localPosition = new Vector3(-280f + 140f * (int)type, -250f, 0f);
         }
 

@@ -71,6 +71,18 @@ namespace UnityEngine
             Input.QueueTouch(screenPoint);
         }
 
+        // A finger pressed at from, moved to to over that many frames with the left button held, then
+        // lifted.
+        public static void Drag(Vector2 from, Vector2 to, int frames)
+        {
+            List<Vector2> points = new List<Vector2>();
+            for (int i = 0; i <= frames; i++)
+            {
+                points.Add(from + (to - from) * ((float)i / frames));
+            }
+            Input.QueueDrag(points);
+        }
+
         // One frame: level loads, pending Awake/OnEnable, Start, OnMouseDown, Update, invokes,
         // coroutines, LateUpdate, end-of-frame coroutines, destroys.
         public static void Frame(float deltaTime = 1f / 30f)

@@ -46,6 +46,8 @@ namespace UnityEngine
         static readonly HashSet<KeyCode> held = new HashSet<KeyCode>();
         static readonly HashSet<KeyCode> up = new HashSet<KeyCode>();
         static readonly List<Touch> current = new List<Touch>();
+        static readonly List<Vector2> path = new List<Vector2>();
+        static bool dragging;
 
         public static bool simulateMouseWithTouches { get; set; } = true;
         public static bool touchSupported { get { return true; } }
@@ -87,19 +89,47 @@ namespace UnityEngine
             queuedTouches.Add(point);
         }
 
+        internal static void QueueDrag(IEnumerable<Vector2> points)
+        {
+            path.AddRange(points);
+        }
+
         // A queued key is down (and held) for one frame and up the next; a queued touch is a tap:
-        // Began (with the left button down) for one frame, Ended (button up) the next.
+        // Began (with the left button down) for one frame, Ended (button up) the next. A queued drag
+        // presses at its first point, moves through the others one a frame with the button held, and
+        // lifts the frame after the last.
         internal static void BeginFrame()
         {
             foreach (Touch t in current.ToArray())
             {
                 current.Remove(t);
-                if (t.phase == TouchPhase.Began)
+                if (t.phase == TouchPhase.Began || (dragging && path.Count == 0))
                 {
                     current.Add(new Touch { fingerId = t.fingerId, position = t.position, phase = TouchPhase.Ended });
                 }
             }
-            if (queuedTouches.Count > 0)
+            if (path.Count > 0)
+            {
+                current.Clear();
+                current.Add(new Touch { position = path[0], phase = dragging ? TouchPhase.Moved : TouchPhase.Began });
+                mousePosition = path[0];
+                path.RemoveAt(0);
+                if (dragging)
+                {
+                    held.Add(KeyCode.Mouse0);
+                }
+                else
+                {
+                    queuedKeys.Add(KeyCode.Mouse0);
+                }
+                dragging = true;
+            }
+            else if (dragging)
+            {
+                dragging = false;
+                held.Remove(KeyCode.Mouse0);
+            }
+            else if (queuedTouches.Count > 0)
             {
                 Vector2 p = queuedTouches[0];
                 queuedTouches.RemoveAt(0);
@@ -134,6 +164,8 @@ namespace UnityEngine
             held.Clear();
             up.Clear();
             current.Clear();
+            path.Clear();
+            dragging = false;
             mousePosition = Vector3.zero;
         }
     }
