@@ -47,14 +47,14 @@ public static class GameScene
         fort.max = 1f;
         manager.fortTemplate = fort;
         ApeLabObject lab = States(Add<ApeLabObject>(t, "ApeLabTemplate"));
-        lab.activeState = Add<UISprite>(lab.transform, "Active").gameObject;
-        lab.inactiveState = Add<UISprite>(lab.transform, "Inactive").gameObject;
-        lab.destroyedState = Add<UISprite>(lab.transform, "Destroyed").gameObject;
-        lab.attackedObject = Add<UISprite>(lab.transform, "Attacked").gameObject;
+        lab.activeState = Caption(Add<UISprite>(lab.transform, "Active"), "Ape lab").gameObject;
+        lab.inactiveState = Caption(Add<UISprite>(lab.transform, "Inactive"), "Ape lab (inactive)").gameObject;
+        lab.destroyedState = Caption(Add<UISprite>(lab.transform, "Destroyed"), "Ape lab destroyed").gameObject;
+        lab.attackedObject = Caption(Add<UISprite>(lab.transform, "Attacked"), "Ape lab attacked").gameObject;
         manager.apeLabTemplate = lab;
         ApeColonyObject colony = States(Add<ApeColonyObject>(t, "ApeColonyTemplate"));
-        colony.activeObject = Add<UISprite>(colony.transform, "Active").gameObject;
-        colony.destroyedObject = Add<UISprite>(colony.transform, "Destroyed").gameObject;
+        colony.activeObject = Caption(Add<UISprite>(colony.transform, "Active"), "Ape colony").gameObject;
+        colony.destroyedObject = Caption(Add<UISprite>(colony.transform, "Destroyed"), "Ape colony destroyed").gameObject;
         manager.apeColonyTemplate = colony;
         EngineHost.AutoWire = wire;
     }
@@ -143,7 +143,10 @@ public static class GameScene
         land.sharedMesh = Quad(700f, 20f);
         land.gameObject.AddComponent<UIPanel>();
         List<KeyValuePair<string, List<Vector2>>> outlines = new List<KeyValuePair<string, List<Vector2>>>();
-        Dictionary<string, CountryView> views = CountryViews(border, Add<WorldMapController>(playfield, "WorldMapController").transform, outlines);
+        // The countries' labs and colonies show under panel Countries.
+        WorldMapController countries = Add<WorldMapController>(playfield, "Countries");
+        countries.gameObject.AddComponent<UIPanel>();
+        Dictionary<string, CountryView> views = CountryViews(border, countries.transform, outlines);
         SeaRoutes(Node(playfield, "Routes").transform, views);
 
         Transform ui = Node(root.transform, "UI Root").transform;
