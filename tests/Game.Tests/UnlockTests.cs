@@ -10,11 +10,12 @@ public class UnlockTests
     static readonly string[] MenuPanels = { "1 - StartMenu", "2 - PlayGameMenu", "2b - Scenarios", "3 - SelectPlagueMenu",
         "3a - SpecialPlagueTypesMenu", "4 - SelectGameDifficultyMenu" };
 
-    // The persistent scene as Main starts it (the local player from the offline network), then the menu.
-    static CPlayerInfo StartMenus()
+    // The persistent scene as Main starts it (the local player from the offline network, its progress in
+    // the data folder given or a new one), then the menu.
+    internal static CPlayerInfo StartMenus(string dataPath = null)
     {
         EngineHost.Reset();
-        EngineHost.PersistentDataPath = Directory.CreateTempSubdirectory().FullName;
+        EngineHost.PersistentDataPath = dataPath ?? Directory.CreateTempSubdirectory().FullName;
         TestResources.Load();
         GameObject mainObject = new GameObject("Main");
         mainObject.AddComponent<StandardGame>();
