@@ -416,6 +416,12 @@ public static class GameScene
         endGame.scenarioBioHazards = Sprites(endGame.scenarioEndGameSummary.transform, "BioHazard", 5);
         endGame.speedRunBioHazards = Sprites(endGame.speedRunEndGameSummary.transform, "BioHazard", 5);
         endGame.ratePopup = RatePopup.Build(ui);
+        Caption(endGame.nextButton, "Next");
+        Caption(endGame.summaryExitButton, "Exit");
+        Caption(endGame.scenarioReplayToggle, "Replay");
+        Caption(endGame.scenarioExitButton, "Exit");
+        Caption(endGame.speedRunReplayToggle, "Replay");
+        Caption(endGame.speedRunExitToggle, "Exit");
         OptionsScreenController options = Panel<OptionsScreenController>(ui, "OptionsScreen");
         foreach (MonoBehaviour screen in new MonoBehaviour[] { disease, world, country, endGame, options })
         {
