@@ -141,12 +141,13 @@ public class GameViewController : MonoBehaviour
     }
 
     /// <summary>
-    /// While off, the map takes no taps and the HUD's buttons are disabled, as when a screen covers
-    /// the game.
+    /// While off, the map takes no taps, the HUD's buttons are disabled and the game waits, as when a
+    /// screen covers the game (its figures are read as it opens).
     /// </summary>
     public void SetGUIandInputStateActive(bool state)
     {
         guiActive = state;
+        CGameManager.SetPaused(!state, false);
         if (BorderRenderer.Instance != null)
         {
             BorderRenderer.Instance.SelectMode = state ? BorderRenderer.CountrySelectMode.SelectPolygon : BorderRenderer.CountrySelectMode.Disabled;

@@ -334,11 +334,11 @@ public class EvolveTests
         Click(screen.closeToggle);
         Assert.False(screen.gameObject.activeSelf);
 
+        // Closed, the screen lets the game run on; open, it holds the game as its figures were read.
         long infected = disease.GetCurrentTotalInfected();
-        CGameManager.SetPaused(false, false);
         EngineHost.RunFor(5f);
-        CGameManager.SetPaused(true, false);
         Click(CInterfaceManager.Instance.GameView.worldButton);
+        EngineHost.RunFor(5f);
         Assert.NotEqual(infected, disease.GetCurrentTotalInfected());
         Assert.Equal(disease.GetCurrentTotalInfected().ToString("N0"), screen.infectedCountLabel.text);
     }
