@@ -442,6 +442,7 @@ public static class GameScene
         Under(options.settings, options.closeSettingsButton, Caption(options.soundToggle, "Sound"), Caption(options.musicToggle, "Music"),
             Caption(options.autoPauseToggle, "Auto pause"), Caption(options.extraPopupsToggle, "Extra popups"));
         Under(options.saveAndQuit, options.closeSaveAndQuitButton, Caption(options.yesButton, "Yes"), Caption(options.noButton, "No"));
+        Label(options.saveAndQuit.transform, "Question", 0f, 60f).text = "Save the game and quit to the menu?";
         UIButton settings = Button(t, "SettingsButton", "Options", 600f, 250f);
         EventDelegate.Add(settings.onClick, delegate { options.Show(); });
     }

@@ -57,6 +57,7 @@ public static class MenuScene
         // Play menu: speed run and scenarios sit on the bar that the additional button reveals.
         play.additonalBar = Popup(play, "AdditionalBar", play.speedRunButton, play.scenariosButton);
         play.overwriteSaveDialog = Popup(play, "OverwriteSaveDialog", play.overwriteYes, play.overwriteNo);
+        Caption(play.overwriteSaveDialog, "Starting a new game will overwrite your saved game.");
         Trigger(Button(play, "backButton"), play, start);
 
         // Speed run: the buttons carry the names the controller maps to plague types.
@@ -119,6 +120,7 @@ public static class MenuScene
         plague.acceratedUnlockbackButton = Share(plague.acceratedUnlockbackButton, accelerateBack);
         plague.purchaseTouchPanel.gameObject.SetActive(false);
         Under(plague.purchaseTouchPanel, plague.getThemNowButton, plague.purchaseTouchOK);
+        Caption(plague.purchaseTouchPanel.gameObject, "This type is locked until you win the game with the previous disease type on 'Normal' or 'Brutal' difficulty.");
         Rename(special.neuraxButton, "NeuraxButton", special.necroaButton, "NecroaButton", special.simianFluButton, "SimianFluButton");
         MainSprites(special.neuraxButton, special.necroaButton, special.simianFluButton);
         // A special plague's lock, while it shows, as "Locked" after its button.
@@ -167,6 +169,7 @@ public static class MenuScene
         genes.ModifyGeneMenuPanel = Share(genes.ModifyGeneMenuPanel, genes.GetComponent<UIPanel>());
         genes.GeneUnlockMenuPanel = Share(genes.GeneUnlockMenuPanel, geneUnlock.GetComponent<UIPanel>());
         Events(genes, "OnShowPanel", "UpdateGeneProgressBar", null);
+        name.nameBox.defaultText = "PAX-12";
         Trigger(Button(genes.DefaultPanel, "backButton"), genes, name);
         geneUnlock.genePanel = Share(geneUnlock.genePanel, genes.GetComponent<UIPanel>());
         geneUnlock.acceleratedPanel = Share(geneUnlock.acceleratedPanel, geneUnlock.GetComponent<UIPanel>());

@@ -14,7 +14,7 @@ public static class Program
         EngineHost.SceneLoader = Scenes.Load;
         Scenes.BuildPersistent();
         EngineHost.Frame(FrameTime);
-        Console.WriteLine("Input: wait SECONDS | click NAME | drag NAME DX DY | swipe NAME X Y | screen | answer N | key NAME | tap X Y | audio | bridge | saves | quit");
+        Console.WriteLine("Input: wait SECONDS | click NAME | type TEXT | drag NAME DX DY | swipe NAME X Y | screen | answer N | key NAME | tap X Y | audio | bridge | saves | quit");
 
         // One input line at a time; frames of stand-in time run for each (the log prints as it goes).
         string line;
@@ -58,6 +58,7 @@ public static class Program
                     }
                     break;
                 case "click": Ui.Click(line.Trim().Substring(5).Trim()); break;
+                case "type": Ui.Type(line.Trim().Substring(4).Trim()); break;
                 case "drag": Drag.Run(line); break;
                 case "swipe": Drag.Swipe(line); break;
                 case "screen": Ui.Print(); break;

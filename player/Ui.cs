@@ -5,8 +5,8 @@ using UnityEngine;
 using WinControls;
 using Object = UnityEngine.Object;
 
-// The input lines on the interface: "click NAME" taps a button as NGUI does, "screen" prints what shows,
-// "answer N" chooses a command of the message box that waits.
+// The input lines on the interface: "click NAME" taps a button as NGUI does, "type TEXT" fills the shown
+// text box, "screen" prints what shows, "answer N" chooses a command of the message box that waits.
 public static class Ui
 {
     const float FrameTime = 1f / 30f;
@@ -36,6 +36,18 @@ public static class Ui
         }
         InFrame(() => UICamera.Notify(target.gameObject, "OnClick", null));
         EngineHost.RunFor(0.5f, FrameTime);
+    }
+
+    // The shown text box takes TEXT as typed (nothing clears it).
+    public static void Type(string text)
+    {
+        UIInput box = Object.FindObjectsOfType<UIInput>().FirstOrDefault(i => i.gameObject.activeInHierarchy);
+        if (box == null)
+        {
+            Console.WriteLine("No text box shows.");
+            return;
+        }
+        InFrame(() => box.value = text);
     }
 
     public static void Answer(string number)
