@@ -17,6 +17,9 @@ public static class GameScene
     static readonly Vector3 UIPosition = new Vector3(5000f, 0f, 0f);
     // The map's units: the SVG's x from -640 to 640 and y from -384 to 384, seen whole at the start.
     const float MapHalfHeight = 384f;
+    // The playfield is scaled as NGUI's UIRoot scales a 768 high screen, to a world 2 units high:
+    // the units the vehicles' speeds and the drone's radius are set for.
+    const float MapScale = 1f / MapHalfHeight;
 
     // The interface manager's templates of bubbles, vehicles, forts, labs and colonies (it keeps
     // them inactive).
@@ -127,6 +130,7 @@ public static class GameScene
         EngineHost.AutoWire = false;
         GameObject root = new GameObject("GameRoot");
         Transform playfield = Node(root.transform, "Playfield Root").transform;
+        playfield.localScale = Vector3.one * MapScale;
         Camera mapCamera = MapCamera(playfield, "PanZoomCam");
         mapCamera.gameObject.tag = "MainCamera";
         Camera staticCamera = MapCamera(Node(playfield, "Infection").transform, "StaticViewCam");
@@ -166,8 +170,10 @@ public static class GameScene
         DotsSystem dots = Add<DotsSystem>(root.transform, "DotsSystem");
         dots.dots = Add<UITexture>(ui, "InfectionDots");
         dots.countryKeyTexture = new Texture2D(DotsSystem.dotsTextureWidth, DotsSystem.dotsTextureHeight);
-        dots.gameObject.AddComponent<CountryKey>().outlines = outlines;
-        dots.boatDotSpacing = 25f;
+        CountryKey key = dots.gameObject.AddComponent<CountryKey>();
+        key.outlines = outlines;
+        key.map = playfield;
+        dots.boatDotSpacing = 25f * MapScale * MapScale;
         Add<DynamicSoundFX>(root.transform, "DynamicSoundFX");
 
         SplineLineApproximater aim = Add<SplineLineApproximater>(playfield, "AimLine");
@@ -186,7 +192,7 @@ public static class GameScene
     {
         Camera camera = Add<Camera>(parent, name);
         camera.orthographic = true;
-        camera.orthographicSize = MapHalfHeight;
+        camera.orthographicSize = MapHalfHeight * MapScale;
         camera.transform.localPosition = new Vector3(0f, 0f, -500f);
         return camera;
     }
@@ -226,7 +232,7 @@ public static class GameScene
                 if (area > areas[id])
                 {
                     areas[id] = area;
-                    view.transform.position = new Vector3(middle.x, middle.y, 0f);
+                    view.transform.localPosition = new Vector3(middle.x, middle.y, 0f);
                 }
             }
         }
@@ -239,6 +245,7 @@ public static class GameScene
     class CountryKey : MonoBehaviour
     {
         public List<KeyValuePair<string, List<Vector2>>> outlines;
+        public Transform map;
 
         void Start()
         {
@@ -266,7 +273,7 @@ public static class GameScene
                 List<Vector2> points = new List<Vector2>();
                 foreach (Vector2 point in outline.Value)
                 {
-                    Vector3 screen = dots.staticGameCamera.WorldToScreenPoint(point);
+                    Vector3 screen = dots.staticGameCamera.WorldToScreenPoint(map.TransformPoint(point));
                     points.Add(new Vector2((screen.x - rect.xMin) / rect.width * key.width, (screen.y - rect.yMin) / rect.height * key.height));
                 }
                 for (int y = 0; y < key.height; y++)
@@ -399,7 +406,7 @@ public static class GameScene
         }
         Group(8, disease.diseaseToggle, disease.transmissionToggle, disease.symptomsToggle, disease.abilitiesToggle);
         WorldMenuController world = Panel<WorldMenuController>(ui, "WorldScreen");
-        Group(9, world.worldToggle, world.cureToggle, world.dataToggle);
+        Group(9, world.worldToggle, world.cureToggle, world.dataToggle, world.closeToggle);
         Rows<InfectionSpreadRow>(world.infectionSpreadSummaryGrid.transform, "InfectionSpreadRow", countries);
         Rows<SimianInfectionSpreadRow>(world.simianInfectionSpreadSummaryGrid.transform, "SimianInfectionSpreadRow", countries);
         CountryInfoMenuController country = Panel<CountryInfoMenuController>(ui, "CountryScreen");
