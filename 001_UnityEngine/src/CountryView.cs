@@ -19,7 +19,8 @@ public class CountryView : MonoBehaviour
     public PortObject[] mpSeaport;
     public GameObject mpFortLocation;
     /// <summary>
-    /// How far from the view's position random points inside the country are looked for.
+    /// How far from the view's position, in the map's units, random points inside the country are
+    /// looked for.
     /// </summary>
     public float radius = 20f;
     public Color selectedBorderColor = new Color(1f, 0.8f, 0.2f);
@@ -161,7 +162,7 @@ public class CountryView : MonoBehaviour
         for (int i = 0; i < 10; i++)
         {
             Vector2 offset = UnityEngine.Random.insideUnitCircle * radius;
-            Vector3 position = transform.position + new Vector3(offset.x, offset.y, 0f);
+            Vector3 position = transform.TransformPoint(new Vector3(offset.x, offset.y, 0f));
             RaycastHit hit;
             if (area == null || area.Raycast(new Ray(position + Vector3.back * 100f, Vector3.forward), out hit, 1000f))
             {
