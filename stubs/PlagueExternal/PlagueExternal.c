@@ -303,12 +303,15 @@ void DiseasePostCountryUpdate(DiseaseData *d, int32_t countryCount, int64_t tota
     d->apeTotalDeadPercent = Fraction(d->apeTotalDead, d->apeTotalPopulation);
 }
 
-// The turn's new infections, deaths and zombies (kept for the screens till the next turn) fill a pot
-// that pays one DNA point each time it holds one (the game adds dnaPointsGained to the evo points),
-// and an aware world notices the disease.
+// The people the plague reached this turn (new infections, deaths and zombies, kept for the screens
+// till the next turn) fill a pot: two points for each doubling of the people it has reached, and a
+// hundred for the whole world. The pot pays one DNA point each time it holds one (the game adds
+// dnaPointsGained to the evo points), and an aware world notices the disease.
 void DiseasePostLocalUpdate(DiseaseData *d, int64_t totalPop)
 {
-    d->infectedPointsPotChange = 50 * Fraction(d->infectedThisTurn + d->deadThisTurn + d->zombiesThisTurn, totalPop);
+    double reached = (double)d->totalInfected + d->totalDead + d->totalZombie;
+    double change = (double)d->infectedThisTurn + d->deadThisTurn + d->zombiesThisTurn;
+    d->infectedPointsPotChange = change > 0 ? 2 * log2((reached + change + 1) / (reached + 1)) + 100 * Fraction(change, totalPop) : 0;
     d->infectedPointsPot += d->infectedPointsPotChange;
     d->infectedPointsPotAll += d->infectedPointsPotChange;
     int points = (int)d->infectedPointsPot;

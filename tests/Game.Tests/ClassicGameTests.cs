@@ -227,6 +227,7 @@ public class ClassicGameTests
         Assert.False(bubble.IsEnding());
 
         Click(CInterfaceManager.Instance.GameView.popupBox.closeButton);
+        game.SetSpeed(0);
         EngineHost.RunFor(1f, 0.25f);
         bubble.OnMouseDown();
         Assert.InRange(disease.evoPoints - points, 2, 4);

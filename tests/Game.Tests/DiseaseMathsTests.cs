@@ -79,6 +79,23 @@ public class DiseaseMathsTests
     }
 
     [Fact]
+    public void ThePlaguePaysTwoDnaPointsForEachDoublingOfThePeopleItHasReached()
+    {
+        Disease disease = StartPlague("canada");
+        LocalDisease local = disease.GetOrCreateLocalDisease(World.Instance.GetCountry("canada"));
+        disease.mData.globalInfectiousness = 30f;
+        RunTurns(3);
+        int points = disease.evoPoints;
+        long reached = local.mData.allInfected;
+
+        RunTurns(12);
+
+        double doublings = System.Math.Log2((local.mData.allInfected + 1.0) / (reached + 1.0));
+        Assert.True(doublings > 3);
+        Assert.InRange(disease.evoPoints - points, 2 * doublings - 1, 2 * doublings + 1);
+    }
+
+    [Fact]
     public void AFinishedCureRollsOutAndCuresTheInfected()
     {
         Disease disease = StartPlague("canada");

@@ -350,7 +350,7 @@ public class EvolveTests
         Disease disease = StartInFrance(game);
         CountryInfoMenuController screen = CountryScreen();
         game.SetSpeed(3);
-        EngineHost.RunFor(20f);
+        EngineHost.RunFor(40f);
         CGameManager.SetPaused(true, false);
         Country france = World.Instance.GetCountry("france");
         CInterfaceManager.Instance.SelectedCountry = CInterfaceManager.Instance.GetCountryView("france");

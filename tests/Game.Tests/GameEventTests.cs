@@ -105,7 +105,8 @@ public class GameEventTests : IDisposable
         Play(1f);
 
         Assert.Equal(new[] { 1 }, World.Instance.firedEvents["panic"].Keys);
-        Assert.Equal(points + 7, disease.evoPoints);
+        // The ELSEIF's 7 points, with the few the turns' new infections paid.
+        Assert.InRange(disease.evoPoints - points, 7, 9);
         Assert.False(disease.nexus.mData.borderStatus);
         Assert.True(World.Instance.GetCountry("germany").mData.borderStatus);
         Assert.Contains("France seals its borders", News(game));
@@ -141,7 +142,7 @@ public class GameEventTests : IDisposable
         Disease disease = InterfaceTests.StartIn(game, "france");
         Country germany = World.Instance.GetCountry("germany");
         disease.mData.globalInfectiousness = 0f;
-        Infect(germany, 0.15, disease);
+        Infect(germany, 0.45, disease);
         Play(2f);
         Assert.Empty(germany.actionsTaken);
 
@@ -167,7 +168,7 @@ public class GameEventTests : IDisposable
         Play(2f);
         Assert.True(germany.mData.borderStatus);
 
-        Infect(germany, 0.25, disease);
+        Infect(germany, 0.55, disease);
         Play(1f);
 
         Assert.False(germany.mData.borderStatus);
