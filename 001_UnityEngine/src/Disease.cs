@@ -576,7 +576,7 @@ public class Disease
 
     /// <summary>
     /// A win scores for speed, the cure left undone and the difficulty; a loss for the share of the
-    /// world reached. Scenarios apply their score multiplier.
+    /// world infected or dead at its end. Scenarios apply their score multiplier.
     /// </summary>
     public int GetScore(bool won = true, bool scenario = false)
     {
