@@ -174,6 +174,20 @@ public static class GameScene
         key.outlines = outlines;
         key.map = playfield;
         dots.boatDotSpacing = 25f * MapScale * MapScale;
+        // For "screen": how many of the dots texture's pixels are painted, counted once a second.
+        dots.dots.gameObject.AddComponent<UIPanel>();
+        int painted = 0;
+        float counted = -1f;
+        dots.dots.gameObject.AddComponent<ScreenText>().Live(dots.dots, () =>
+        {
+            Texture2D texture = dots.dots.mainTexture as Texture2D;
+            if (texture != null && Time.time >= counted + 1f)
+            {
+                counted = Time.time;
+                painted = Array.FindAll(texture.GetPixels(), c => c.a > 0f).Length;
+            }
+            return painted + " pixels painted";
+        });
         Add<DynamicSoundFX>(root.transform, "DynamicSoundFX");
 
         SplineLineApproximater aim = Add<SplineLineApproximater>(playfield, "AimLine");
