@@ -6,68 +6,22 @@ using Xunit;
 
 public class ClassicGameTests
 {
-    // The persistent scene (Main with the game, the interface manager with its templates), a game
-    // scene (HUD, speed control, map views) and a new game made from the menu's choices as the
-    // loading screen makes it.
+    // The scenes as InterfaceTests builds them, with the speed control on the HUD, and a new game
+    // made from the menu's choices as the loading screen makes it.
     static StandardGame StartClassicGame(Disease.EDiseaseType type, uint difficulty)
     {
-        EngineHost.Reset();
-        CGameManager.pauseHud = CGameManager.pauseNews = CGameManager.pausePopup = false;
-        EngineHost.PersistentDataPath = Directory.CreateTempSubdirectory().FullName;
-        EngineHost.AutoWire = true;
-        TestResources.Load();
-        GameObject mainObject = new GameObject("Main");
-        StandardGame game = mainObject.AddComponent<StandardGame>();
-        game.diseaseColourSets = new IGame.DiseaseColourSet[] { new IGame.DiseaseColourSet() };
-        Main main = mainObject.AddComponent<Main>();
-        main.saves = mainObject.AddComponent<SavesLocal>();
-        main.scores = mainObject.AddComponent<ScoresLocal>();
-        new GameObject("NullNetwork").AddComponent<NullNetwork>();
-        new GameObject("Analytics").AddComponent<Analytics>();
-        new GameObject("XAMLConnector").AddComponent<XAMLConnector>();
-        new GameObject("Options").AddComponent<COptionsManager>();
-        CInterfaceManager interfaceManager = mainObject.AddComponent<CInterfaceManager>();
-        BonusObject bubble = new GameObject("Bubble").AddComponent<BonusObject>();
-        bubble.bonusParent = new GameObject("Art");
-        bubble.inAnimation = new GameObject("In");
-        bubble.outAnimation = new GameObject("Out");
-        foreach (GameObject animation in new[] { bubble.inAnimation, bubble.outAnimation })
+        StandardGame game = InterfaceTests.BuildScenes(hud =>
         {
-            animation.AddComponent<TweenAlpha>().duration = 0.2f;
-            animation.AddComponent<TweenScale>().duration = 0.2f;
-        }
-        interfaceManager.bonusTemplates = new[] { bubble };
-        EngineHost.Frame();
-
-        GameObject root = new GameObject("GameRoot");
-        GameViewController hud = new GameObject("HUD").AddComponent<GameViewController>();
-        hud.transform.parent = root.transform;
-        hud.hudBar.infected = new GameObject("InfectedBar");
-        hud.hudBar.dead = new GameObject("DeadBar");
-        hud.newsTicker.gameObject.AddComponent<UILabel>();
-        hud.newsHistory.visuals = new GameObject("Visuals");
-        for (int i = 0; i < 4; i++)
-        {
-            new GameObject("NewsRow").AddComponent<NewsHistoryObject>().transform.parent = hud.newsHistory.newsGrid.transform;
-        }
-        DateSpeedControl speed = new GameObject("DateSpeedControl").AddComponent<DateSpeedControl>();
-        speed.transform.parent = hud.transform;
-        speed.speedControls.gameObject.AddComponent<TweenPosition>();
-        foreach (UIToggle toggle in new[] { speed.pauseButton, speed.playButton, speed.ffwdButton })
-        {
-            toggle.gameObject.AddComponent<BoxCollider>();
-            toggle.group = 1;
-        }
-        EngineHost.AutoWire = false;
-        new GameObject("VisibleMap").transform.parent = root.transform;
-        int x = 0;
-        foreach (string id in CUtils.LoadData("World/countryorder").Split('\n'))
-        {
-            CountryView view = new GameObject(id.Trim()).AddComponent<CountryView>();
-            view.transform.parent = root.transform;
-            view.transform.position = new Vector3(x += 50, 0f, 0f);
-        }
-        EngineHost.Frame();
+            DateSpeedControl speed = new GameObject("DateSpeedControl").AddComponent<DateSpeedControl>();
+            speed.transform.parent = hud.transform;
+            speed.speedControls.gameObject.AddComponent<TweenPosition>();
+            foreach (UIToggle toggle in new[] { speed.pauseButton, speed.playButton, speed.ffwdButton })
+            {
+                toggle.gameObject.AddComponent<BoxCollider>();
+                toggle.group = 1;
+            }
+        });
+        CInterfaceManager interfaceManager = CInterfaceManager.Instance;
 
         GameStateModel.It.DiseaseType = type;
         GameStateModel.It.DiseaseName = "Test Plague";

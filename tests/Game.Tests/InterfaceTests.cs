@@ -9,8 +9,28 @@ public class InterfaceTests
     // set up as the loading screen sets it up, with the cheats chosen in the menu.
     internal static StandardGame StartNewGame(Disease.EDiseaseType type, uint difficulty = 0, params Disease.ECheatType[] cheats)
     {
+        StandardGame game = BuildScenes(hud => { });
+        CInterfaceManager interfaceManager = CInterfaceManager.Instance;
+        CInterfaceManager.getRefs = true;
+        interfaceManager.Initialise();
+        interfaceManager.GameView.InitNews();
+        CGameManager.CreateGame(null, type);
+        game.Difficulty = difficulty;
+        game.ChooseCheats(cheats);
+        game.ChooseDisease("Test Plague", type);
+        game.PostDiseaseSelectionLoad();
+        interfaceManager.IntialiseCountryViews();
+        interfaceManager.SetupOfflineGame();
+        CGameManager.pausePopup = false;
+        return game;
+    }
+
+    // The persistent scene (Main with the game, its saves and scores, the offline network, the
+    // options, the interface manager with a bubble template) and the game scene (the HUD with what
+    // hudParts adds while references are wired, the map, a view per country with its airport).
+    internal static StandardGame BuildScenes(System.Action<GameViewController> hudParts)
+    {
         EngineHost.Reset();
-        CGameManager.pauseHud = CGameManager.pauseNews = CGameManager.pausePopup = false;
         EngineHost.PersistentDataPath = Directory.CreateTempSubdirectory().FullName;
         // A classic game as the play menu chooses it, with no pause left by an earlier game.
         CGameManager.gameType = IGame.GameType.Classic;
@@ -42,6 +62,7 @@ public class InterfaceTests
         {
             new GameObject("News row").AddComponent<NewsHistoryObject>().transform.parent = hud.newsHistory.newsGrid.transform;
         }
+        hudParts(hud);
         EngineHost.AutoWire = false;
         new GameObject("VisibleMap").transform.parent = root.transform;
         int x = 0;
@@ -56,18 +77,6 @@ public class InterfaceTests
             view.mpAirport.transform.parent = view.transform;
         }
         EngineHost.Frame();
-
-        CInterfaceManager.getRefs = true;
-        interfaceManager.Initialise();
-        interfaceManager.GameView.InitNews();
-        CGameManager.CreateGame(null, type);
-        game.Difficulty = difficulty;
-        game.ChooseCheats(cheats);
-        game.ChooseDisease("Test Plague", type);
-        game.PostDiseaseSelectionLoad();
-        interfaceManager.IntialiseCountryViews();
-        interfaceManager.SetupOfflineGame();
-        CGameManager.pausePopup = false;
         return game;
     }
 
