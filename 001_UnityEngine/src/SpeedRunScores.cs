@@ -380,9 +380,10 @@ public class SpeedRunScores : MonoBehaviour, IUnitySerializable
         int rowIndex = 0;
         if (dictionary != null && dictionary.ContainsKey(GameStateModel.It.DiseaseType))
         {
-            // Each saved entry takes the next row in order, so the saved list for a type must hold
-            // no more entries than scoreRows has rows.
-            for (int i = 0; i < dictionary[GameStateModel.It.DiseaseType].scores.Count; i++)
+            // The saved entries are taken best (fewest days) first, each in the next row, until the
+            // rows run out.
+            dictionary[GameStateModel.It.DiseaseType].scores.Sort((a, b) => a.score.CompareTo(b.score));
+            for (int i = 0; i < dictionary[GameStateModel.It.DiseaseType].scores.Count && rowIndex < this.scoreRows.Count; i++)
             {
                 int score = dictionary[GameStateModel.It.DiseaseType].scores[i].score;
                 this.scoreRows[rowIndex].gameObject.SetActive(true);

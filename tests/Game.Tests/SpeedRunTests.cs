@@ -155,6 +155,32 @@ public class SpeedRunTests : System.IDisposable
     }
 
     [Fact]
+    public void ASixthRunFillsTheFiveRowTableWithTheBestRunsRankedFewestDaysFirst()
+    {
+        InterfaceTests.StartNewGame(Disease.EDiseaseType.VIRUS);
+        PlayMenuController play;
+        SpeedRunMenuController speedRun;
+        SpeedRunScores table = SpeedRunMenus(out play, out speedRun);
+        EndGameMenuController end = ScenarioTests.EndScreen();
+        SpeedRunScoresList earlier = new SpeedRunScoresList();
+        foreach (int score in new[] { 500, 200, 400, 100, 300 })
+        {
+            earlier.scores.Add(new SpeedRunScore { score = score, diseaseName = "Run" + score, diseaseType = Disease.EDiseaseType.BACTERIA });
+        }
+        ES2.Save(new Dictionary<Disease.EDiseaseType, SpeedRunScoresList> { { Disease.EDiseaseType.BACTERIA, earlier } }, "srsn");
+        Disease sixth = StartSpeedRun(Disease.EDiseaseType.BACTERIA, "Sixth");
+        WinAfter(sixth, 0);
+        UICamera.Notify(end.nextButton.gameObject, "OnClick", null);
+
+        Click(play.speedRunButton);
+        Click(speedRun.bacteriaButton);
+        List<SpeedRunScoreRow> rows = table.scoreGrid.GetChildList().Select(t => t.GetComponent<SpeedRunScoreRow>()).ToList();
+        Assert.Equal(new[] { "1", "2", "3", "4", "5" }, rows.Select(r => r.place.text));
+        Assert.Equal(new[] { "Sixth", "Run100", "Run200", "Run300", "Run400" }, rows.Select(r => r.player.text));
+        Assert.Equal(sixth.mData.turnNumber.ToString(), rows[0].score.text);
+    }
+
+    [Fact]
     public void ALostRunRecordsNothingAndItsReplayStartsTheSameTypeAgain()
     {
         InterfaceTests.StartNewGame(Disease.EDiseaseType.VIRUS);
