@@ -418,7 +418,7 @@ public static class GameScene
         {
             Wired<TechHex>(disease.TSAGrid.transform, i.ToString());
         }
-        Group(8, disease.diseaseToggle, disease.transmissionToggle, disease.symptomsToggle, disease.abilitiesToggle);
+        Group(8, disease.diseaseToggle, disease.transmissionToggle, disease.symptomsToggle, disease.abilitiesToggle, disease.closeToggle);
         WorldMenuController world = Panel<WorldMenuController>(ui, "WorldScreen");
         Group(9, world.worldToggle, world.cureToggle, world.dataToggle, world.closeToggle);
         Rows<InfectionSpreadRow>(world.infectionSpreadSummaryGrid.transform, "InfectionSpreadRow", countries);

@@ -47,11 +47,12 @@ public class EvolveTests
         EngineHost.AutoWire = false;
     }
 
-    // The disease screen: its tabs, and a trait grid of hexes named by their grid places.
+    // The disease screen: its tabs and close toggle in one group, and a trait grid of hexes named by
+    // their grid places.
     static DiseaseScreenController DiseaseScreen()
     {
         DiseaseScreenController screen = Screen<DiseaseScreenController>("DiseaseScreen");
-        foreach (UIToggle tab in new[] { screen.diseaseToggle, screen.transmissionToggle, screen.symptomsToggle, screen.abilitiesToggle })
+        foreach (UIToggle tab in new[] { screen.diseaseToggle, screen.transmissionToggle, screen.symptomsToggle, screen.abilitiesToggle, screen.closeToggle })
         {
             tab.group = 1;
         }
@@ -134,6 +135,28 @@ public class EvolveTests
         Assert.Equal("tech_air_1", Hex(screen, air).icon.spriteName);
         Assert.Equal("Devolve", screen.evolveButtonLabel.text);
         Assert.True(Hex(screen, disease.GetTechnology("air_2")).visible);
+    }
+
+    [Fact]
+    public void TheDiseaseScreenReopensOnTheDiseaseTabAloneAndATraitTabEvolvesAtOnce()
+    {
+        StandardGame game = InterfaceTests.StartNewGame(Disease.EDiseaseType.BACTERIA);
+        Disease disease = StartInFrance(game);
+        DiseaseScreenController screen = DiseaseScreen();
+        disease.evoPoints = 20;
+        Technology air = disease.GetTechnology("air_1");
+
+        Click(CInterfaceManager.Instance.GameView.diseaseButton);
+        Click(screen.transmissionToggle);
+        Click(screen.closeToggle);
+        Click(CInterfaceManager.Instance.GameView.diseaseButton);
+        Assert.True(screen.diseaseToggle.value);
+        Assert.False(screen.transmissionToggle.value);
+        Click(screen.transmissionToggle);
+        Click(Hex(screen, air));
+        Click(screen.evolveButton);
+
+        Assert.True(disease.IsTechEvolved(air));
     }
 
     [Fact]
