@@ -38,6 +38,7 @@ public static class GameScene
         drone.shadow = Add<UISprite>(drone.innerScaleObject.transform, "Shadow").gameObject;
         drone.inactiveRadiusObject = Add<UISprite>(drone.transform, "SearchRadius").gameObject;
         drone.attackRadiusObject = Add<UISprite>(drone.transform, "AttackRadius").gameObject;
+        Add<UILabel>(drone.transform, "Label").text = "Drone";
         manager.droneTemplate = drone;
         List<BonusObject> bubbles = new List<BonusObject>();
         foreach (BonusIcon.EBonusIconType type in Enum.GetValues(typeof(BonusIcon.EBonusIconType)))

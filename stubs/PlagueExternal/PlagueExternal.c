@@ -231,6 +231,8 @@ void DiseaseUpdate(DiseaseData *d)
     d->globalPriority = fminf(100, d->globalAwareness * 100 + d->bonusPriority);
     d->numTurnsWithoutEvoChange = (d->_evoPoints == d->evoPointsPrevTurn) ? d->numTurnsWithoutEvoChange + 1 : 0;
     d->evoPointsPrevTurn = d->_evoPoints;
+    // The days since the last drone strike count up until a drone launches.
+    d->daysSinceGlobalDrone++;
 }
 
 void DiseasePrepareTotals(DiseaseData *d)

@@ -110,6 +110,34 @@ public class SpecialPlagueTests
     }
 
     [Fact]
+    public void AStandingApeColonyCallsUpTheDronesAndADroneDestroysIt()
+    {
+        Disease disease = Play(Disease.EDiseaseType.SIMIAN_FLU, "usa", EAbilityType.makeApeColony);
+        ApeLabObject lab = CInterfaceManager.Instance.apeLabTemplate;
+        lab.activeState = lab.inactiveState = lab.destroyedState = lab.attackedObject = new GameObject("Lab art");
+        DroneObject drone = CInterfaceManager.Instance.droneTemplate;
+        drone.pivotObject = drone.innerScaleObject = drone.drone = drone.shadow = new GameObject("Drone art");
+        drone.inactiveRadiusObject = drone.attackRadiusObject = new GameObject("Drone radius").AddComponent<UISprite>().gameObject;
+        disease.nexus.TransferPopulation(100000, Country.EPopulationType.HEALTHY, disease, Country.EPopulationType.INFECTED);
+        EngineHost.RunFor(5f);
+        CountryView usa = CInterfaceManager.Instance.GetCountryView("usa");
+        CInterfaceManager.Instance.StartTargeting(usa, usa.transform.position, EHudMode.SendApeColony, null);
+        CInterfaceManager.Instance.GameView.OnCountryClick(usa, usa.transform.position, false);
+        Assert.True(disease.nexus.HasApeColony());
+
+        bool droneSeen = false;
+        for (int i = 0; i < 600 && disease.nexus.apeColonyState == EApeColonyState.APE_COLONY_ALIVE; i++)
+        {
+            GameEventTests.Play(1f);
+            droneSeen |= Object.FindObjectsOfType<DroneObject>().Any(d => d.mpVehicle != null);
+        }
+
+        Assert.Equal(1, disease.mData.droneAttackFlag);
+        Assert.True(droneSeen);
+        Assert.Equal(EApeColonyState.APE_COLONY_DESTROYED, disease.nexus.apeColonyState);
+    }
+
+    [Fact]
     public void ThePlagueInfectsALabsApesOnceItReachesTheLabsCountry()
     {
         Disease disease = InterfaceTests.StartIn(InterfaceTests.StartNewGame(Disease.EDiseaseType.SIMIAN_FLU), "usa");
