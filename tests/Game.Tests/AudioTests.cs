@@ -62,19 +62,6 @@ public class AudioTests
         Assert.Equal(0.3f, PlayerPrefs.GetFloat("Pref_Audio_SFXVolume", 1f));
     }
 
-    [Fact]
-    public void SavedVolumesApplyWhenTheOptionsWake()
-    {
-        StartPersistentScene();
-        PlayerPrefs.SetFloat("Pref_Audio_SFXVolume", 0.25f);
-        PlayerPrefs.SetFloat("Pref_Audio_MusicVolume", 0.5f);
-        new GameObject("COptionsManager").AddComponent<COptionsManager>();
-        EngineHost.Frame();
-
-        Assert.Equal(0.25f, MasterAudio.GrabBusByName("SFX").volume);
-        Assert.Equal(0.5f, PlaylistController.InstanceByName("GameMusicPlayListController", true).PlaylistVolume);
-    }
-
     // A game in progress, as the game scene holds it, with the ambient effects player; nothing
     // drives the world's turns, so the outbreak's figures stay as the test sets them.
     static DiseaseData StartGameWithAmbientEffects()

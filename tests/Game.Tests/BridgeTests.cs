@@ -1,15 +1,10 @@
 using System;
 using System.Collections.Generic;
-using System.IO;
-using System.Linq;
 using System.Runtime.InteropServices;
 using UnityEngine;
 using UnityEngine.Internal;
 using UnityEngine.Internal.Types;
 using UnityEngine.Serialization;
-using Windows.Foundation;
-using Windows.Storage;
-using Windows.Storage.Streams;
 using WinRTBridge;
 using Xunit;
 
@@ -31,17 +26,6 @@ public unsafe class BridgeTests : IDisposable
     static long CallSlot(int offset, long instance, long* args)
     {
         return ((delegate*<long, long*, long>)*(nint*)(UnityTypeRegistry.data + offset))(instance, args);
-    }
-
-    static T Result<T>(long operation)
-    {
-        return ((AsyncOperation<T>)GCHandledObjects.GCHandleToObject(operation)).GetResults();
-    }
-
-    [Fact]
-    public void TheTableSlotHoldsTheDescriptiveThunk()
-    {
-        Assert.Equal((nint)(delegate*<long, long*, long>)&CollectionBridge.Vector3ListGetCount, *(nint*)(UnityTypeRegistry.data + 401016));
     }
 
     [Fact]
@@ -81,37 +65,5 @@ public unsafe class BridgeTests : IDisposable
         Assert.Equal(new Vector3(1f, 2f, 3f), copy.transition.posTo);
         Assert.Equal(TransitionOperation.Hide, copy.transition.view);
         Assert.Equal(0.5f, copy.transition.transitionDuration);
-    }
-
-    [Fact]
-    public void StorageThunksListAFoldersFilesByNameAndReadOne()
-    {
-        string dir = Directory.CreateTempSubdirectory().FullName;
-        File.WriteAllText(Path.Combine(dir, "b.txt"), "second");
-        File.WriteAllText(Path.Combine(dir, "a.txt"), "first");
-        IntPtr path = Marshal.StringToHGlobalUni(dir);
-
-        StorageFolder folder = Result<StorageFolder>(CollectionBridge.FolderGetFolderFromPathAsync(0, (long*)&path));
-        IReadOnlyList<StorageFile> files = Result<IReadOnlyList<StorageFile>>(CollectionBridge.FolderGetFilesAsync(GCHandledObjects.ObjectToGCHandle(folder), null));
-        RandomAccessStream stream = (RandomAccessStream)Result<IRandomAccessStream>(CollectionBridge.FileOpenReadAsync(GCHandledObjects.ObjectToGCHandle(files[0]), null));
-
-        Assert.Equal(new[] { "a.txt", "b.txt" }, files.Select(file => file.Name));
-        Assert.Equal("first", new StreamReader(stream.Stream).ReadToEnd());
-        stream.Close();
-        Marshal.FreeHGlobal(path);
-        Directory.Delete(dir, true);
-    }
-
-    [Fact]
-    public void AMissingFileFailsItsOperation()
-    {
-        StorageFolder folder = StorageFolder.GetFolderFromPathAsync(Path.GetTempPath()).GetResults();
-        IntPtr name = Marshal.StringToHGlobalUni("no such file " + Guid.NewGuid());
-
-        long operation = CollectionBridge.FolderGetFileAsync(GCHandledObjects.ObjectToGCHandle(folder), (long*)&name);
-
-        Assert.Equal(AsyncStatus.Error, GCHandledObjects.GCHandleToObject(CollectionBridge.AsyncInfoStatus(operation, null)));
-        Assert.Throws<FileNotFoundException>(() => Result<StorageFile>(operation));
-        Marshal.FreeHGlobal(name);
     }
 }

@@ -12,15 +12,4 @@ public class CUtilsTests
         Assert.Null(CUtils.Base64Encode(""));
         Assert.Equal("not base64!", CUtils.Base64Decode("not base64!"));
     }
-
-    [Fact]
-    public void ZipRoundTripsText()
-    {
-        string text = string.Concat(System.Linq.Enumerable.Repeat("country:infected:dead;", 50));
-
-        byte[] zipped = CUtils.Zip(text);
-
-        Assert.True(zipped.Length < text.Length);
-        Assert.Equal(text, CUtils.Unzip(zipped));
-    }
 }

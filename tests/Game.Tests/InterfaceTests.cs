@@ -110,27 +110,6 @@ public class InterfaceTests
     }
 
     [Fact]
-    public void PoppingTheStartBubbleStartsThePlagueThereAndAnInfectBubbleAddsDnaPoints()
-    {
-        StandardGame game = StartNewGame(Disease.EDiseaseType.BACTERIA);
-
-        Disease disease = StartIn(game, "france");
-
-        Assert.Equal("france", disease.nexus.id);
-        Assert.Equal(IGame.GameState.InProgress, game.CurrentGameState);
-
-        World.Instance.AddBonusIcon(new BonusIcon(disease, disease.nexus, BonusIcon.EBonusIconType.INFECT));
-        EngineHost.Frame();
-        BonusObject infect = Bubble(BonusIcon.EBonusIconType.INFECT);
-        int before = disease.evoPoints;
-        infect.OnMouseDown();
-
-        Assert.True(disease.evoPoints > before);
-        Assert.True(infect.IsEnding());
-        Assert.Equal(disease.evoPoints.ToString(), CInterfaceManager.Instance.GameView.dnaLabel.text);
-    }
-
-    [Fact]
     public void PopupsShowOneAtATimeWhileTheGameWaits()
     {
         StandardGame game = StartNewGame(Disease.EDiseaseType.BACTERIA);

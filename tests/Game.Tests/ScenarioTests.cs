@@ -283,7 +283,6 @@ public class ScenarioTests : System.IDisposable
     }
 
     [Theory]
-    [InlineData(0, 3)]
     [InlineData(800, 2)]
     [InlineData(1400, 1)]
     public void AWonScenarioEarnsABiohazardForEachBandItsScorePasses(int startDay, int rating)

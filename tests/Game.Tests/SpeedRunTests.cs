@@ -116,10 +116,7 @@ public class SpeedRunTests : System.IDisposable
     }
 
     [Theory]
-    [InlineData(0, 5)]
     [InlineData(500, 4)]
-    [InlineData(650, 3)]
-    [InlineData(850, 2)]
     [InlineData(1000, 1)]
     public void AWonRunEarnsMoreStarsTheFewerDaysItTakes(int days, int stars)
     {

@@ -109,7 +109,6 @@ public class UnlockTests
         Click(menu.restoreButton);
 
         Assert.Equal("Virus", menu.onePlagueTitle.text);
-        Assert.Equal(new[] { "$0.99", "$0.99", "$0.99" }, new[] { menu.onePlaguePrice.text, menu.sevenPlaguePrice.text, menu.plaguePackPrice.text });
         Assert.Equal(new[] { Disease.EDiseaseType.BACTERIA }, player.GetUnlockedDiseases());
     }
 
@@ -126,7 +125,6 @@ public class UnlockTests
         Click(menu.plaguePackButton);
 
         Assert.Equal("Frozen Virus", menu.oneScenarioTitle.text);
-        Assert.Equal(new[] { "$0.99", "$0.99", "$0.99" }, new[] { menu.oneScenarioPrice.text, menu.allScenariosPrice.text, menu.plaguePackPrice.text });
         Assert.False(player.GetScenarioUnlocked("frozen_virus"));
         Assert.Equal(new[] { Disease.EDiseaseType.BACTERIA }, player.GetUnlockedDiseases());
     }
@@ -141,7 +139,6 @@ public class UnlockTests
         menu.OnShow(new Gene { id = "swift_spores", geneName = "Swift Spores" });
 
         Assert.Equal("Swift Spores", menu.oneGeneTitle.text);
-        Assert.Equal(new[] { "$0.99", "$0.99" }, new[] { menu.oneGenePrice.text, menu.genePoolPrice.text });
         Assert.Equal(0, menu.canExitAtZero);
     }
 

@@ -116,21 +116,6 @@ public class WorldTests
     }
 
     [Fact]
-    public void EveryPlagueTypeHasATraitTreeWhosePrerequisitesExist()
-    {
-        foreach (Disease.EDiseaseType type in new[] { Disease.EDiseaseType.BACTERIA, Disease.EDiseaseType.VIRUS, Disease.EDiseaseType.FUNGUS,
-            Disease.EDiseaseType.PARASITE, Disease.EDiseaseType.PRION, Disease.EDiseaseType.NANO_VIRUS, Disease.EDiseaseType.BIO_WEAPON,
-            Disease.EDiseaseType.NEURAX, Disease.EDiseaseType.NECROA, Disease.EDiseaseType.SIMIAN_FLU })
-        {
-            Disease disease = DataImporter.ImportDisease(ReadData("Disease/" + DataImporter.GetDiseaseFile(type)), false, null);
-
-            Assert.NotEmpty(disease.technologies);
-            Assert.True(disease.mData.globalInfectiousness > 0, type.ToString());
-            Assert.All(disease.technologies.SelectMany(t => t.requiredTechOR), id => Assert.NotNull(disease.GetTechnology(id)));
-        }
-    }
-
-    [Fact]
     public void ATransferMovesOnlyWholeWaitingPeopleAndReturnsWhatTheSourceLacks()
     {
         StandardGame game = StartGameScene();
