@@ -14,12 +14,18 @@ public class SaveGameTests
         screen.AddComponent<UIPanel>();
         OptionsScreenController options = screen.AddComponent<OptionsScreenController>();
         EngineHost.AutoWire = false;
-        DroneObject drone = CInterfaceManager.Instance.droneTemplate;
-        drone.pivotObject = drone.innerScaleObject = drone.drone = drone.shadow = new GameObject("Drone art");
-        drone.inactiveRadiusObject = drone.attackRadiusObject = new GameObject("Drone radius").AddComponent<UISprite>().gameObject;
+        WireDroneTemplate();
         new GameObject("DotsSystem").AddComponent<DotsSystem>().dots = new GameObject("InfectionDots").AddComponent<UITexture>();
         EngineHost.Frame();
         return options;
+    }
+
+    // The drone template's art, as the game scene holds it.
+    internal static void WireDroneTemplate()
+    {
+        DroneObject drone = CInterfaceManager.Instance.droneTemplate;
+        drone.pivotObject = drone.innerScaleObject = drone.drone = drone.shadow = new GameObject("Drone art");
+        drone.inactiveRadiusObject = drone.attackRadiusObject = new GameObject("Drone radius").AddComponent<UISprite>().gameObject;
     }
 
     static Disease StartIn(StandardGame game, string countryID)

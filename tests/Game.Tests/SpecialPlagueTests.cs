@@ -115,9 +115,7 @@ public class SpecialPlagueTests
         Disease disease = Play(Disease.EDiseaseType.SIMIAN_FLU, "usa", EAbilityType.makeApeColony);
         ApeLabObject lab = CInterfaceManager.Instance.apeLabTemplate;
         lab.activeState = lab.inactiveState = lab.destroyedState = lab.attackedObject = new GameObject("Lab art");
-        DroneObject drone = CInterfaceManager.Instance.droneTemplate;
-        drone.pivotObject = drone.innerScaleObject = drone.drone = drone.shadow = new GameObject("Drone art");
-        drone.inactiveRadiusObject = drone.attackRadiusObject = new GameObject("Drone radius").AddComponent<UISprite>().gameObject;
+        SaveGameTests.WireDroneTemplate();
         disease.nexus.TransferPopulation(100000, Country.EPopulationType.HEALTHY, disease, Country.EPopulationType.INFECTED);
         EngineHost.RunFor(5f);
         CountryView usa = CInterfaceManager.Instance.GetCountryView("usa");
