@@ -14,9 +14,20 @@ public class AbilityButton : MonoBehaviour, IUnitySerializable
     public float cooldownTime;
     public EAbilityType abilityType;
 
+    private bool cooldownRunning;
+    private float cooldownEndTime;
+
     void Awake()
     {
         cooldown.gameObject.SetActive(false);
+    }
+
+    void OnEnable()
+    {
+        if (cooldownRunning)
+        {
+            StartCoroutine(ReactivateAbility());
+        }
     }
 
     public void SetAbility(EAbilityType type, ActiveAbility aa, float cooldownSeconds = 0, string key = "")
@@ -46,8 +57,10 @@ public class AbilityButton : MonoBehaviour, IUnitySerializable
             cooldown.SetCooldownTime(cooldownTime);
             cooldown.gameObject.SetActive(true);
 
-            // The coroutine stops if this object is disabled, which would leave the button
-            // disabled.
+            // The coroutine stops if this object is disabled; OnEnable starts it again for the
+            // time that is left.
+            cooldownEndTime = Time.time + cooldownTime;
+            cooldownRunning = true;
             StartCoroutine(ReactivateAbility());
         }
     }
@@ -62,8 +75,9 @@ public class AbilityButton : MonoBehaviour, IUnitySerializable
     /// </summary>
     IEnumerator ReactivateAbility()
     {
-        yield return new WaitForSeconds(cooldownTime);
+        yield return new WaitForSeconds(cooldownEndTime - Time.time);
 
+        cooldownRunning = false;
         cooldown.gameObject.SetActive(false);
         button.isEnabled = true;
     }
