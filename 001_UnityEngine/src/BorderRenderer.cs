@@ -90,6 +90,12 @@ public class BorderRenderer : MonoBehaviour
 	{
 		if (!processedBordersFile)
 		{
+			if (g == null)
+			{
+				g = new GameObject();
+				g.transform.parent = gameObject.transform;
+				g.transform.localPosition = new Vector3(0,0,2);
+			}
 			ImportSVG();
 			processedBordersFile = true;
 			gameObject.SetActive(true);
@@ -414,7 +420,7 @@ public class BorderRenderer : MonoBehaviour
 							mouseDownDT = 0;
 							
 							// this is land :( Deselect and leave
-							if (colliderName == "VisibleMap")
+							if (colliderName == "VisibleMap" || visualCountryPolygons.ContainsKey(colliderName) == false)
 							{
 								if (CInterfaceManager.Instance.SelectedCountry!=null)
 									CInterfaceManager.Instance.SelectedCountry.SetSelected(CountryView.EOverlayState.DESELECTED);
@@ -800,6 +806,7 @@ public class BorderRenderer : MonoBehaviour
 		
 		activeBorderCountries.Clear();
 		zComBorderIndices = null;
+		processedBordersFile = false;
 		
 		gameObject.SetActive(false);
 	}
