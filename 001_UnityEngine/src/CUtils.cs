@@ -120,7 +120,8 @@ public class CUtils : MonoBehaviour
 
         // Random.Range with ints excludes the upper bound. If no triangle has a nonzero weight,
         // slot 0 keeps a default triangle at the origin.
-        int triInd = Mathf.Min(totalTries, 5);
+        int triInd = 0;
+        while (triInd < triAreas.Length && triAreas[triInd] > 0f) triInd++;
 
         triInd = UnityEngine.Random.Range(0, triInd);
 
@@ -189,7 +190,8 @@ public class CUtils : MonoBehaviour
             area += triangleAreas[t];
         }
 
-        int triInd = Mathf.Min(totalTries, 5);
+        int triInd = 0;
+        while (triInd < triAreas.Length && triAreas[triInd] > 0f) triInd++;
 
         triInd = UnityEngine.Random.Range(0, triInd);
 
