@@ -61,6 +61,11 @@ public class EncodedResources : MonoBehaviour
 
                 int ind = shortPath.IndexOf("/");
 
+                if (ind < 0)
+                {
+                    continue;
+                }
+
                 shortPath = shortPath.Substring(0, ind);
 
                 folders.Add(shortPath);
