@@ -591,8 +591,11 @@ public class EndGameMenuController : MonoBehaviour{
         {
             // Names and scores are parallel lists and must be written at the same index to stay
             // paired.
-            highScoreNames[minIndex] = d.name;
-            highScoreScores[minIndex] = score;
+            if(score > minScore)
+            {
+                highScoreNames[minIndex] = d.name;
+                highScoreScores[minIndex] = score;
+            }
         }else
         {
             highScoreNames.Add(d.name);

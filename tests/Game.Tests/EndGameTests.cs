@@ -146,8 +146,10 @@ public class EndGameTests
         Assert.False(game.AvailableGenes.Exists(player.GetGeneUnlocked));
     }
 
-    [Fact]
-    public void AFullHighScoreListGivesTheWorstPlaceToTheNewScore()
+    [Theory]
+    [InlineData(1000, true)]
+    [InlineData(100000000, false)]
+    public void AFullHighScoreListGivesTheWorstPlaceToTheNewScoreOnlyWhenItIsHigher(int lowest, bool replaced)
     {
         StandardGame game = StartNewGame(1);
         List<string> names = new List<string>();
@@ -155,7 +157,7 @@ public class EndGameTests
         for (int i = 0; i < 26; i++)
         {
             names.Add("Old " + i);
-            scores.Add(1000 + i);
+            scores.Add(lowest + i);
         }
         ES2.Save(names, "hsn");
         ES2.Save(scores, "hss");
@@ -163,8 +165,11 @@ public class EndGameTests
 
         UICamera.Notify(PlayToTheEnd(game).nextButton.gameObject, "OnClick", null);
 
-        names[0] = "Test Plague";
-        scores[0] = disease.GetScore();
+        if (replaced)
+        {
+            names[0] = "Test Plague";
+            scores[0] = disease.GetScore();
+        }
         Assert.Equal(names, ES2.LoadList<string>("hsn"));
         Assert.Equal(scores, ES2.LoadList<int>("hss"));
     }
