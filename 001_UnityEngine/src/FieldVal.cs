@@ -35,7 +35,9 @@ public class FieldVal : BaseArgument
     [XmlElement("FieldVal")]
     public List<FieldVal> fields;
     [NonSerialized]
+    [XmlIgnore]
     public FieldInfo CachedFieledInfo;
     [NonSerialized]
+    [XmlIgnore]
     public PropertyInfo CachedPropertyInfo;
 }
