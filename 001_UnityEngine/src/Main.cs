@@ -363,24 +363,29 @@ public class Main : MonoBehaviour, IUnitySerializable
 
     public void UpdateDeferredSave(string saveFileName, ES2Data es2Data, OnFinishSaveCompleteCallback callback)
     {
-        // These are shared fields. Starting a new save while another is running changes the file
-        // and data that the earlier coroutine reads on its next step.
+        // These are shared fields. Each save coroutine copies them when it starts, so a later
+        // save does not change the file or data of one already running.
         fileData = es2Data;
         fileName = saveFileName;
+        OnFinishSaveComplete = callback;
 
         StartCoroutine(SaveCoRoutine());
     }
 
     IEnumerator SaveCoRoutine()
     {
-        if (fileData != null && !System.String.IsNullOrEmpty(fileName))
+        ES2Data saveData = fileData;
+        string saveName = fileName;
+        OnFinishSaveCompleteCallback onFinish = OnFinishSaveComplete;
+
+        if (saveData != null && !System.String.IsNullOrEmpty(saveName))
         {            
             
             // Writes one tag per frame step, pausing 0.1 s between tags. Ten tags take about one
             // second, which spreads the disk work out instead of stalling a single frame.
-            foreach (var item in fileData.loadedData)
+            foreach (var item in saveData.loadedData)
             {
-                ES2.Save(item.Value, fileName + "?tag=" + item.Key);
+                ES2.Save(item.Value, saveName + "?tag=" + item.Key);
                 
                 yield return new WaitForSeconds(0.1f);
             }
@@ -388,9 +393,9 @@ public class Main : MonoBehaviour, IUnitySerializable
 
         // The completion callback fires even when there was nothing to save, so listeners are
         // always told the routine finished.
-        if (OnFinishSaveComplete != null)
+        if (onFinish != null)
         {
-            OnFinishSaveComplete();
+            onFinish();
         }
         
         yield return null;    
