@@ -47,6 +47,10 @@ public class NewsHistoryObject : MonoBehaviour
     /// </summary>
     void ChangeLanguage(string language = null, string code = null)
     {
+        if (news == null)
+        {
+            return;
+        }
         newsText.text = CLocalisationManager.GetParameterisedText(News.news, News.diseases, News.countries);
     }
 }
