@@ -93,12 +93,12 @@ public class PMTransitionTrigger : MonoBehaviour, IUnitySerializable
     void DoTransition()
     {
         // The trigger always overwrites the duration, so InitTransition keeps it instead of
-        // picking its own default; either override flag selects the override value for the current
-        // direction.
-        if (transition.overrideInDuration || transition.overrideOutDuration)
-            transition.transitionDuration = (transition.view == TransitionOperation.Show ? transition.durationInValue : transition.durationOutValue);
+        // picking its own default; the current direction's own override flag selects its override
+        // value.
+        if (transition.view == TransitionOperation.Show)
+            transition.transitionDuration = (transition.overrideInDuration ? transition.durationInValue : transition.pmPanel.TransitionDurationIn);
         else
-            transition.transitionDuration = (transition.view == TransitionOperation.Show ? transition.pmPanel.TransitionDurationIn : transition.pmPanel.TransitionDurationOut);
+            transition.transitionDuration = (transition.overrideOutDuration ? transition.durationOutValue : transition.pmPanel.TransitionDurationOut);
 
         PMPanelMasterController.Instance.DoTransition(this.transition);
     }
