@@ -386,10 +386,10 @@ public class PlayMenuController : MonoBehaviour
 		GameStateModel.It.DiseaseTypesUnlocked.Clear();
 
 		CPlayerInfo localPlayerInfo = CNetworkManager.network.localPlayer;
-		GameStateModel.It.DiseaseTypesUnlocked = localPlayerInfo.GetUnlockedDiseases();
 		
 		if (localPlayerInfo!=null)
 		{
+			GameStateModel.It.DiseaseTypesUnlocked = localPlayerInfo.GetUnlockedDiseases();
 			localPlayerInfo.disease = null;
 		}
 		
@@ -407,7 +407,7 @@ public class PlayMenuController : MonoBehaviour
 			GameStateModel.It.AllGenesDictionary.Add(gene.id, gene);
 			GameStateModel.It.LockedGenesDictionary.Add(gene.id, gene);
 
-			if (localPlayerInfo.GetGeneUnlocked(gene))
+			if (localPlayerInfo!=null && localPlayerInfo.GetGeneUnlocked(gene))
 			{
 				GameStateModel.It.UnlockedGenesDictionary.Add(gene.id, gene);
 				GameStateModel.It.LockedGenesDictionary.Remove(gene.id);
