@@ -217,12 +217,12 @@ public class RouteBoat : MonoBehaviour
     {
         if (fDistance <= 0f)
         {
-            return this.mpWaypoints[0].transform.position;
+            return Vector3.Normalize(this.mpWaypoints[1].transform.position - this.mpWaypoints[0].transform.position);
         }
         if (fDistance >= this.mfDistanceTotal)
         {
             int num = this.mpWaypoints.Length;
-            return this.mpWaypoints[num - 1].transform.position;
+            return Vector3.Normalize(this.mpWaypoints[num - 1].transform.position - this.mpWaypoints[num - 2].transform.position);
         }
         float num2 = 0f;
         float num3 = 0f;
@@ -245,11 +245,11 @@ public class RouteBoat : MonoBehaviour
         if (fDistance <= 0f)
         {
             int num = this.mpWaypoints.Length;
-            return this.mpWaypoints[num - 1].transform.position;
+            return Vector3.Normalize(this.mpWaypoints[num - 2].transform.position - this.mpWaypoints[num - 1].transform.position);
         }
         if (fDistance >= this.mfDistanceTotal)
         {
-            return this.mpWaypoints[0].transform.position;
+            return Vector3.Normalize(this.mpWaypoints[0].transform.position - this.mpWaypoints[1].transform.position);
         }
         float num2 = 0f;
         float num3 = 0f;
