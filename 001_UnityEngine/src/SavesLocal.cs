@@ -32,6 +32,10 @@ public class SavesLocal : ISaves
 		{
 			DeleteCloudData("meta.dat");
 		}
+
+		// SaveMetaDataFile sorted the list by slot, so the cache is dropped to be rebuilt in date
+		// order on the next read.
+		saveCache = null;
 	}
 
 	void DeleteSaveTextures(int slotID)
