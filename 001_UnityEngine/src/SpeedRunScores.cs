@@ -146,6 +146,7 @@ public class SpeedRunScores : MonoBehaviour, IUnitySerializable
             EventDelegate.Remove(this.playOrUnlockButton.onClick, new EventDelegate.Callback(this.ShowUnlockPopup));
             EventDelegate.Add(this.playOrUnlockButton.onClick, new EventDelegate.Callback(this.StartGame));
             this.playOrUnlockLabel.text = "Play";
+            this.scrollViewScores.gameObject.SetActive(true);
         }
         else
         {

@@ -88,6 +88,27 @@ public class SpeedRunTests : System.IDisposable
         Assert.Equal(days.ToString(), speedRun.bacteriaDaysLabel.text);
     }
 
+    [Fact]
+    public void ALockedTypeHidesTheTableAndTheNextUnlockedTypeShowsItAgain()
+    {
+        InterfaceTests.StartNewGame(Disease.EDiseaseType.VIRUS);
+        PlayMenuController play;
+        SpeedRunMenuController speedRun;
+        SpeedRunScores table = SpeedRunMenus(out play, out speedRun);
+
+        speedRun.fungusButton.name = "FungusButton";
+        Click(play.speedRunButton);
+        Click(speedRun.fungusButton);
+        Assert.Equal("Unlock", table.playOrUnlockLabel.text);
+        Assert.False(table.scrollViewScores.activeSelf);
+
+        table.gameObject.SetActive(false);
+        ScenarioTests.Show("2a - SpeedRunMenu");
+        Click(speedRun.bacteriaButton);
+        Assert.Equal("Play", table.playOrUnlockLabel.text);
+        Assert.True(table.scrollViewScores.activeSelf);
+    }
+
     // A speed run of the type as the speed-run table's Play button starts it, its plague everywhere.
     static Disease StartSpeedRun(Disease.EDiseaseType type, string name)
     {
