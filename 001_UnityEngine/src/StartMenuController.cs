@@ -409,6 +409,7 @@ public class StartMenuController : MonoBehaviour
 
         PMTransition trans = new PMTransition(mainScreen, startMenu, TransitionOperation.Hide);
         trans.chainedPanel = specialPlagueTypesMenu;
+        specialPlagueTypesMenu.uiPanel.alpha = 1f;
         trans.SetHasChainedPanel();
         PMPanelMasterController.Instance.DoTransition(trans);
     }
