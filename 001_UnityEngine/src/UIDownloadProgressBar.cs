@@ -15,8 +15,8 @@ public class UIDownloadProgressBar : MonoBehaviour
 	{
 		if ( titleLabel != null )
 		{
-			// titleText is treated as a localisation key and looked up across all text types.
-			string localisedText = CLocalisationManager.GetText( titleText, CLocalisationManager.ETextType.EAllText );
+			// When autoLocalise is set, titleText is treated as a localisation key and looked up across all text types.
+			string localisedText = autoLocalise ? CLocalisationManager.GetText( titleText, CLocalisationManager.ETextType.EAllText ) : titleText;
 			titleLabel.text = localisedText;
 		}
 		else
