@@ -207,7 +207,7 @@ public class Vehicle
 		if (horde != null && horde.currentPosition.HasValue && currentPosition.HasValue)
 		{
 			Vector2 a = new Vector2(horde.currentPosition.Value.x, horde.currentPosition.Value.y);
-			Vector2 b = new Vector2(sourcePosition.Value.x, sourcePosition.Value.y);
+			Vector2 b = new Vector2(currentPosition.Value.x, currentPosition.Value.y);
 			float num = Vector3.Distance(a, b);
 			float num2 = droneRadius;
 			if ((double)num < (double)num2)
