@@ -570,7 +570,7 @@ public class WorldMenuController : MonoBehaviour
             cureDayCountLabel.text = "";
             // Integer percentage of the living population that is healthy. For example, 300
             // healthy and 100 infected give 75.
-            cureNotificationLabel.text = CLocalisationManager.GetText("Currently available to %.0f %% population", CLocalisationManager.ETextType.EAllText).Replace("%.0f %", (disease.mData.totalHealthy * 100 / (disease.mData.totalHealthy+disease.mData.totalInfected)).ToString());
+            cureNotificationLabel.text = CLocalisationManager.GetText("Currently available to %.0f %% population", CLocalisationManager.ETextType.EAllText).Replace("%.0f %", ((disease.mData.totalHealthy + disease.mData.totalInfected) > 0 ? disease.mData.totalHealthy * 100 / (disease.mData.totalHealthy+disease.mData.totalInfected) : 0).ToString());
         }
         else
         {
