@@ -371,7 +371,7 @@ namespace UnityEngine.Internal
     /// <summary>
     /// The whole first slot is written as a 64-bit value, so each call puts 8 bytes on the stream.
     /// </summary>
-    public static unsafe long WriteWriterByte(long instance, long* args)
+    public static unsafe long WriteWriterLong(long instance, long* args)
     {
       ((System.IO.BinaryWriter)WinRTBridge.GCHandledObjects.GCHandleToObject(instance)).Write(*((long*)args));
       return -1;

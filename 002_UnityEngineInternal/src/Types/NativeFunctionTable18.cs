@@ -18,7 +18,7 @@ public sealed class NativeFunctionTable18 : InstanceFactory
 		*(nint*)(data + 402864L) = (nint)(delegate*<long, long*, long>)(&CollectionBridge.WriteWriterDecimal);
 		*(nint*)(data + 402892L) = (nint)(delegate*<long, long*, long>)(&CollectionBridge.WriteWriterDouble);
 		*(nint*)(data + 402920L) = (nint)(delegate*<long, long*, long>)(&CollectionBridge.WriteWriterInt);
-		*(nint*)(data + 402948L) = (nint)(delegate*<long, long*, long>)(&CollectionBridge.WriteWriterByte);
+		*(nint*)(data + 402948L) = (nint)(delegate*<long, long*, long>)(&CollectionBridge.WriteWriterLong);
 		*(nint*)(data + 402976L) = (nint)(delegate*<long, long*, long>)(&CollectionBridge.WriteWriterFloat);
 		*(nint*)(data + 403004L) = (nint)(delegate*<long, long*, long>)(&CollectionBridge.WriteWriterString);
 	}
