@@ -1,0 +1,12 @@
+namespace UnityEngine.Internal.Types
+{
+	/// <summary>
+	/// This activator has no override, so base behaviour applies.
+	/// </summary>
+	public sealed class PlainActivator52:UnityEngine.Internal.TypeActivatorBase
+	{
+		public PlainActivator52()
+		{
+		}
+	}
+}

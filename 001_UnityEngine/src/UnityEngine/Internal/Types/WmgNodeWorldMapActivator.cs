@@ -1,0 +1,13 @@
+namespace UnityEngine.Internal.Types
+{
+	/// <summary>
+	/// Builds a WMG_Node_World_Map with a zero nuint argument.
+	/// </summary>
+	public sealed class WmgNodeWorldMapActivator:UnityEngine.Internal.TypeActivatorBase
+	{
+		public override System.Object CreateInstance()
+		{
+			return (new global::WMG_Node_World_Map((nuint)0U));
+		}
+	}
+}
