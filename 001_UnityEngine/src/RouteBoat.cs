@@ -61,14 +61,14 @@ public class RouteBoat : MonoBehaviour
     {
         // One segment per adjacent waypoint pair, so n waypoints give n-1 distances;
         // mpDistances[i] runs from waypoint i to i+1.
-        int num = this.mpWaypoints.Length - 1;
-        this.mpDistances = new float[num];
+        int segmentCount = this.mpWaypoints.Length - 1;
+        this.mpDistances = new float[segmentCount];
         this.mfDistanceTotal = 0f;
-        for (int i = 0; i < num; i++)
+        for (int i = 0; i < segmentCount; i++)
         {
-            float num2 = Vector3.Distance(this.mpWaypoints[i].transform.position, this.mpWaypoints[i + 1].transform.position);
-            this.mpDistances[i] = num2;
-            this.mfDistanceTotal += num2;
+            float segmentLength = Vector3.Distance(this.mpWaypoints[i].transform.position, this.mpWaypoints[i + 1].transform.position);
+            this.mpDistances[i] = segmentLength;
+            this.mfDistanceTotal += segmentLength;
         }
 
         // Multiplying a distance by this factor gives the 0..1 spline parameter, e.g. a total of
@@ -145,24 +145,23 @@ public class RouteBoat : MonoBehaviour
         }
         if (fDistance >= this.mfDistanceTotal)
         {
-            int num = this.mpWaypoints.Length;
-            return this.mpWaypoints[num - 1].transform.position;
+            return this.mpWaypoints[this.mpWaypoints.Length - 1].transform.position;
         }
-        float num2 = 0f;
-        float num3 = 0f;
-        int num4 = this.mpDistances.Length;
-        for (int i = 0; i < num4; i++)
+        float segmentEnd = 0f;
+        float segmentStart = 0f;
+        int segmentCount = this.mpDistances.Length;
+        for (int i = 0; i < segmentCount; i++)
         {
-            num2 += this.mpDistances[i];
-            if (fDistance < num2)
+            segmentEnd += this.mpDistances[i];
+            if (fDistance < segmentEnd)
             {
-                // num3 is the distance at the start of segment i and num2 at its end, so t is the
-                // fraction covered within it. For segments 3 and 5 and fDistance 4, segment 1 is
-                // hit with t = (4-3)/(8-3) = 0.2.
-                float t = (fDistance - num3) / (num2 - num3);
+                // segmentStart is the distance at the start of segment i and segmentEnd at its end,
+                // so t is the fraction covered within it. For segments 3 and 5 and fDistance 4,
+                // segment 1 is hit with t = (4-3)/(8-3) = 0.2.
+                float t = (fDistance - segmentStart) / (segmentEnd - segmentStart);
                 return Vector3.Lerp(this.mpWaypoints[i].transform.position, this.mpWaypoints[i + 1].transform.position, t);
             }
-            num3 += this.mpDistances[i];
+            segmentStart += this.mpDistances[i];
         }
         return Vector3.zero;
     }
@@ -171,29 +170,28 @@ public class RouteBoat : MonoBehaviour
     {
         if (fDistance <= 0f)
         {
-            int num = this.mpWaypoints.Length;
-            return this.mpWaypoints[num - 1].transform.position;
+            return this.mpWaypoints[this.mpWaypoints.Length - 1].transform.position;
         }
         if (fDistance >= this.mfDistanceTotal)
         {
             return this.mpWaypoints[0].transform.position;
         }
-        float num2 = 0f;
-        float num3 = 0f;
-        int num4 = this.mpDistances.Length;
+        float segmentEnd = 0f;
+        float segmentStart = 0f;
+        int segmentCount = this.mpDistances.Length;
         // Reverse travel walks segments from the last one back, so fDistance is measured from the
         // final waypoint.
-        for (int i = num4 - 1; i >= 0; i--)
+        for (int i = segmentCount - 1; i >= 0; i--)
         {
-            num2 += this.mpDistances[i];
-            if (fDistance < num2)
+            segmentEnd += this.mpDistances[i];
+            if (fDistance < segmentEnd)
             {
-                float t = (fDistance - num3) / (num2 - num3);
+                float t = (fDistance - segmentStart) / (segmentEnd - segmentStart);
                 // Lerp runs from the later waypoint to the earlier one, which matches the
                 // direction of travel.
                 return Vector3.Lerp(this.mpWaypoints[i + 1].transform.position, this.mpWaypoints[i].transform.position, t);
             }
-            num3 += this.mpDistances[i];
+            segmentStart += this.mpDistances[i];
         }
         return Vector3.zero;
     }
@@ -221,21 +219,18 @@ public class RouteBoat : MonoBehaviour
         }
         if (fDistance >= this.mfDistanceTotal)
         {
-            int num = this.mpWaypoints.Length;
-            return Vector3.Normalize(this.mpWaypoints[num - 1].transform.position - this.mpWaypoints[num - 2].transform.position);
+            int waypointCount = this.mpWaypoints.Length;
+            return Vector3.Normalize(this.mpWaypoints[waypointCount - 1].transform.position - this.mpWaypoints[waypointCount - 2].transform.position);
         }
-        float num2 = 0f;
-        float num3 = 0f;
-        int num4 = this.mpDistances.Length;
-        for (int i = 0; i < num4; i++)
+        float segmentEnd = 0f;
+        int segmentCount = this.mpDistances.Length;
+        for (int i = 0; i < segmentCount; i++)
         {
-            num2 += this.mpDistances[i];
-            if (fDistance < num2)
+            segmentEnd += this.mpDistances[i];
+            if (fDistance < segmentEnd)
             {
-                Vector3 position = this.mpWaypoints[i + 1].transform.position - this.mpWaypoints[i].transform.position;
-                return Vector3.Normalize(position);
+                return Vector3.Normalize(this.mpWaypoints[i + 1].transform.position - this.mpWaypoints[i].transform.position);
             }
-            num3 += this.mpDistances[i];
         }
         return Vector3.zero;
     }
@@ -244,25 +239,22 @@ public class RouteBoat : MonoBehaviour
     {
         if (fDistance <= 0f)
         {
-            int num = this.mpWaypoints.Length;
-            return Vector3.Normalize(this.mpWaypoints[num - 2].transform.position - this.mpWaypoints[num - 1].transform.position);
+            int waypointCount = this.mpWaypoints.Length;
+            return Vector3.Normalize(this.mpWaypoints[waypointCount - 2].transform.position - this.mpWaypoints[waypointCount - 1].transform.position);
         }
         if (fDistance >= this.mfDistanceTotal)
         {
             return Vector3.Normalize(this.mpWaypoints[0].transform.position - this.mpWaypoints[1].transform.position);
         }
-        float num2 = 0f;
-        float num3 = 0f;
-        int num4 = this.mpDistances.Length;
-        for (int i = num4 - 1; i >= 0; i--)
+        float segmentEnd = 0f;
+        int segmentCount = this.mpDistances.Length;
+        for (int i = segmentCount - 1; i >= 0; i--)
         {
-            num2 += this.mpDistances[i];
-            if (fDistance < num2)
+            segmentEnd += this.mpDistances[i];
+            if (fDistance < segmentEnd)
             {
-                Vector3 position = this.mpWaypoints[i].transform.position - this.mpWaypoints[i + 1].transform.position;
-                return Vector3.Normalize(position);
+                return Vector3.Normalize(this.mpWaypoints[i].transform.position - this.mpWaypoints[i + 1].transform.position);
             }
-            num3 += this.mpDistances[i];
         }
         return Vector3.zero;
     }

@@ -107,27 +107,27 @@ public class Vehicle
 	{
 		get
 		{
-			// At most one branch adds to num2, so the division is by 1. A vehicle with no apes or
-			// zombies returns 0.
-			float num = 0f;
-			int num2 = 0;
+			// At most one branch adds to speedCount, so the division is by 1. A vehicle with no apes
+			// or zombies returns 0.
+			float speed = 0f;
+			int speedCount = 0;
 			if (subType == EVehicleSubType.ApeHorde || subType == EVehicleSubType.ApeHordeNoColony)
 			{
 				if (apes > 0)
 				{
 					// Only the land ape speed is scaled by IOSTimeMapping. Water speed is not.
-					num = World.Instance.disease.mData.apeHordeSpeed * IGame.IOSTimeMapping;
-					num2++;
+					speed = World.Instance.disease.mData.apeHordeSpeed * IGame.IOSTimeMapping;
+					speedCount++;
 				}
 			}
 			else if (zombies > 0)
 			{
-				num2++;
-				num = World.Instance.disease.mData.hordeSpeed;
+				speedCount++;
+				speed = World.Instance.disease.mData.hordeSpeed;
 			}
-			if (num2 > 0)
+			if (speedCount > 0)
 			{
-				return num / (float)num2;
+				return speed / speedCount;
 			}
 			return 0f;
 		}
@@ -137,24 +137,24 @@ public class Vehicle
 	{
 		get
 		{
-			float num = 0f;
-			int num2 = 0;
+			float speed = 0f;
+			int speedCount = 0;
 			if (subType == EVehicleSubType.ApeHorde || subType == EVehicleSubType.ApeHordeNoColony)
 			{
 				if (apes > 0)
 				{
-					num2++;
-					num = World.Instance.disease.mData.hordeWaterSpeed;
+					speedCount++;
+					speed = World.Instance.disease.mData.hordeWaterSpeed;
 				}
 			}
 			else if (zombies > 0)
 			{
-				num2++;
-				num = World.Instance.disease.mData.hordeWaterSpeed;
+				speedCount++;
+				speed = World.Instance.disease.mData.hordeWaterSpeed;
 			}
-			if (num2 > 0)
+			if (speedCount > 0)
 			{
-				return num / (float)num2;
+				return speed / speedCount;
 			}
 			return 0f;
 		}
@@ -191,9 +191,7 @@ public class Vehicle
 			Vector2 b = new Vector2(currentPosition.Value.x, currentPosition.Value.y);
 			// Only x and y are compared. The Vector2 values widen to Vector3 with z = 0, and the
 			// range test is strictly less than droneRadius.
-			float num = Vector3.Distance(a, b);
-			float num2 = droneRadius;
-			if ((double)num < (double)num2)
+			if (Vector3.Distance(a, b) < droneRadius)
 			{
 				return true;
 			}
@@ -208,9 +206,7 @@ public class Vehicle
 		{
 			Vector2 a = new Vector2(horde.currentPosition.Value.x, horde.currentPosition.Value.y);
 			Vector2 b = new Vector2(currentPosition.Value.x, currentPosition.Value.y);
-			float num = Vector3.Distance(a, b);
-			float num2 = droneRadius;
-			if ((double)num < (double)num2)
+			if (Vector3.Distance(a, b) < droneRadius)
 			{
 				return true;
 			}
