@@ -65,12 +65,12 @@ public class SplashController : MonoBehaviour {
                 }
             }
    
-            PMTransition transition = new PMTransition(mainScreen, splashMenu, TransitionOperation.Hide, (float)(0.1), null);
+            PMTransition transition = new PMTransition(mainScreen, splashMenu, TransitionOperation.Hide, 0.1f, null);
             // The name menu opens only after the splash has finished hiding, with the flag already
             // set.
             transition.OnTransitionComplete = () => {
                 NamePlagueMenuController.NAVIGATION_fromSpeedRunMenu = true;
-                PMTransition transition2 = new PMTransition(mainScreen, nameMenu, TransitionOperation.Show, (float)(0.25));
+                PMTransition transition2 = new PMTransition(mainScreen, nameMenu, TransitionOperation.Show, 0.25f);
                 transition2.OverrideHiddenPosition(Vector3.zero);
                 PMPanelMasterController.Instance.DoTransition(transition2);
             };
@@ -96,10 +96,10 @@ public class SplashController : MonoBehaviour {
                 }
             }
 
-            PMTransition transition = new PMTransition(mainScreen, splashMenu, TransitionOperation.Hide, (float)(0.1), null);
+            PMTransition transition = new PMTransition(mainScreen, splashMenu, TransitionOperation.Hide, 0.1f, null);
             // Same chaining as above, ending on the scenario menu.
             transition.OnTransitionComplete = () => {
-                PMTransition transition2 = new PMTransition(mainScreen, scenarioMenu, TransitionOperation.Show, (float)(0.25));
+                PMTransition transition2 = new PMTransition(mainScreen, scenarioMenu, TransitionOperation.Show, 0.25f);
                 transition2.OverrideHiddenPosition(Vector3.zero);
                 PMPanelMasterController.Instance.DoTransition(transition2);
             };
