@@ -84,8 +84,6 @@ public class CUtils : MonoBehaviour
         float[] triAreas = new float[5];
         Triangle[] tris = new Triangle[5];
 
-        int totalTries = 0;
-
         for (int t = 0; t < indices.Length / 3; ++t)
         {
             v0 = verts[indices[t * 3]];
@@ -109,8 +107,6 @@ public class CUtils : MonoBehaviour
 
                     tris[ta] = new Triangle(v0, v1, v2);
 
-                    totalTries++;
-
                     break;
                 }
             }
@@ -120,10 +116,7 @@ public class CUtils : MonoBehaviour
 
         // Random.Range with ints excludes the upper bound. If no triangle has a nonzero weight,
         // slot 0 keeps a default triangle at the origin.
-        int triInd = 0;
-        while (triInd < triAreas.Length && triAreas[triInd] > 0f) triInd++;
-
-        triInd = UnityEngine.Random.Range(0, triInd);
+        int triInd = UnityEngine.Random.Range(0, FilledSlots(triAreas));
 
         Triangle useTri = tris[triInd];
 
@@ -160,8 +153,6 @@ public class CUtils : MonoBehaviour
         float[] triAreas = new float[5];
         Triangle[] tris = new Triangle[5];
 
-        int totalTries = 0;
-
         for (int t = 0; t < indices.Length / 3; ++t)
         {
             v0 = verts[indices[t * 3]];
@@ -181,8 +172,6 @@ public class CUtils : MonoBehaviour
 
                     tris[ta] = new Triangle(v0, v1, v2);
 
-                    totalTries++;
-
                     break;
                 }
             }
@@ -190,10 +179,7 @@ public class CUtils : MonoBehaviour
             area += triangleAreas[t];
         }
 
-        int triInd = 0;
-        while (triInd < triAreas.Length && triAreas[triInd] > 0f) triInd++;
-
-        triInd = UnityEngine.Random.Range(0, triInd);
+        int triInd = UnityEngine.Random.Range(0, FilledSlots(triAreas));
 
         Triangle useTri = tris[triInd];
 
@@ -220,6 +206,16 @@ public class CUtils : MonoBehaviour
             VertexB = _b;
             VertexC = _c;
         }
+    }
+
+    /// <summary>
+    /// A slot is filled only after every slot before it, so the filled slots come first.
+    /// </summary>
+    static int FilledSlots(float[] triAreas)
+    {
+        int filled = 0;
+        while (filled < triAreas.Length && triAreas[filled] > 0f) filled++;
+        return filled;
     }
 
     static Vector3 RandomPointInTriangle(Vector3 a, Vector3 b, Vector3 c)
