@@ -73,13 +73,18 @@ public class BorderRenderer : MonoBehaviour
 	
 	void Awake () 
 	{
+		CreateHelperObject();
+		
+		SelectMode = CountrySelectMode.Disabled;
+	}
+
+	void CreateHelperObject()
+	{
 		g = new GameObject();
 		g.transform.parent = gameObject.transform;
 		// A local z of 2 puts this object in the same plane as the touch polygons, which the
 		// SendHorde sphere cast relies on.
 		g.transform.localPosition = new Vector3(0,0,2);
-		
-		SelectMode = CountrySelectMode.Disabled;
 	}
 	
 	/// <summary>
@@ -90,11 +95,10 @@ public class BorderRenderer : MonoBehaviour
 	{
 		if (!processedBordersFile)
 		{
+			// CleanUp destroys the helper object, so a later import makes a new one.
 			if (g == null)
 			{
-				g = new GameObject();
-				g.transform.parent = gameObject.transform;
-				g.transform.localPosition = new Vector3(0,0,2);
+				CreateHelperObject();
 			}
 			ImportSVG();
 			processedBordersFile = true;
