@@ -8,8 +8,8 @@ using System.Globalization;
 public class CUtils : MonoBehaviour
 {
     /// <summary>
-    /// Shared scratch buffer indexed by triangle number. Meshes must stay within 10000 triangles,
-    /// and overlapping calls would overwrite each other's entries.
+    /// Shared scratch buffer indexed by triangle number, grown for a larger mesh. Overlapping calls
+    /// would overwrite each other's entries.
     /// </summary>
     static float[] triangleAreas = new float[10000];
 
@@ -80,6 +80,10 @@ public class CUtils : MonoBehaviour
 
         int[] indices = m.triangles;
         Vector3[] verts = m.vertices;
+        if (triangleAreas.Length < indices.Length / 3)
+        {
+            triangleAreas = new float[indices.Length / 3];
+        }
 
         float[] triAreas = new float[5];
         Triangle[] tris = new Triangle[5];
@@ -149,6 +153,11 @@ public class CUtils : MonoBehaviour
         float area = 0f;
 
         Vector3 v0, v1, v2, vec1, vec2;
+
+        if (triangleAreas.Length < indices.Length / 3)
+        {
+            triangleAreas = new float[indices.Length / 3];
+        }
 
         float[] triAreas = new float[5];
         Triangle[] tris = new Triangle[5];

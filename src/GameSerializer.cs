@@ -485,7 +485,7 @@ public class GameSerializer
 		if (d.aaCostMultipliers != null) {
 			sb.Append("\naacosts:");
 			foreach(var c in d.aaCostMultipliers) {
-				sb.Append(c.Key).Append ("=").Append(c.Value).Append(",");
+				sb.Append(c.Key).Append ("=").Append(c.Value.ToString(new System.Globalization.CultureInfo("en-US"))).Append(",");
 			}
 		}
 

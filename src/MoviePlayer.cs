@@ -21,12 +21,10 @@ public class MoviePlayer : MonoBehaviour {
         audioSource.Play();
     }
 
-    /// <summary>
-    /// Only the movie is stopped; the audio source keeps playing its clip.
-    /// </summary>
     public void Stop()
     {
         movieTexture.Stop();
+        audioSource.Stop();
     }
 
     public bool IsPlaying()

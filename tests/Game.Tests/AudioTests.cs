@@ -137,4 +137,22 @@ public class AudioTests
         EngineHost.RunFor(2f);
         Assert.Equal("ambient_murmur", AmbientPlaying());
     }
+
+    [Fact]
+    public void StoppingAMovieStopsItsSoundTrack()
+    {
+        EngineHost.Reset();
+        GameObject screen = new GameObject("Movie");
+        screen.AddComponent<MeshRenderer>().sharedMaterial = new Material(Shader.Find("Unlit/Texture"));
+        MoviePlayer movie = screen.AddComponent<MoviePlayer>();
+        movie.audioSource = screen.AddComponent<AudioSource>();
+        movie.movieTexture = new MovieTexture { audioClip = new AudioClip { name = "intro", length = 30f }, duration = 30f };
+        movie.Initialise();
+        movie.Play();
+
+        movie.Stop();
+
+        Assert.False(movie.IsPlaying());
+        Assert.False(movie.audioSource.isPlaying);
+    }
 }

@@ -1,4 +1,5 @@
 using System;
+using System.Globalization;
 using System.IO;
 using System.Linq;
 using UnityEngine;
@@ -80,10 +81,14 @@ public class SaveGameTests
         Assert.NotEmpty(news);
         DotsSystem.Instance.infection = Color.red;
         DotsSystem.Instance.AddBoatDot(Vector3.zero);
+        disease.aaCostMultipliers[EAbilityType.rampage] = 0.75f;
+        CultureInfo culture = CultureInfo.CurrentCulture;
+        CultureInfo.CurrentCulture = new CultureInfo("de-DE");
 
         options.Show();
         Click(options.saveAndQuitButton);
         Click(options.yesButton);
+        CultureInfo.CurrentCulture = culture;
 
         Assert.False(Main.gameRoot.activeSelf);
         Main.Instance.MemClean();
@@ -99,6 +104,7 @@ public class SaveGameTests
         Vehicle back = resumed.ActiveVehicles.Single();
         Assert.Equal((drone.source.id, drone.droneAttackTimer, drone.actingDisease.id), (back.source.id, back.droneAttackTimer, back.actingDisease.id));
         Assert.True(disease.nexus.GetLocalDisease(disease).hasDrone);
+        Assert.Equal(0.75f, disease.aaCostMultipliers[EAbilityType.rampage]);
         Assert.Equal(Color.red, ((Texture2D)DotsSystem.Instance.dots.mainTexture).GetPixel(256, 153));
 
         int turn = World.Instance.DiseaseTurn;
